@@ -1012,12 +1012,6 @@ public class CheckMatch : MonoBehaviour
             // The second placement uses the left neighbour, so the bounds test needs tempCol > 0.
             if (tempRow < Play.row - 1 && tempCol > 0 && (Play.stone[tempRow, tempCol - 1] == gemsValue || Play.stone[tempRow, tempCol - 1] == gemsValue + 10 || Play.stone[tempRow, tempCol - 1] == gemsValue + 20 || Play.stone[tempRow, tempCol - 1] == gemsValue + 30 || Play.stone[tempRow, tempCol - 1] == gemsValue + 40) && (Play.stone[tempRow + 1, tempCol] == gemsValue || Play.stone[tempRow + 1, tempCol] == gemsValue + 10 || Play.stone[tempRow + 1, tempCol] == gemsValue + 20 || Play.stone[tempRow + 1, tempCol] == gemsValue + 30 || Play.stone[tempRow + 1, tempCol] == gemsValue + 40) && (Play.stone[tempRow + 1, tempCol - 1] == gemsValue || Play.stone[tempRow + 1, tempCol - 1] == gemsValue + 10 || Play.stone[tempRow + 1, tempCol - 1] == gemsValue + 20 || Play.stone[tempRow + 1, tempCol - 1] == gemsValue + 30 || Play.stone[tempRow + 1, tempCol - 1] == gemsValue + 40))
             {
-                // Here the cells are set to 99 before the collection step, unlike the first
-                // placement.
-                Play.stone[tempRow, tempCol] = 99;
-                Play.stone[tempRow, tempCol - 1] = 99;
-                Play.stone[tempRow + 1, tempCol] = 99;
-                Play.stone[tempRow + 1, tempCol - 1] = 99;
                 this.updateBalloonCollection(tempRow, tempCol);
                 if (this.isDifferentBalloon)
                 {
@@ -1155,10 +1149,6 @@ public class CheckMatch : MonoBehaviour
             // The third placement uses the row above, so the bounds test needs tempRow > 0.
             if (tempRow > 0 && tempCol < Play.col - 1 && (Play.stone[tempRow, tempCol + 1] == gemsValue || Play.stone[tempRow, tempCol + 1] == gemsValue + 10 || Play.stone[tempRow, tempCol + 1] == gemsValue + 20 || Play.stone[tempRow, tempCol + 1] == gemsValue + 30 || Play.stone[tempRow, tempCol + 1] == gemsValue + 40) && (Play.stone[tempRow - 1, tempCol] == gemsValue || Play.stone[tempRow - 1, tempCol] == gemsValue + 10 || Play.stone[tempRow - 1, tempCol] == gemsValue + 20 || Play.stone[tempRow - 1, tempCol] == gemsValue + 30 || Play.stone[tempRow - 1, tempCol] == gemsValue + 40) && (Play.stone[tempRow - 1, tempCol + 1] == gemsValue || Play.stone[tempRow - 1, tempCol + 1] == gemsValue + 10 || Play.stone[tempRow - 1, tempCol + 1] == gemsValue + 20 || Play.stone[tempRow - 1, tempCol + 1] == gemsValue + 30 || Play.stone[tempRow - 1, tempCol + 1] == gemsValue + 40))
             {
-                Play.stone[tempRow, tempCol] = 99;
-                Play.stone[tempRow, tempCol + 1] = 99;
-                Play.stone[tempRow - 1, tempCol] = 99;
-                Play.stone[tempRow - 1, tempCol + 1] = 99;
                 this.updateBalloonCollection(tempRow, tempCol);
                 if (this.isDifferentBalloon)
                 {
@@ -1295,10 +1285,6 @@ public class CheckMatch : MonoBehaviour
             // needs both tempRow > 0 and tempCol > 0.
             if (tempRow > 0 && tempCol > 0 && (Play.stone[tempRow, tempCol - 1] == gemsValue || Play.stone[tempRow, tempCol - 1] == gemsValue + 10 || Play.stone[tempRow, tempCol - 1] == gemsValue + 20 || Play.stone[tempRow, tempCol - 1] == gemsValue + 30 || Play.stone[tempRow, tempCol - 1] == gemsValue + 40) && (Play.stone[tempRow - 1, tempCol - 1] == gemsValue || Play.stone[tempRow - 1, tempCol - 1] == gemsValue + 10 || Play.stone[tempRow - 1, tempCol - 1] == gemsValue + 20 || Play.stone[tempRow - 1, tempCol - 1] == gemsValue + 30 || Play.stone[tempRow - 1, tempCol - 1] == gemsValue + 40) && (Play.stone[tempRow - 1, tempCol] == gemsValue || Play.stone[tempRow - 1, tempCol] == gemsValue + 10 || Play.stone[tempRow - 1, tempCol] == gemsValue + 20 || Play.stone[tempRow - 1, tempCol] == gemsValue + 30 || Play.stone[tempRow - 1, tempCol] == gemsValue + 40))
             {
-                Play.stone[tempRow, tempCol] = 99;
-                Play.stone[tempRow, tempCol - 1] = 99;
-                Play.stone[tempRow - 1, tempCol - 1] = 99;
-                Play.stone[tempRow - 1, tempCol] = 99;
                 this.updateBalloonCollection(tempRow, tempCol);
                 if (this.isDifferentBalloon)
                 {

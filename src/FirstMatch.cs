@@ -47,7 +47,7 @@ public class FirstMatch : MonoBehaviour {
 					isFirstMatch=true;
 				}
 				
-				else if( j-3>0 && Play.stone[i,j-1]!=-1 && Play.stone[i,j-1]!=59 && Play.stone[i,j-1]!=60 && Play.stone[i,j-2]==Play.stone[i,j] && Play.stone[i,j-3]==Play.stone[i,j] && Play.lockMatrix[i,j-1]!=1)
+				else if( j-3>=0 && Play.stone[i,j-1]!=-1 && Play.stone[i,j-1]!=59 && Play.stone[i,j-1]!=60 && Play.stone[i,j-2]==Play.stone[i,j] && Play.stone[i,j-3]==Play.stone[i,j] && Play.lockMatrix[i,j-1]!=1)
 				{
 			
 					matchRow=i;
@@ -97,7 +97,7 @@ public class FirstMatch : MonoBehaviour {
 					isFirstMatch=true;
 				}
 				
-				else if( i-1>0 && j>0 && j<(Play.col-1) &&  Play.stone[i-1,j]!=-1 && Play.stone[i-1,j]!=59 && Play.stone[i-1,j]!=60 && Play.stone[i-1,j-1]==Play.stone[i,j] && Play.stone[i-1,j+1]==Play.stone[i,j] && Play.lockMatrix[i-1,j]!=1)
+				else if( i-1>=0 && j>0 && j<(Play.col-1) &&  Play.stone[i-1,j]!=-1 && Play.stone[i-1,j]!=59 && Play.stone[i-1,j]!=60 && Play.stone[i-1,j-1]==Play.stone[i,j] && Play.stone[i-1,j+1]==Play.stone[i,j] && Play.lockMatrix[i-1,j]!=1)
 				{
 				
 					matchRow=i;

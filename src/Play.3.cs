@@ -132,7 +132,7 @@ public partial class Play : MonoBehaviour
 				collectObject[0]=(GameObject)Instantiate(balloon[51+characterNo[0]],new Vector3(-1.0f,3.9f,0.0f),Quaternion.identity);
 				collectPosList.Add(new Vector3(-1.0f,3.89f,0.0f));
 				collectObject[0].transform.localScale=new Vector3(0.8f,0.8f,0.8f);
-				circleUp[0]=(GameObject)Instantiate(circle,new Vector3(0.7f,3.4f,0.0f),Quaternion.identity);
+				circleUp[0]=(GameObject)Instantiate(circle,new Vector3(-0.7f,3.4f,0.0f),Quaternion.identity);
 				collectObject[0].transform.parent=GameObject.Find("TargetBallons").transform;
 					
 				collectObject[1]=(GameObject)Instantiate(balloon[51+characterNo[1]],new Vector3(0.0f,3.9f,0.0f),Quaternion.identity);
