@@ -77,6 +77,11 @@ public static class GamePlayScene
 			play.collectOrder[k] = Kit.Prefab(Name(k), typeof(SpriteRenderer), typeof(Move), typeof(BoxCollider2D));
 			play.collectOrder[k].transform.localScale = new Vector3(0.55f, 0.55f, 0.55f);
 			play.boss[k] = Kit.Prefab(Name(k), typeof(SpriteRenderer), typeof(Move));
+			// The goal icons' placeholder art names their colour, as the player sees it.
+			Kit.AddTo(play.collectOrder[k], typeof(UILabel));
+			play.collectOrder[k].GetComponent<UILabel>().text = Name(k);
+			Kit.AddTo(play.boss[k], typeof(UILabel));
+			play.boss[k].GetComponent<UILabel>().text = Name(k);
 			play.saveBalloon[k] = Kit.Prefab(Name(k), typeof(SpriteRenderer), typeof(Move), typeof(test));
 			play.tapBalloon[k] = Kit.Prefab(Name(k), typeof(SpriteRenderer), typeof(TapMove), typeof(BoxCollider2D));
 			play.tapBalloon[k].GetComponent<BoxCollider2D>().size = new Vector2(1, 1);

@@ -13,6 +13,7 @@ using UnityEngine.SceneManagement;
 public static class Program
 {
 	static bool quitAsked;
+	static string lastLog;
 
 	public static int Main(string[] args)
 	{
@@ -25,6 +26,9 @@ public static class Program
 		};
 		EngineHost.Report = line =>
 		{
+			// Like the console's Collapse: a log line repeated frame after frame prints once a command.
+			if (line.StartsWith("log: ") && line == lastLog) return;
+			lastLog = line.StartsWith("log: ") ? line : null;
 			Console.WriteLine("> " + line);
 			if (line == "quit") quitAsked = true;
 		};
@@ -36,6 +40,7 @@ public static class Program
 			input = input.Trim();
 			if (input.Length == 0 || input.StartsWith("#")) continue;
 			bool stop = false;
+			lastLog = null;
 			try { stop = Run(input); }
 			catch (Exception e) { Console.WriteLine("error: " + e.Message); }
 			Console.WriteLine();
@@ -114,7 +119,12 @@ public static class Program
 		Play play = page != null ? page.GetComponent<Play>() : null;
 		if (play != null) ShowBoard(play, sb);
 		ShowMap(sb);
+		HomePageUIManager home = UnityEngine.Object.FindObjectOfType<HomePageUIManager>();
+		if (home != null && home.f_connect != null && home.f_disconnect != null)
+			sb.AppendLine("facebook icon: " + (home.f_disconnect.GetComponent<UISprite>().enabled ? "disconnect" : home.f_connect.GetComponent<UISprite>().enabled ? "connect" : "none"));
 		ShowSound(sb);
+		var bonus = Enumerable.Range(0, 401).Where(n => PlayerPrefs.GetInt("PoppyHome" + n) == 1).Select(n => "PoppyHome" + n).ToList();
+		if (bonus.Count > 0) sb.AppendLine("bonus done: " + string.Join(" ", bonus));
 		sb.Append("prefs:");
 		foreach (string k in new[] { "coin", "power0", "power1", "power2", "power3", "home", "MyLevel", "MyLevel_HoliDay" })
 			sb.Append(" " + k + "=" + PlayerPrefs.GetInt(k));

@@ -98,7 +98,7 @@ namespace UnityEngine
 		internal static void StopTree(GameObject go)
 		{
 			foreach (Coroutine co in coroutines)
-				if (!co.done && co.owner.go != null && co.owner.go.transform.IsChildOf(go.transform)) co.done = true;
+				if (!co.done && co.owner.go != null && co.owner.go.tr.IsChildOf(go.tr)) co.done = true;
 		}
 
 		internal static List<GameObject> SceneObjects()
@@ -107,7 +107,7 @@ namespace UnityEngine
 			all.RemoveAll(g => g.destroyed);
 			List<GameObject> r = new List<GameObject>();
 			foreach (GameObject g in all)
-				if (g.transform.parentRaw == null && !g.isPrefabRoot) Walk(g.transform, r);
+				if (g.tr.parentRaw == null && !g.isPrefabRoot) Walk(g.tr, r);
 			order = r;
 			return r;
 		}
@@ -126,8 +126,8 @@ namespace UnityEngine
 				string first = path.Split('/')[0];
 				foreach (GameObject g in SceneObjects())
 				{
-					if (g.transform.parentRaw != null || g.name != first) continue;
-					Transform t = path.Length == first.Length ? g.transform : g.transform.Find(path.Substring(first.Length + 1));
+					if (g.tr.parentRaw != null || g.name != first) continue;
+					Transform t = path.Length == first.Length ? g.tr : g.tr.Find(path.Substring(first.Length + 1));
 					if (t != null && t.go.activeInHierarchy) return t.go;
 				}
 				return null;
@@ -141,7 +141,7 @@ namespace UnityEngine
 
 		internal static Component AddComponent(GameObject go, Type type)
 		{
-			if (type == typeof(Transform)) return go.transform;
+			if (type == typeof(Transform)) return go.tr;
 			if (!typeof(Component).IsAssignableFrom(type) || type.IsAbstract)
 				throw new ArgumentException("AddComponent: " + type.Name + " is not a component type");
 			Component c = (Component)Activator.CreateInstance(type, true);
@@ -228,7 +228,7 @@ namespace UnityEngine
 		{
 			if (building) return;
 			List<MonoBehaviour> list = new List<MonoBehaviour>();
-			CollectBehaviours(go.transform, list);
+			CollectBehaviours(go.tr, list);
 			foreach (MonoBehaviour mb in list)
 				if (!mb.awoken && !mb.destroyed && mb.go.activeInHierarchy) Awake(mb);
 		}
@@ -261,9 +261,9 @@ namespace UnityEngine
 			GameObject go = obj as GameObject;
 			if (go != null)
 			{
-				Transform p = go.transform.parentRaw;
-				if (p != null) p.children.Remove(go.transform);
-				go.transform.parentRaw = null;
+				Transform p = go.tr.parentRaw;
+				if (p != null) p.children.Remove(go.tr);
+				go.tr.parentRaw = null;
 				MarkDestroyed(go);
 				order = null;
 				return;
@@ -277,7 +277,7 @@ namespace UnityEngine
 		{
 			go.destroyed = true;
 			foreach (Component c in go.components) c.destroyed = true;
-			foreach (Transform ch in go.transform.children) MarkDestroyed(ch.go);
+			foreach (Transform ch in go.tr.children) MarkDestroyed(ch.go);
 		}
 
 		internal static void DontDestroyOnLoad(Object target)
@@ -285,7 +285,7 @@ namespace UnityEngine
 			GameObject go = target as GameObject;
 			if (go == null && target is Component) go = ((Component)target).go;
 			if (go == null) return;
-			go.transform.root.go.keepOnLoad = true;
+			go.tr.root.go.keepOnLoad = true;
 		}
 
 		// ---- scenes ----
@@ -296,14 +296,15 @@ namespace UnityEngine
 		{
 			pendingScene = null;
 			foreach (GameObject g in SceneObjects().ToArray())
-				if (g.transform.parentRaw == null && !g.keepOnLoad) DestroyNow(g);
+				if (g.tr.parentRaw == null && !g.keepOnLoad) DestroyNow(g);
 			all.RemoveAll(g => g.destroyed || !g.InScene);
 			order = null;
 			endOfFrame.RemoveAll(o => o.destroyed);
 			delayed.RemoveAll(p => p.Key.destroyed);
 			coroutines.RemoveAll(c => c.owner.destroyed);
-			behaviours.RemoveAll(b => b.destroyed);
-			pendingStart.RemoveAll(b => b.destroyed);
+			// prefab assets of the old scene are kept but no longer looked at
+			behaviours.RemoveAll(b => b.destroyed || !b.go.InScene);
+			pendingStart.RemoveAll(b => b.destroyed || !b.go.InScene);
 			cameras.RemoveAll(c => c.destroyed);
 			bodies.RemoveAll(c => c.destroyed);
 			mouseDownTarget = null;
@@ -518,9 +519,9 @@ namespace UnityEngine
 			GameObject root = CloneTree(src, map, pairs);
 			foreach (KeyValuePair<Component, Component> p in pairs) CopyFields(p.Key, p.Value, map);
 			root.name = src.name + "(Clone)";
-			root.transform.position = position ?? src.transform.position;
-			root.transform.rotation = rotation ?? src.transform.rotation;
-			root.transform.localScale = src.transform.localScale;
+			root.tr.position = position ?? src.tr.position;
+			root.tr.rotation = rotation ?? src.tr.rotation;
+			root.tr.localScale = src.tr.localScale;
 			order = null;
 			if (!building && root.activeInHierarchy)
 			{
@@ -539,9 +540,9 @@ namespace UnityEngine
 			dst.activeSelf_ = src.activeSelf_;
 			dst.tag = src.tag;
 			dst.layer = src.layer;
-			dst.transform.CopyLocal(src.transform);
+			dst.tr.CopyLocal(src.tr);
 			map[src] = dst;
-			map[src.transform] = dst.transform;
+			map[src.tr] = dst.tr;
 			foreach (Component c in src.components)
 			{
 				if (c is Transform || c.destroyed) continue;
@@ -550,12 +551,12 @@ namespace UnityEngine
 				Attach(dst, nc);
 				pairs.Add(new KeyValuePair<Component, Component>(c, nc));
 			}
-			foreach (Transform ch in src.transform.children)
+			foreach (Transform ch in src.tr.children)
 			{
 				if (ch.destroyed) continue;
 				GameObject cd = CloneTree(ch.go, map, pairs);
-				cd.transform.parentRaw = dst.transform;
-				dst.transform.children.Add(cd.transform);
+				cd.tr.parentRaw = dst.tr;
+				dst.tr.children.Add(cd.tr);
 			}
 			return dst;
 		}

@@ -15,6 +15,13 @@ namespace UnityEngine
 
 		internal object Shallow() { return MemberwiseClone(); }
 
+		// Unity throws on use of a destroyed object's members.
+		internal void Alive()
+		{
+			if (destroyed)
+				throw new MissingReferenceException("The object of type '" + GetType().Name + "' has been destroyed but you are still trying to access it.");
+		}
+
 		internal static bool IsNull(Object o) { return ReferenceEquals(o, null) || o.destroyed; }
 
 		public static bool operator ==(Object a, Object b)
@@ -93,7 +100,8 @@ namespace UnityEngine
 			foreach (Type t in types) AddComponent(t);
 		}
 
-		public Transform transform { get { return m_Transform; } }
+		public Transform transform { get { Alive(); return m_Transform; } }
+		internal Transform tr { get { return m_Transform; } }
 		public GameObject gameObject { get { return this; } }
 		public bool activeSelf { get { return activeSelf_; } }
 		public bool activeInHierarchy
@@ -124,6 +132,7 @@ namespace UnityEngine
 
 		public void SetActive(bool value)
 		{
+			Alive();
 			if (activeSelf_ == value) return;
 			activeSelf_ = value;
 			if (!value) Engine.StopTree(this);
@@ -132,12 +141,14 @@ namespace UnityEngine
 
 		public T GetComponent<T>() where T : class
 		{
+			Alive();
 			foreach (Component c in components) if (!c.destroyed && c is T) return c as T;
 			return null;
 		}
 
 		public Component GetComponent(Type type)
 		{
+			Alive();
 			foreach (Component c in components) if (!c.destroyed && type.IsInstanceOfType(c)) return c;
 			return null;
 		}
@@ -162,6 +173,7 @@ namespace UnityEngine
 
 		public Component AddComponent(Type componentType)
 		{
+			Alive();
 			return Engine.AddComponent(this, componentType);
 		}
 
@@ -178,8 +190,8 @@ namespace UnityEngine
 	{
 		internal GameObject go;
 
-		public GameObject gameObject { get { return go; } }
-		public Transform transform { get { return go == null ? null : go.transform; } }
+		public GameObject gameObject { get { Alive(); return go; } }
+		public Transform transform { get { Alive(); return go == null ? null : go.transform; } }
 		public override string name { get { return go == null ? base.name : go.name; } set { if (go != null) go.name = value; else base.name = value; } }
 		public string tag { get { return go.tag; } set { go.tag = value; } }
 
@@ -423,5 +435,10 @@ namespace UnityEngine
 	public class UnityException : Exception
 	{
 		public UnityException(string message) : base(message) { }
+	}
+
+	public class MissingReferenceException : Exception
+	{
+		public MissingReferenceException(string message) : base(message) { }
 	}
 }

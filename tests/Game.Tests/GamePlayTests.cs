@@ -1,0 +1,374 @@
+using System.Text.RegularExpressions;
+using Xunit;
+
+// The GamePlay jobs (issue 8), played from the start as a player does: map -> level -> goal panel ->
+// board -> dialogs. Swaps (12), specials and obstacles (13-14) are in BoardTests; every goal kind (15)
+// in LevelTests.
+public class GamePlayTests
+{
+	// From the start to the board of normal level LEVEL (level 1 through Help); the goal panel still up.
+	static HostSession Level(int level, Dictionary<string, int> prefs = null)
+	{
+		prefs ??= new Dictionary<string, int>();
+		prefs.TryAdd("MyLevel", level);
+		var s = new HostSession(prefs);
+		foreach (string c in new[] { "wait 3", "click HomePageButton_Click.Play_Click", "wait 2", "click NormalMode.NormalMode_Click", "wait 2", "tap " + level, "wait 3" })
+			s.Do(c);
+		if (level == 1) { s.Do("tap 0 0"); s.Do("wait 3"); }
+		return s;
+	}
+
+	static HostSession Challenge(Dictionary<string, int> prefs = null)
+	{
+		var s = new HostSession(prefs);
+		foreach (string c in new[] { "wait 3", "click HomePageButton_Click.Play_Click", "wait 2", "click ChallengeMode.ChallengeMode_Click", "wait 3", "tap 0 0", "wait 1" })
+			s.Do(c);
+		return s;
+	}
+
+	static int Num(string show, string name) => int.Parse(Regex.Match(show, "^" + name + ": (-?\\d+)", RegexOptions.Multiline).Groups[1].Value);
+
+	// Line-making swaps (only with pieces from row FROMROW down) until DONE holds for `show`, at most MAX.
+	static string SwapUntil(HostSession s, Func<string, bool> done, int max = 90, int fromRow = 0)
+	{
+		for (int i = 0; i < max; i++)
+		{
+			string show = s.Do("show");
+			if (done(show)) return show;
+			int?[,] b = HostSession.Board(show);
+			for (int r = 0; r < fromRow; r++)
+				for (int c = 0; c < 8; c++) b[r, c] = null;
+			string swap = HostSession.FindSwap(b);
+			if (swap != null) s.Do("swap " + swap);
+			s.Do("wait 2");
+		}
+		return s.Do("show");
+	}
+
+	// Waits (game time, at most SECONDS) until `show` contains TEXT.
+	static string WaitFor(HostSession s, string text, int seconds)
+	{
+		string show = s.Do("show");
+		for (int i = 0; i < seconds && !show.Contains(text); i++)
+		{
+			s.Do("wait 1");
+			show = s.Do("show");
+		}
+		return show;
+	}
+
+	static string Won(HostSession s)
+	{
+		s.Do("tap 0 0");
+		s.Do("wait 1");
+		SwapUntil(s, show => show.Contains("state: level complete"));
+		s.Do("wait 4");
+		return s.Do("show");
+	}
+
+	[Fact]
+	public void Job11_GoalPanelShowsTheGoalAndItsReleaseStartsPlay()
+	{
+		using var s = Level(1);
+		string show = s.Do("show");
+		Assert.Contains("Collect Me!", show);
+		Assert.Contains("goals: balloons 8", show);
+		// A drag while the panel is up plays nothing; its release closes the panel.
+		s.Do("swap " + HostSession.FindSwap(HostSession.Board(show)));
+		s.Do("wait 2");
+		show = s.Do("show");
+		Assert.Contains("moves: 20", show);
+		s.Do("swap " + HostSession.FindSwap(HostSession.Board(show)));
+		s.Do("wait 2");
+		Assert.Contains("moves: 19", s.Do("show"));
+	}
+
+	[Theory]
+	[InlineData(1)]
+	[InlineData(2)]
+	[InlineData(3)]
+	[InlineData(4)]
+	public void Job17_PowerUpSpendsOneOnTheCellItIsDroppedOn(int power)
+	{
+		var prefs = new Dictionary<string, int> { ["power0"] = 1, ["power1"] = 1, ["power2"] = 1, ["power3"] = 1 };
+		using var s = Level(9, prefs);
+		s.Do("tap 0 0");
+		s.Do("wait 1");
+		s.Do("click PowerButtonClick.Power_Click");      // opens the tray
+		s.Do("wait 1");
+		s.Do("click PowerButtonClick.Power" + power + "_Click");
+		s.Do("tap -0.35 0.65");     // cell (3, 3)
+		s.Do("click PowerButtonClick.PowerDestroy");
+		s.Do("wait 4");
+		string show = s.Do("show");
+		Assert.True(Num(show, "score") > 0);
+		Assert.Contains("moves: 25", show);
+		for (int p = 1; p <= 4; p++) Assert.Contains("power" + (p - 1) + "=" + (p == power ? 0 : 1), show);
+	}
+
+	[Fact]
+	public void Job17_PowerUpWithNoneLeftDoesNothing()
+	{
+		using var s = Level(9);
+		s.Do("tap 0 0");
+		s.Do("wait 1");
+		string before = s.Do("show");
+		s.Do("click PowerButtonClick.Power2_Click");
+		s.Do("tap -0.35 0.65");
+		s.Do("click PowerButtonClick.PowerDestroy");
+		s.Do("wait 2");
+		string show = s.Do("show");
+		Assert.Equal(0, Num(show, "score"));
+		Assert.Equal(HostSession.Board(before), HostSession.Board(show));
+	}
+
+	[Fact]
+	public void Job18_TimeLevelCountsDownFromTheTapAndAContinueBuysTenSeconds()
+	{
+		using var s = Level(3, new Dictionary<string, int> { ["coin"] = 50 });
+		s.Do("wait 5");
+		Assert.Contains("seconds: 60", s.Do("show"));      // not while the goal panel is up
+		s.Do("tap 0 0");
+		s.Do("wait 10");
+		int left = Num(s.Do("show"), "seconds");
+		Assert.InRange(left, 49, 51);
+		s.Do("wait 55");
+		string show = s.Do("show");
+		Assert.Contains("seconds: 0", show);
+		Assert.Contains("state: continue?", show);
+		s.Do("click DoYouWantToContinue_ButtonClick.PlayOn_Click");
+		s.Do("wait 1");
+		show = s.Do("show");
+		Assert.DoesNotContain("state:", show);
+		Assert.InRange(Num(show, "seconds"), 9, 10);
+		Assert.Contains("coin=0", show);
+	}
+
+	[Fact]
+	public void Job19_RescueBalloonBurstFailsTheHolidayLevel()
+	{
+		using var s = new HostSession(new Dictionary<string, int> { ["MyLevel_HoliDay"] = 51 });
+		foreach (string c in new[] { "wait 3", "click HomePageButton_Click.Play_Click", "wait 2", "click HoliDayMode.HoliDayMode_Click", "wait 2", "tap 51", "wait 3", "tap 0 0", "wait 8" })
+			s.Do(c);
+		string show = s.Do("show");
+		Assert.Matches("\\| [1-9][0-9] % \\|", show);     // the balloon being pumped
+		Assert.DoesNotContain("state:", show);
+		s.Do("wait 6");
+		show = s.Do("show");
+		Assert.Contains("goals: save 1,1,1", show);
+		Assert.Contains("state: level failed", show);
+	}
+
+	[Fact]
+	public void Job20_ChallengeLivesBurstContinueThenGameOverWithTheScore()
+	{
+		using var s = Challenge(new Dictionary<string, int> { ["coin"] = 60 });
+		string show = SwapUntil(s, sh => Num(sh, "score") > 0);
+		Assert.Contains("lives: 3", show);
+		show = WaitFor(s, "state: continue?", 90);
+		Assert.Contains("lives: 0", show);
+		Assert.Contains("state: continue?", show);
+		s.Do("wait 2");
+		s.Do("click DoYouWantToContinue_ButtonClick.PlayOn_Click");
+		s.Do("wait 1");
+		show = s.Do("show");
+		Assert.Contains("lives: 3", show);
+		Assert.Contains("coin=10", show);
+		WaitFor(s, "state: continue?", 90);
+		s.Do("wait 2");
+		s.Do("click DoYouWantToContinue_ButtonClick.PlayOn_Click");     // 10 coins: the coin notice, then game over
+		string output = s.Do("wait 4");
+		int score = Num(s.Do("show"), "score");
+		Assert.Contains("> score: " + score + " to ", output);
+		show = s.Do("show");
+		Assert.Contains("state: game over", show);
+		Assert.Contains("Score : " + score, show);
+		Assert.Contains("> leaderboard:", s.Do("click GameOverClick.LeaderBoard_Click"));
+		s.Do("click GameOverClick.Home_Click");
+		Assert.Contains("scene: HomePage", s.Do("wait 1"));
+	}
+
+	[Theory]
+	[InlineData(11, "tap")]
+	[InlineData(12, "fruit")]
+	public void Job21_TappingEveryTargetBalloonCompletesTheLevel(int level, string goal)
+	{
+		using var s = Level(level);
+		string[] targets = Regex.Matches(s.Do("show"), "\\| (Balloon\\d) ").Select(m => m.Groups[1].Value).Distinct().ToArray();
+		Assert.Equal(2, targets.Length);
+		s.Do("tap 0 0");
+		int[] left = { 3, 3 };
+		for (int i = 0; i < 200 && left.Sum() > 0; i++)
+		{
+			s.Do("wait 0.2");
+			for (int t = 0; t < 2; t++)
+			{
+				if (left[t] == 0) continue;
+				Match m = Regex.Match(s.Do("show"), "goals: " + goal + " (\\d+),(\\d+)");
+				int now = m.Success ? int.Parse(m.Groups[t + 1].Value) : 0;
+				if (now != left[t]) { left[t] = now; continue; }
+				s.Do("tap " + targets[t] + "(Clone)");
+			}
+		}
+		string end = s.Do("show");
+		Assert.Contains("state: level complete", end);
+		Assert.Equal(300, Num(end, "score"));
+	}
+
+	[Fact]
+	public void Job22_BonusTimeTurnsMovesLeftIntoBlastsBeforeTheWin()
+	{
+		using var s = Level(2);
+		s.Do("tap 0 0");
+		string show = SwapUntil(s, sh => Num(sh, "score") >= 1500);
+		int moves = Num(show, "moves"), score = Num(show, "score");
+		Assert.True(moves > 0);
+		bool special = false;
+		for (int i = 0; i < 120 && !show.Contains("state: level complete"); i++)
+		{
+			s.Do("wait 0.5");
+			show = s.Do("show");
+			int?[,] b = HostSession.Board(show);
+			foreach (int? code in b) special |= code is >= 10 and < 50;
+		}
+		Assert.True(special);
+		Assert.Contains("moves: 0", show);
+		Assert.Contains("state: level complete", show);
+		Assert.True(Num(show, "score") > score);
+	}
+
+	[Theory]
+	[InlineData("Next", "LevelPage")]
+	[InlineData("Replay", "GamePlay")]
+	[InlineData("Home", "HomePage")]
+	[InlineData("Shop", "ShopPage")]
+	public void Job23_WinDialogShowsTheStarsSavesAndItsButtonsGoWhereTheySay(string button, string scene)
+	{
+		using var s = Level(2);
+		string show = Won(s);
+		Assert.Contains("Star 1 | Star 2 | Star 3", show);
+		Assert.Contains("MyLevel=2", show);
+		string output = s.Do("click LvlComplete_ButtonClick." + button + "_Click") + s.Do("wait 1");
+		Assert.Contains("scene: " + scene, output);
+		show = s.Do("show");
+		Assert.Contains("MyLevel=3", show);
+		if (scene == "GamePlay") Assert.Contains("level: 2 mode 1", show);
+		if (scene == "LevelPage") Assert.Contains("stars 2:3", show);
+	}
+
+	[Fact]
+	public void Job23_WinDialogButtonsWaitForTheSlideInAndAReplayedLevelUnlocksNothingMore()
+	{
+		using var s = Level(2, new Dictionary<string, int> { ["MyLevel"] = 5 });
+		s.Do("tap 0 0");
+		s.Do("wait 1");
+		SwapUntil(s, show => Num(show, "score") >= 1500);
+		for (int i = 0; i < 600 && !s.Do("show").Contains("state: level complete"); i++) s.Do("wait 0.1");
+		Assert.DoesNotContain("scene: LevelPage", s.Do("click LvlComplete_ButtonClick.Next_Click"));
+		s.Do("wait 4");
+		Assert.Contains("scene: LevelPage", s.Do("click LvlComplete_ButtonClick.Next_Click"));
+		Assert.Contains("MyLevel=5", s.Do("show"));
+	}
+
+	[Fact]
+	public void Job24_HomesBoughtForCoinsSharedAndSpentOnTheMiniGame()
+	{
+		using var s = Level(2, new Dictionary<string, int> { ["coin"] = 30 });
+		Won(s);
+		s.Do("click LevelCompDiagHomeButtonClick.Coin_Click");
+		Assert.Contains("coin=5 power0=0 power1=0 power2=0 power3=0 home=1", s.Do("show"));
+		s.Do("click LevelCompDiagHomeButtonClick.Coin_Click");        // too few coins: nothing bought
+		Assert.Contains("coin=5 power0=0 power1=0 power2=0 power3=0 home=1", s.Do("show"));
+		Assert.Contains("> fb: share", s.Do("click LevelCompDiagHomeButtonClick.Share_Click"));
+		s.Do("wait 1");
+		Assert.Contains("home=2", s.Do("show"));
+		Assert.Contains("scene: MiniGame", s.Do("click LevelCompDiagHomeButtonClick.Home_Click"));
+		string show = s.Do("show");
+		Assert.Contains("home=1", show);
+		Assert.Contains("MyLevel=3", show);
+	}
+
+	[Fact]
+	public void Job24_FifthLevelRaisesTheBonusHomeAlertWhoseGoOpensTheMiniGame()
+	{
+		using var s = Level(5);
+		Won(s);
+		Assert.DoesNotContain("scene:", s.Do("click LvlComplete_ButtonClick.Next_Click"));  // held by the alert
+		Assert.Contains("scene: MiniGame", s.Do("click PoppyHomeGoButton.goClick"));
+		Assert.Contains("MyLevel=6", s.Do("show"));
+	}
+
+	[Fact]
+	public void Job25_OutOfMovesAContinueForFiftyCoinsAddsFiveMoves()
+	{
+		using var s = Level(5, new Dictionary<string, int> { ["coin"] = 100 });
+		s.Do("tap 0 0");
+		s.Do("wait 1");
+		// Lines below the characters never lift them: the moves run out with the goal open.
+		string show = SwapUntil(s, sh => sh.Contains("state:"), 120, 4);
+		Assert.Contains("moves: 0", show);
+		Assert.Matches("goals: characters \\d,\\d", show);
+		Assert.Contains("state: continue?", show);
+		s.Do("wait 2");
+		s.Do("click DoYouWantToContinue_ButtonClick.PlayOn_Click");
+		s.Do("wait 1");
+		show = s.Do("show");
+		Assert.Contains("moves: 5", show);
+		Assert.Contains("coin=50", show);
+		Assert.DoesNotContain("state:", show);
+	}
+
+	[Theory]
+	[InlineData("Home", "HomePage")]
+	[InlineData("Level", "LevelPage")]
+	[InlineData("Replay", "GamePlay")]
+	[InlineData("Shop", "ShopPage")]
+	public void Job25_TooFewCoinsShowsTheCoinNoticeThenTheFailDialogWhoseButtonsWork(string button, string scene)
+	{
+		using var s = Level(3, new Dictionary<string, int> { ["coin"] = 40 });
+		s.Do("tap 0 0");
+		s.Do("wait 66");
+		s.Do("click DoYouWantToContinue_ButtonClick.PlayOn_Click");
+		s.Do("wait 1");
+		Assert.DoesNotContain("state:", s.Do("show"));     // the coin notice
+		s.Do("wait 4");
+		string show = s.Do("show");
+		Assert.Contains("state: level failed", show);
+		Assert.Contains("coin=40", show);
+		s.Do("click LvlFailed_ButtonClick." + button + "_Click");
+		Assert.Contains("scene: " + scene, s.Do("wait 1"));
+	}
+
+	[Fact]
+	public void Job26_PauseStopsTheClockAndResumesThenReplayAndHome()
+	{
+		using var s = Level(3);
+		s.Do("click paused_ButtonClick.Paused_CLick");      // refused while the goal panel is up
+		Assert.DoesNotContain("state: paused", s.Do("show"));
+		s.Do("tap 0 0");
+		s.Do("wait 1");
+		s.Do("click paused_ButtonClick.Paused_CLick");
+		s.Do("wait 1");
+		string show = s.Do("show");
+		Assert.Contains("state: paused", show);
+		int seconds = Num(show, "seconds");
+		s.Do("wait 10");
+		Assert.Equal(seconds, Num(s.Do("show"), "seconds"));
+		s.Do("click PausedDiagButton_Click.Play_Click");
+		s.Do("wait 3");
+		show = s.Do("show");
+		Assert.DoesNotContain("state: paused", show);
+		Assert.True(Num(show, "seconds") < seconds);
+		s.Do("click paused_ButtonClick.Paused_CLick");
+		s.Do("wait 2");
+		s.Do("click PausedDiagButton_Click.Replay_Click");
+		Assert.Contains("scene: GamePlay", s.Do("wait 1"));
+		Assert.Contains("seconds: 60", s.Do("show"));
+		s.Do("tap 0 0");
+		s.Do("wait 1");
+		s.Do("click paused_ButtonClick.Paused_CLick");
+		s.Do("wait 2");
+		s.Do("click PausedDiagButton_Click.Home_Click");
+		Assert.Contains("scene: HomePage", s.Do("wait 1"));
+	}
+}

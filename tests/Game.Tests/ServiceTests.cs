@@ -1,0 +1,105 @@
+using Billing;
+using UnityEngine;
+using Xunit;
+
+// Jobs 28-31: the store, Facebook, Google Play and the ads, through their stand-ins.
+public class ServiceTests
+{
+    // Level 11 (a tap level) fails by itself 15 s after its goal panel is tapped away.
+    static HostSession FailLevel11(int noads)
+    {
+        var s = new HostSession(new Dictionary<string, int> { ["MyLevel"] = 11, ["noads"] = noads });
+        foreach (string c in new[] { "wait 3", "click HomePageButton_Click.Play_Click", "wait 2", "click NormalMode.NormalMode_Click",
+            "wait 2", "tap 11", "wait 3", "tap 0 0", "wait 15" })
+            s.Do(c);
+        return s;
+    }
+
+    [Fact]
+    public void CoinPackAndNoAdsAreRefusedAndCreditNothing()
+    {
+        string output = HostRun.Play("wait 3", "click HomePageButton_Click.Shop_Click", "wait 2",
+            "click BuyDialogue_RateClick.Four_Click", "click BuyDialogue_RateClick.noadd", "wait 1", "show");
+        Assert.Contains("> store: purchase refused coin1000", output);
+        Assert.Contains("> store: purchase refused noads", output);
+        Assert.Contains("prefs: coin=0 ", output);
+    }
+
+    // The only place the store answers paid: this test's own call, in this process, through the buy buttons.
+    [Fact]
+    public void PaidStoreAnswerCreditsCoinsAndSetsNoAds()
+    {
+        string prefs = Path.GetTempFileName(), oldPrefs = EngineHost.PrefsFile;
+        EngineHost.PrefsFile = prefs;
+        Store.AnswerPaid = true;
+        try
+        {
+            if (Purchaser.instance == null) new GameObject("Purchaser").AddComponent<Purchaser>();
+            BuyDialogue_RateClick buttons = new GameObject("IAPBuy").AddComponent<BuyDialogue_RateClick>();
+            buttons.Two_Click();
+            buttons.Three_Click();
+            buttons.noadd();
+            Assert.Equal(800, PlayerPrefs.GetInt("coin"));
+            Assert.Equal(1, PlayerPrefs.GetInt("noads"));
+        }
+        finally
+        {
+            Store.AnswerPaid = false;
+            EngineHost.PrefsFile = oldPrefs;
+            File.Delete(prefs);
+        }
+    }
+
+    [Fact]
+    public void FacebookConnectPaysTheFirstLoginBonusOnce()
+    {
+        string output = HostRun.Play("wait 3", "click DemoScript.Login", "wait 1", "click DemoScript.LogOut",
+            "click DemoScript.Login", "wait 1", "show");
+        Assert.Contains("> fb: login email", output);
+        Assert.Contains("> fb: logout", output);
+        Assert.Contains("prefs: coin=100 ", output);
+    }
+
+    [Fact]
+    public void LevelEndShowsTheInterstitialAndVideoAndShareGiveHomes()
+    {
+        using var s = FailLevel11(0);
+        s.Do("wait 4");
+        Assert.Contains("state: level failed", s.Do("show"));
+        Assert.Contains("> ad: interstitial shown", s.All);
+        Assert.Contains("> ad: video finished", s.Do("click LevelCompDiagHomeButtonClick.Video_Click"));
+        Assert.Contains("> fb: share", s.Do("click LevelCompDiagHomeButtonClick.Share_Click"));
+        Assert.Contains(" home=2 ", s.Do("show"));
+    }
+
+    [Fact]
+    public void NoAdsSkipsTheInterstitial()
+    {
+        using var s = FailLevel11(1);
+        s.Do("wait 4");
+        Assert.Contains("state: level failed", s.Do("show"));
+        Assert.DoesNotContain("ad: interstitial", s.All);
+    }
+
+    [Fact]
+    public void ShopVideoPaysCoins()
+    {
+        string output = HostRun.Play("wait 3", "click HomePageButton_Click.Shop_Click", "wait 3",
+            "click ShopPageBuy_ButtonClick.WtachVideo_Click", "wait 0.5", "show");
+        Assert.Contains("> ad: video finished", output);
+        Assert.Contains("prefs: coin=100 ", output);
+    }
+
+    [Fact]
+    public void LevelCompleteSubmitsTheScoreAndShowsTheLeaderboard()
+    {
+        using var s = new HostSession(new Dictionary<string, int> { ["MyLevel"] = 2 });
+        foreach (string c in new[] { "wait 3", "click HomePageButton_Click.Play_Click", "wait 2", "click NormalMode.NormalMode_Click",
+            "wait 2", "tap 2", "wait 3", "tap 0 0" })
+            s.Do(c);
+        Assert.Contains("state: level complete", s.PlayUntil("state: level complete", 90));
+        s.Do("wait 4");
+        Assert.Contains("> leaderboard: YOUR_LEADERBOARD_ID", s.Do("click LvlComplete_ButtonClick.LeaderBoard_Click"));
+        Assert.Matches("> score: [1-9][0-9]* to YOUR_LEADERBOARD_ID", s.All);
+    }
+}
