@@ -54,10 +54,8 @@ public static class GamePlayScene
 		{
 			// Board pieces (colours, specials, characters, bird, fish, shells, pearls, bricks, bird-fly) are
 			// the raycast targets; bears lie under pieces and the coin flies over the board: no collider.
-			bool piece = k <= 68;
-			GameObject b = k <= 68 ? Kit.Prefab(Name(k), typeof(SpriteRenderer), typeof(Move), typeof(TweenScale), typeof(BoxCollider2D))
-				: Kit.Prefab(Name(k), typeof(SpriteRenderer), typeof(Move), typeof(TweenScale));
-			if (piece) b.GetComponent<BoxCollider2D>().size = new Vector2(1, 1);
+			GameObject b = Kit.Prefab(Name(k), typeof(SpriteRenderer), typeof(Move), typeof(TweenScale));
+			if (k <= 68) ((BoxCollider2D)Kit.AddTo(b, typeof(BoxCollider2D))).size = new Vector2(1, 1);
 			if (k >= 61 && k <= 68) Kit.AddTo(b, typeof(MySprite));
 			if (k >= 69 && k <= 78) Kit.AddTo(b, typeof(BearMove));
 			b.GetComponent<TweenScale>().enabled = false;

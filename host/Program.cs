@@ -189,6 +189,12 @@ public static class Program
 		if (muted.Count > 0) sb.AppendLine("muted: " + string.Join(", ", muted));
 	}
 
+	// The hint pulses the hinted piece (FirstMatch): show marks it with '!'.
+	static bool Hinted(GameObject piece)
+	{
+		return piece != null && piece.GetComponent<TweenScale>() != null && piece.GetComponent<TweenScale>().enabled;
+	}
+
 	static void ShowBoard(Play play, StringBuilder sb)
 	{
 		sb.AppendLine("level: " + LoadLevel.currentLevel + " mode " + ModeScreen.Mode);
@@ -201,7 +207,7 @@ public static class Program
 			{
 				var cells = new List<string>();
 				for (int c = 0; c < Play.col; c++)
-					cells.Add(Play.stone[r, c] + (Play.lockMatrix[r, c] == 1 ? "*" : ""));
+					cells.Add(Play.stone[r, c] + (Play.lockMatrix[r, c] == 1 ? "*" : "") + (Hinted(Play.gameObjectMatrix[r, c]) ? "!" : ""));
 				sb.AppendLine("row " + r + ": " + string.Join(" ", cells));
 			}
 		}

@@ -18,9 +18,8 @@ public class test : MonoBehaviour {
 		pos = transform.position;
 		axis = transform.right;
 
-		// The object lives 25 s. It drifts along its up axis at 0.5 units/s and sways sideways by
-		// ±0.2 at 3 rad/s.
-		Destroy (gameObject,25.0f);
+		// It drifts along its up axis at 0.5 units/s and sways sideways by ±0.2 at 3 rad/s. It lives
+		// until it is saved or bursts: a slow rescue balloon bursts only after 41 s.
 	}
 	
 	// Update is called once per frame

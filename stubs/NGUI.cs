@@ -2,22 +2,13 @@
 // TweenScale): MonoBehaviours in the global namespace holding the values set on them.
 using UnityEngine;
 
-public class UIRect : MonoBehaviour
+public class UIWidget : MonoBehaviour
 {
-	public float alpha = 1f;
-}
-
-public class UIWidget : UIRect
-{
-	public Color color = Color.white;
-	public int depth;
-	public int width = 100;
-	public int height = 100;
 }
 
 public class UILabel : UIWidget
 {
-	[SerializeField] string mText = "";
+	string mText = "";
 
 	public string text
 	{
@@ -28,8 +19,8 @@ public class UILabel : UIWidget
 
 public class UISprite : UIWidget
 {
-	[SerializeField] string mSpriteName = "";
-	[SerializeField] float mFillAmount = 1f;
+	string mSpriteName = "";
+	float mFillAmount = 1f;
 
 	public string spriteName
 	{
@@ -46,7 +37,7 @@ public class UISprite : UIWidget
 
 public class UITexture : UIWidget
 {
-	[SerializeField] Texture mTexture;
+	Texture mTexture;
 
 	public Texture mainTexture
 	{
@@ -57,9 +48,6 @@ public class UITexture : UIWidget
 
 public class UIPlaySound : MonoBehaviour
 {
-	public AudioClip audioClip;
-	public float volume = 1f;
-	public float pitch = 1f;
 }
 
 // While enabled, pulses localScale between from and to (ping-pong over duration seconds).
@@ -71,12 +59,6 @@ public class TweenScale : MonoBehaviour
 	public float duration = 1f;
 	float mFactor;
 	bool mInit;
-
-	public Vector3 value
-	{
-		get { return transform.localScale; }
-		set { transform.localScale = value; }
-	}
 
 	void Update()
 	{

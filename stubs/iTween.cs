@@ -40,7 +40,7 @@ public class iTween
 		Hashtable h = new Hashtable(args.Length / 2);
 		if (args.Length % 2 != 0)
 		{
-			Debug.LogError("Tween Error: Hash requires an even number of arguments!");
+			Debug.Log("Tween Error: Hash requires an even number of arguments!");
 			return null;
 		}
 		for (int i = 0; i < args.Length - 1; i += 2) h[args[i]] = args[i + 1];
@@ -51,11 +51,6 @@ public class iTween
 	public static void MoveBy(GameObject target, Hashtable args) { Launch(Kind.MoveBy, target, args); }
 	public static void RotateTo(GameObject target, Hashtable args) { Launch(Kind.RotateTo, target, args); }
 	public static void ShakeScale(GameObject target, Hashtable args) { Launch(Kind.ShakeScale, target, args); }
-
-	public static void Stop(GameObject target)
-	{
-		foreach (Tween t in tweens) if (ReferenceEquals(t.target, target)) t.target = null;
-	}
 
 	static Hashtable Clean(Hashtable args)
 	{

@@ -11,8 +11,6 @@ namespace UnityEngine
 		public bool orthographic = true;
 		public float orthographicSize = 5f;
 		public float nearClipPlane = 0.3f;
-		public float farClipPlane = 1000f;
-		public Color backgroundColor = Color.black;
 
 		public static Camera main
 		{
@@ -24,7 +22,7 @@ namespace UnityEngine
 			}
 		}
 
-		public float aspect { get { return (float)Screen.width / Screen.height; } }
+		static float aspect { get { return (float)Screen.width / Screen.height; } }
 
 		public Vector3 ScreenToWorldPoint(Vector3 p)
 		{
@@ -56,7 +54,6 @@ namespace UnityEngine
 		public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
 		public int sortingOrder { get { return m_SortingOrder; } set { m_SortingOrder = value; } }
 		public string sortingLayerName { get { return m_SortingLayerName; } set { m_SortingLayerName = value; } }
-		public bool isVisible { get { return m_Enabled && go.activeInHierarchy; } }
 
 		internal virtual Vector3 LocalSize { get { return Vector3.zero; } }
 
@@ -73,9 +70,6 @@ namespace UnityEngine
 	public sealed class SpriteRenderer : Renderer
 	{
 		Sprite m_Sprite;
-		public Color color = Color.white;
-		public bool flipX;
-		public bool flipY;
 
 		public Sprite sprite { get { return m_Sprite; } set { m_Sprite = value; } }
 
@@ -99,8 +93,6 @@ namespace UnityEngine
 	public sealed class Texture2D : Texture
 	{
 		public Texture2D(int width, int height) { w = width; h = height; }
-		public void Apply() { }
-		public bool LoadImage(byte[] data) { return false; }
 	}
 
 	public sealed class Sprite : Object
@@ -120,13 +112,6 @@ namespace UnityEngine
 			return s;
 		}
 
-		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) { return Create(texture, rect, pivot, 100f); }
-
-		public Texture2D texture { get { return m_Texture; } }
-		public Rect rect { get { return m_Rect; } }
-		public Vector2 pivot { get { return new Vector2(m_Pivot.x * m_Rect.width, m_Pivot.y * m_Rect.height); } }
-		public float pixelsPerUnit { get { return m_PixelsPerUnit; } }
-
 		public Bounds bounds
 		{
 			get
@@ -141,43 +126,25 @@ namespace UnityEngine
 	public sealed class TextMesh : Component
 	{
 		public string text = "";
-		public Color color = Color.white;
-		public int fontSize;
 	}
 
 	public sealed class AudioClip : Object
 	{
-		public float length { get { return 1f; } }
 	}
 
 	public sealed class AudioSource : Behaviour
 	{
 		public AudioClip clip;
 		public bool mute;
-		public bool loop;
-		public float volume = 1f;
-		public bool playOnAwake = true;
-		internal bool playing;
 
-		public bool isPlaying { get { return playing; } }
-		public void Play() { playing = true; }
-		public void Stop() { playing = false; }
-		public void Pause() { playing = false; }
-		public void PlayOneShot(AudioClip c) { }
+		public void Play() { }
 	}
 
 	public sealed class ParticleSystem : Component
 	{
 		public float startLifetime = 5f;
-		public float startSize = 1f;
-		public float startSpeed = 5f;
-		public bool loop = true;
-		internal bool playing;
 
-		public bool isPlaying { get { return playing; } }
-		public void Play() { playing = true; }
-		public void Stop() { playing = false; }
-		public void Clear() { }
+		public void Play() { }
 	}
 
 	public class RuntimeAnimatorController : Object { }
@@ -191,26 +158,17 @@ namespace UnityEngine
 			if (state == null) return false;
 			return state == name || state.EndsWith("." + name) || name.EndsWith("." + state);
 		}
-
-		public float normalizedTime { get { return 0f; } }
 	}
 
 	// Records the last state played; SetTrigger records the trigger.
 	public sealed class Animator : Behaviour
 	{
 		public RuntimeAnimatorController runtimeAnimatorController;
-		public float speed = 1f;
 		internal string state;
 		internal readonly List<string> triggers = new List<string>();
 
 		public void Play(string stateName) { state = stateName; }
-		public void Play(string stateName, int layer) { state = stateName; }
-		public void Play(string stateName, int layer, float normalizedTime) { state = stateName; }
 		public void SetTrigger(string name) { triggers.Add(name); }
-		public void ResetTrigger(string name) { triggers.Remove(name); }
-		public void SetBool(string name, bool value) { }
-		public void SetInteger(string name, int value) { }
-		public void SetFloat(string name, float value) { }
 
 		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
 		{
@@ -218,30 +176,14 @@ namespace UnityEngine
 			i.state = state;
 			return i;
 		}
-
-		// What the host reads: the state last played.
-		public string CurrentState { get { return state; } }
 	}
 
-	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
 	public enum ForceMode2D { Force, Impulse }
 
+	// Falls under gravity.
 	public sealed class Rigidbody : Component
 	{
 		public Vector3 velocity;
-		public float mass = 1f;
-		public bool useGravity = true;
-		public bool isKinematic;
-
-		public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
-		public void AddForce(Vector3 force, ForceMode mode)
-		{
-			float dt = Time.deltaTime;
-			if (mode == ForceMode.Impulse) velocity += force / mass;
-			else if (mode == ForceMode.VelocityChange) velocity += force;
-			else if (mode == ForceMode.Acceleration) velocity += force * dt;
-			else velocity += force / mass * dt;
-		}
 	}
 
 	public sealed class Rigidbody2D : Component
@@ -249,10 +191,7 @@ namespace UnityEngine
 		public Vector2 velocity;
 		public float mass = 1f;
 		public float gravityScale = 1f;
-		public bool isKinematic;
-		public float angularVelocity;
 
-		public void AddForce(Vector2 force) { AddForce(force, ForceMode2D.Force); }
 		public void AddForce(Vector2 force, ForceMode2D mode)
 		{
 			if (mode == ForceMode2D.Impulse) velocity += force / mass;
@@ -268,7 +207,6 @@ namespace UnityEngine
 		public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
 
 		internal virtual Bounds WorldBox { get { return new Bounds(transform.position, Vector3.zero); } }
-		public Bounds bounds { get { return WorldBox; } }
 	}
 
 	public sealed class BoxCollider : Collider
@@ -290,19 +228,18 @@ namespace UnityEngine
 	public class Collider2D : Behaviour
 	{
 		public bool isTrigger;
-		public Vector2 offset = Vector2.zero;
 
 		internal virtual bool Contains(Vector2 p) { return false; }
 	}
 
 	public sealed class BoxCollider2D : Collider2D
 	{
-		public Vector2 size = Vector2.one;
+		public Vector2 size = new Vector2(1f, 1f);
 
 		internal override bool Contains(Vector2 p)
 		{
 			Vector3 ls = transform.lossyScale;
-			Vector3 c = transform.position + new Vector3(offset.x * ls.x, offset.y * ls.y, 0f);
+			Vector3 c = transform.position;
 			float hx = Math.Abs(size.x * ls.x) / 2f, hy = Math.Abs(size.y * ls.y) / 2f;
 			return p.x >= c.x - hx && p.x <= c.x + hx && p.y >= c.y - hy && p.y <= c.y + hy;
 		}
@@ -312,29 +249,21 @@ namespace UnityEngine
 	{
 		internal Collider m_Collider;
 		internal float m_Distance;
-		internal Vector3 m_Point;
 
 		public Collider collider { get { return m_Collider; } }
-		public Transform transform { get { return m_Collider == null ? null : m_Collider.transform; } }
 		public float distance { get { return m_Distance; } }
-		public Vector3 point { get { return m_Point; } }
 	}
 
 	public struct RaycastHit2D
 	{
 		internal Collider2D m_Collider;
-		internal Vector2 m_Point;
 
 		public Collider2D collider { get { return m_Collider; } }
-		public Transform transform { get { return m_Collider == null ? null : m_Collider.transform; } }
-		public Vector2 point { get { return m_Point; } }
-
-		public static implicit operator bool(RaycastHit2D hit) { return hit.m_Collider != null; }
 	}
 
 	public static class Physics
 	{
-		public static Vector3 gravity = new Vector3(0f, -9.81f, 0f);
+		internal static readonly Vector3 gravity = new Vector3(0f, -9.81f, 0f);
 
 		// A ray along z (as the orthographic camera casts) against enabled BoxColliders of active scene objects.
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo)
@@ -358,16 +287,10 @@ namespace UnityEngine
 						found = true;
 						hitInfo.m_Collider = col;
 						hitInfo.m_Distance = dist;
-						hitInfo.m_Point = ray.GetPoint(dist);
 					}
 				}
 			}
 			return found;
-		}
-
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
-		{
-			return Raycast(ray, out hitInfo) && hitInfo.distance <= maxDistance;
 		}
 
 		// Slab test.
@@ -401,13 +324,11 @@ namespace UnityEngine
 				Rigidbody rb = c as Rigidbody;
 				if (rb != null)
 				{
-					if (rb.isKinematic) continue;
-					if (rb.useGravity) rb.velocity = rb.velocity + gravity * dt;
+					rb.velocity = rb.velocity + gravity * dt;
 					rb.transform.position = rb.transform.position + rb.velocity * dt;
 					continue;
 				}
 				Rigidbody2D rb2 = c as Rigidbody2D;
-				if (rb2.isKinematic) continue;
 				rb2.velocity = rb2.velocity + new Vector2(0f, Physics2D.gravity.y * rb2.gravityScale * dt);
 				rb2.transform.position = rb2.transform.position + (Vector3)(rb2.velocity * dt);
 			}
@@ -416,18 +337,15 @@ namespace UnityEngine
 
 	public static class Physics2D
 	{
-		public static Vector2 gravity = new Vector2(0f, -9.81f);
+		internal static readonly Vector2 gravity = new Vector2(0f, -9.81f);
 
 		// With the orthographic camera's ray the 2D direction is zero: a point query at ORIGIN.
 		public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction)
 		{
 			RaycastHit2D hit = new RaycastHit2D();
 			hit.m_Collider = PointQuery(origin);
-			hit.m_Point = origin;
 			return hit;
 		}
-
-		public static Collider2D OverlapPoint(Vector2 point) { return PointQuery(point); }
 
 		// Enabled BoxCollider2Ds of active scene objects containing P: the highest sortingOrder wins,
 		// then the last in hierarchy order.

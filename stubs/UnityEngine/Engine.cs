@@ -120,18 +120,6 @@ namespace UnityEngine
 
 		internal static GameObject Find(string name)
 		{
-			if (name != null && name.Contains("/"))
-			{
-				string path = name.TrimStart('/');
-				string first = path.Split('/')[0];
-				foreach (GameObject g in SceneObjects())
-				{
-					if (g.tr.parentRaw != null || g.name != first) continue;
-					Transform t = path.Length == first.Length ? g.tr : g.tr.Find(path.Substring(first.Length + 1));
-					if (t != null && t.go.activeInHierarchy) return t.go;
-				}
-				return null;
-			}
 			foreach (GameObject g in SceneObjects())
 				if (!g.destroyed && g.name == name && g.activeInHierarchy) return g;
 			return null;
@@ -426,7 +414,6 @@ namespace UnityEngine
 			}
 			Coroutine co = new Coroutine();
 			co.owner = owner;
-			co.root = routine;
 			co.stack.Push(routine);
 			coroutines.Add(co);
 			Step(co);
@@ -436,16 +423,6 @@ namespace UnityEngine
 		internal static void StopCoroutine(Coroutine co)
 		{
 			if (co != null) co.done = true;
-		}
-
-		internal static void StopCoroutine(MonoBehaviour owner, IEnumerator routine)
-		{
-			foreach (Coroutine co in coroutines) if (co.owner == owner && co.root == routine) co.done = true;
-		}
-
-		internal static void StopAllCoroutines(MonoBehaviour owner)
-		{
-			foreach (Coroutine co in coroutines) if (ReferenceEquals(co.owner, owner)) co.done = true;
 		}
 
 		static void Step(Coroutine co)
@@ -539,7 +516,6 @@ namespace UnityEngine
 			GameObject dst = new GameObject(src.name);
 			dst.activeSelf_ = src.activeSelf_;
 			dst.tag = src.tag;
-			dst.layer = src.layer;
 			dst.tr.CopyLocal(src.tr);
 			map[src] = dst;
 			map[src.tr] = dst.tr;
@@ -579,7 +555,7 @@ namespace UnityEngine
 		static bool Serialized(FieldInfo f)
 		{
 			if (f.IsDefined(typeof(NonSerializedAttribute), false)) return false;
-			if (!f.IsPublic && f.GetCustomAttribute(typeof(SerializeField)) == null) return false;
+			if (!f.IsPublic) return false; // the scripts mark no private field [SerializeField]
 			return SerializableType(f.FieldType, true);
 		}
 
@@ -631,10 +607,4 @@ namespace UnityEngine
 			public int GetHashCode(Object o) { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(o); }
 		}
 	}
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class SerializeField : Attribute { }
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class HideInInspector : Attribute { }
 }

@@ -49,21 +49,9 @@ namespace UnityEngine
 
 		public static void Destroy(Object obj) { Engine.Destroy(obj, 0f); }
 		public static void Destroy(Object obj, float t) { Engine.Destroy(obj, t); }
-		public static void DestroyImmediate(Object obj) { Engine.DestroyNow(obj); }
 		public static void DontDestroyOnLoad(Object target) { Engine.DontDestroyOnLoad(target); }
 
-		public static T Instantiate<T>(T original) where T : Object { return (T)Engine.Instantiate(original, null, null); }
-		public static Object Instantiate(Object original) { return Engine.Instantiate(original, null, null); }
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Engine.Instantiate(original, position, rotation); }
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Engine.Instantiate(original, position, rotation); }
-		public static Object Instantiate(Object original, Transform parent)
-		{
-			Object o = Engine.Instantiate(original, null, null);
-			GameObject go = o is GameObject ? (GameObject)o : ((Component)o).gameObject;
-			go.transform.SetParent(parent, false);
-			return o;
-		}
-
+		// First active one in the scene.
 		public static T FindObjectOfType<T>() where T : Object
 		{
 			foreach (GameObject go in Engine.SceneObjects())
@@ -73,6 +61,10 @@ namespace UnityEngine
 			}
 			return null;
 		}
+
+		public static T Instantiate<T>(T original) where T : Object { return (T)Engine.Instantiate(original, null, null); }
+		public static Object Instantiate(Object original) { return Engine.Instantiate(original, null, null); }
+		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Engine.Instantiate(original, position, rotation); }
 	}
 
 	public sealed class GameObject : Object
@@ -81,10 +73,7 @@ namespace UnityEngine
 		internal bool activeSelf_ = true;
 		internal bool isPrefabRoot;
 		internal bool keepOnLoad;
-		internal int serial;
 		Transform m_Transform;
-
-		public GameObject() : this("New Game Object") { }
 
 		public GameObject(string name)
 		{
@@ -95,15 +84,11 @@ namespace UnityEngine
 			Engine.Register(this);
 		}
 
-		public GameObject(string name, params Type[] types) : this(name)
-		{
-			foreach (Type t in types) AddComponent(t);
-		}
-
 		public Transform transform { get { Alive(); return m_Transform; } }
 		internal Transform tr { get { return m_Transform; } }
 		public GameObject gameObject { get { return this; } }
 		public bool activeSelf { get { return activeSelf_; } }
+		public string tag { get; set; }
 		public bool activeInHierarchy
 		{
 			get
@@ -113,10 +98,6 @@ namespace UnityEngine
 				return true;
 			}
 		}
-		public string tag { get; set; }
-		public int layer { get; set; }
-		public bool isStatic { get; set; }
-		public GameObject gameObjectRoot { get { return m_Transform.root.go; } }
 
 		// In the scene: the root is not a prefab asset.
 		internal bool InScene
@@ -146,28 +127,12 @@ namespace UnityEngine
 			return null;
 		}
 
-		public Component GetComponent(Type type)
-		{
-			Alive();
-			foreach (Component c in components) if (!c.destroyed && type.IsInstanceOfType(c)) return c;
-			return null;
-		}
-
-		public Component GetComponent(string type)
-		{
-			foreach (Component c in components) if (!c.destroyed && c.GetType().Name == type) return c;
-			return null;
-		}
-
 		public T[] GetComponents<T>() where T : class
 		{
 			List<T> r = new List<T>();
 			foreach (Component c in components) if (!c.destroyed && c is T) r.Add(c as T);
 			return r.ToArray();
 		}
-
-		public T GetComponentInChildren<T>() where T : class { return m_Transform.FindInChildren<T>(); }
-		public T[] GetComponentsInChildren<T>() where T : class { return m_Transform.CollectInChildren<T>(); }
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 
@@ -178,12 +143,6 @@ namespace UnityEngine
 		}
 
 		public static GameObject Find(string name) { return Engine.Find(name); }
-
-		public static GameObject FindWithTag(string tag)
-		{
-			foreach (GameObject go in Engine.SceneObjects()) if (go.activeInHierarchy && go.tag == tag) return go;
-			return null;
-		}
 	}
 
 	public class Component : Object
@@ -193,13 +152,9 @@ namespace UnityEngine
 		public GameObject gameObject { get { Alive(); return go; } }
 		public Transform transform { get { Alive(); return go == null ? null : go.transform; } }
 		public override string name { get { return go == null ? base.name : go.name; } set { if (go != null) go.name = value; else base.name = value; } }
-		public string tag { get { return go.tag; } set { go.tag = value; } }
 
 		public T GetComponent<T>() where T : class { return go.GetComponent<T>(); }
-		public Component GetComponent(Type type) { return go.GetComponent(type); }
 		public T[] GetComponents<T>() where T : class { return go.GetComponents<T>(); }
-		public T GetComponentInChildren<T>() where T : class { return transform.FindInChildren<T>(); }
-		public T[] GetComponentsInChildren<T>() where T : class { return transform.CollectInChildren<T>(); }
 	}
 
 	public class Behaviour : Component
@@ -207,7 +162,6 @@ namespace UnityEngine
 		internal bool enabled_ = true;
 
 		public bool enabled { get { return enabled_; } set { enabled_ = value; } }
-		public bool isActiveAndEnabled { get { return enabled_ && go != null && go.activeInHierarchy; } }
 	}
 
 	public class MonoBehaviour : Behaviour
@@ -217,8 +171,6 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
 		public void StopCoroutine(Coroutine routine) { Engine.StopCoroutine(routine); }
-		public void StopCoroutine(IEnumerator routine) { Engine.StopCoroutine(this, routine); }
-		public void StopAllCoroutines() { Engine.StopAllCoroutines(this); }
 
 		public static void print(object message) { Debug.Log(message); }
 	}
@@ -227,7 +179,6 @@ namespace UnityEngine
 	{
 		internal MonoBehaviour owner;
 		internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
-		internal IEnumerator root;
 		internal double resumeAt = -1;
 		internal Coroutine waitFor;
 		internal bool done;
@@ -242,9 +193,7 @@ namespace UnityEngine
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
 	}
 
-	public sealed class WaitForEndOfFrame : YieldInstruction { }
-
-	public class Transform : Component, IEnumerable
+	public class Transform : Component
 	{
 		internal Transform parentRaw;
 		internal readonly List<Transform> children = new List<Transform>();
@@ -255,7 +204,6 @@ namespace UnityEngine
 		public Vector3 localPosition { get { return m_LocalPosition; } set { m_LocalPosition = value; } }
 		public Vector3 localScale { get { return m_LocalScale; } set { m_LocalScale = value; } }
 		public Quaternion localRotation { get { return m_LocalRotation; } set { m_LocalRotation = value; } }
-		public Vector3 localEulerAngles { get { return m_LocalRotation.eulerAngles; } set { m_LocalRotation = Quaternion.Euler(value); } }
 
 		// A world position set is read back exactly while neither it nor the parent's placement changed
 		// (the scripts compare positions with float ==).
@@ -308,7 +256,6 @@ namespace UnityEngine
 
 		public Vector3 up { get { return rotation * Vector3.up; } }
 		public Vector3 right { get { return rotation * Vector3.right; } }
-		public Vector3 forward { get { return rotation * Vector3.forward; } }
 
 		static Vector3 Divide(Vector3 v, Vector3 s)
 		{
@@ -322,9 +269,7 @@ namespace UnityEngine
 			set { SetParent(value, true); }
 		}
 
-		public void SetParent(Transform p) { SetParent(p, true); }
-
-		public void SetParent(Transform p, bool worldPositionStays)
+		void SetParent(Transform p, bool worldPositionStays)
 		{
 			if (ReferenceEquals(p, null) || p.destroyed) p = null;
 			if (p == parentRaw) return;
@@ -347,7 +292,7 @@ namespace UnityEngine
 			if (!wasActive && go.activeInHierarchy && go.InScene) Engine.AwakeTree(go);
 		}
 
-		public Transform root
+		internal Transform root
 		{
 			get
 			{
@@ -361,67 +306,14 @@ namespace UnityEngine
 
 		public Transform GetChild(int index)
 		{
-			if (index < 0 || index >= children.Count) throw new UnityException("Transform child out of bounds");
+			if (index < 0 || index >= children.Count) throw new ArgumentOutOfRangeException("index", "Transform child out of bounds");
 			return children[index];
 		}
 
-		public int GetSiblingIndex() { return parentRaw == null ? 0 : parentRaw.children.IndexOf(this); }
-
-		public Transform Find(string n)
-		{
-			string[] parts = n.Split('/');
-			Transform cur = this;
-			foreach (string part in parts)
-			{
-				Transform next = null;
-				foreach (Transform c in cur.children) if (c.go.name == part) { next = c; break; }
-				if (next == null) return null;
-				cur = next;
-			}
-			return cur;
-		}
-
-		public Transform FindChild(string n) { return Find(n); }
-
-		public bool IsChildOf(Transform p)
+		internal bool IsChildOf(Transform p)
 		{
 			for (Transform t = this; t != null; t = t.parentRaw) if (t == p) return true;
 			return false;
-		}
-
-		public void Translate(Vector3 v) { position = position + rotation * v; }
-		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
-		public void Rotate(Vector3 euler) { m_LocalRotation = m_LocalRotation * Quaternion.Euler(euler); }
-		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
-
-		public IEnumerator GetEnumerator() { return new List<Transform>(children).GetEnumerator(); }
-
-		internal T FindInChildren<T>() where T : class
-		{
-			if (go.activeInHierarchy)
-			{
-				T c = go.GetComponent<T>();
-				if (c != null) return c;
-			}
-			foreach (Transform t in children)
-			{
-				T r = t.FindInChildren<T>();
-				if (r != null) return r;
-			}
-			return null;
-		}
-
-		internal T[] CollectInChildren<T>() where T : class
-		{
-			List<T> r = new List<T>();
-			Collect(r);
-			return r.ToArray();
-		}
-
-		void Collect<T>(List<T> r) where T : class
-		{
-			foreach (Component c in go.components) if (!c.destroyed && c is T) r.Add(c as T);
-			foreach (Transform t in children) t.Collect(r);
 		}
 
 		internal void CopyLocal(Transform from)
@@ -430,11 +322,6 @@ namespace UnityEngine
 			m_LocalRotation = from.m_LocalRotation;
 			m_LocalScale = from.m_LocalScale;
 		}
-	}
-
-	public class UnityException : Exception
-	{
-		public UnityException(string message) : base(message) { }
 	}
 
 	public class MissingReferenceException : Exception

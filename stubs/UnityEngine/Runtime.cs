@@ -11,45 +11,22 @@ namespace UnityEngine
 		public static int targetFrameRate = -1;
 
 		public static string bundleIdentifier { get { return "com.example.match3"; } }
-		public static string identifier { get { return bundleIdentifier; } }
-		public static string version { get { return "1.0"; } }
-		public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
-		public static bool isEditor { get { return false; } }
-		public static bool isMobilePlatform { get { return true; } }
-		public static NetworkReachability internetReachability { get { return NetworkReachability.NotReachable; } }
-		public static string persistentDataPath { get { return Path.GetTempPath(); } }
 
 		public static void OpenURL(string url) { EngineHost.Say("URL: " + url); }
 		public static void Quit() { EngineHost.Say("quit"); }
 		public static void LoadLevel(string name) { Engine.LoadScene(name); }
-		public static string loadedLevelName { get { return Engine.activeScene; } }
 	}
-
-	public enum RuntimePlatform { OSXEditor = 0, WindowsEditor = 7, IPhonePlayer = 8, Android = 11 }
-	public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
 
 	public static class Time
 	{
 		public static float time { get { return (float)Engine.time; } }
 		public static float deltaTime { get { return Engine.deltaTime; } }
-		public static float timeSinceLevelLoad { get { return (float)Engine.time; } }
-		public static float realtimeSinceStartup { get { return (float)Engine.time; } }
-		public static int frameCount { get { return Engine.frameCount; } }
-		public static float timeScale = 1f;
 	}
 
 	public static class Screen
 	{
 		public static int width { get { return 1080; } }
 		public static int height { get { return 1920; } }
-		public static float dpi { get { return 420f; } }
-		public static int sleepTimeout;
-	}
-
-	public static class SleepTimeout
-	{
-		public const int NeverSleep = -1;
-		public const int SystemSetting = -2;
 	}
 
 	public enum KeyCode
@@ -114,17 +91,10 @@ namespace UnityEngine
 		public static bool GetMouseButtonUp(int button) { return button == 0 && upNow; }
 		public static bool GetMouseButton(int button) { return button == 0 && held; }
 		public static bool GetKeyDown(KeyCode key) { return keysDown.Contains(key); }
-		public static bool GetKey(KeyCode key) { return keysDown.Contains(key); }
-		public static bool GetKeyUp(KeyCode key) { return false; }
-
-		public static bool GetButtonDown(string buttonName) { return buttonName == "Fire1" && downNow; }
 		public static bool GetButtonUp(string buttonName) { return buttonName == "Fire1" && upNow; }
-		public static bool GetButton(string buttonName) { return buttonName == "Fire1" && held; }
-
-		public static int touchCount { get { return 0; } }
 	}
 
-	// Ints (and strings) kept in memory and in EngineHost.PrefsFile as "key=value" lines.
+	// Ints kept in memory and in EngineHost.PrefsFile as "key=value" lines.
 	public static class PlayerPrefs
 	{
 		static Dictionary<string, string> values;
@@ -167,35 +137,7 @@ namespace UnityEngine
 			Save();
 		}
 
-		public static string GetString(string key) { return GetString(key, ""); }
-
-		public static string GetString(string key, string defaultValue)
-		{
-			string s;
-			return Values.TryGetValue(key, out s) ? s : defaultValue;
-		}
-
-		public static void SetString(string key, string value)
-		{
-			Values[key] = (value ?? "").Replace("\n", " ");
-			Save();
-		}
-
-		public static bool HasKey(string key) { return Values.ContainsKey(key); }
-
-		public static void DeleteKey(string key)
-		{
-			Values.Remove(key);
-			Save();
-		}
-
-		public static void DeleteAll()
-		{
-			Values.Clear();
-			Save();
-		}
-
-		public static void Save()
+		static void Save()
 		{
 			if (loadedFrom == null) return;
 			List<string> lines = new List<string>();
@@ -214,9 +156,6 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log(object message) { EngineHost.Say("log: " + message); }
-		public static void LogWarning(object message) { EngineHost.Say("log: " + message); }
-		public static void LogError(object message) { EngineHost.Say("log: " + message); }
-		public static void LogException(Exception e) { Engine.ReportException("log: exception ", e); }
 	}
 
 	// No network here: done at once, with an error.
@@ -225,23 +164,11 @@ namespace UnityEngine
 		readonly string m_Url;
 
 		public WWW(string url) { m_Url = url; }
-		public WWW(string url, WWWForm form) { m_Url = url; }
 
-		public string url { get { return m_Url; } }
 		public bool isDone { get { return true; } }
 		public string error { get { return "no network"; } }
-		public string text { get { return ""; } }
-		public byte[] bytes { get { return new byte[0]; } }
-		public float progress { get { return 1f; } }
-		public Texture2D texture { get { return new Texture2D(8, 8); } }
 		public void LoadImageIntoTexture(Texture2D tex) { }
 		public void Dispose() { }
-	}
-
-	public sealed class WWWForm
-	{
-		public void AddField(string fieldName, string value) { }
-		public void AddField(string fieldName, int i) { }
 	}
 
 	public static class GUILayout
@@ -257,7 +184,6 @@ namespace UnityEngine.SceneManagement
 		internal string m_Name;
 
 		public string name { get { return m_Name; } }
-		public bool IsValid() { return m_Name != null; }
 	}
 
 	public static class SceneManager

@@ -28,7 +28,7 @@ public class GamePlayTests
 
 	static int Num(string show, string name) => int.Parse(Regex.Match(show, "^" + name + ": (-?\\d+)", RegexOptions.Multiline).Groups[1].Value);
 
-	// Line-making swaps (only with pieces from row FROMROW down) until DONE holds for `show`, at most MAX.
+	// Line-making swaps (with pieces from row FROMROW down while there are such) until DONE holds for `show`, at most MAX.
 	static string SwapUntil(HostSession s, Func<string, bool> done, int max = 90, int fromRow = 0)
 	{
 		for (int i = 0; i < max; i++)
@@ -38,7 +38,7 @@ public class GamePlayTests
 			int?[,] b = HostSession.Board(show);
 			for (int r = 0; r < fromRow; r++)
 				for (int c = 0; c < 8; c++) b[r, c] = null;
-			string swap = HostSession.FindSwap(b);
+			string swap = HostSession.FindSwap(b) ?? HostSession.FindSwap(HostSession.Board(show));
 			if (swap != null) s.Do("swap " + swap);
 			s.Do("wait 2");
 		}
@@ -81,6 +81,40 @@ public class GamePlayTests
 		s.Do("swap " + HostSession.FindSwap(HostSession.Board(show)));
 		s.Do("wait 2");
 		Assert.Contains("moves: 19", s.Do("show"));
+	}
+
+	[Fact]
+	public void Job14_ALockedPieceDoesNotSwapAndALineThroughItClearsTheLock()
+	{
+		using var s = Level(4);
+		s.Do("tap 0 0");
+		s.Do("wait 1");
+		string show = s.Do("show");
+		Assert.Contains("row 3: 1* 9* ", show);
+		s.Do("swap 3 1 right");
+		s.Do("wait 2");
+		Assert.Equal(show, s.Do("show"));
+		show = SwapUntil(s, sh => Regex.Matches(sh, "\\*").Count < 4);
+		Assert.True(Regex.Matches(show, "\\*").Count < 4);
+	}
+
+	[Fact]
+	public void Job14_BricksBreakAndShellsOpenIntoPearls()
+	{
+		using var s = Level(8);
+		s.Do("tap 0 0");
+		s.Do("wait 1");
+		Assert.Contains("row 0: 59 ", s.Do("show"));
+		bool pearl = false, broken = false;
+		SwapUntil(s, sh =>
+		{
+			int?[,] b = HostSession.Board(sh);
+			foreach (int? code in b) pearl |= code == 58;
+			broken |= b[0, 0] != 59;
+			return sh.Contains("goals: none");
+		});
+		Assert.True(pearl);
+		Assert.True(broken);
 	}
 
 	[Theory]
@@ -144,18 +178,21 @@ public class GamePlayTests
 		Assert.Contains("coin=0", show);
 	}
 
-	[Fact]
-	public void Job19_RescueBalloonBurstFailsTheHolidayLevel()
+	// A missed rescue balloon drifts off pumping until it bursts (41 s on slow levels, 10 s on fast ones).
+	[Theory]
+	[InlineData("NormalMode.NormalMode_Click", "MyLevel", 10, 30, 15, "save 1,1")]
+	[InlineData("HoliDayMode.HoliDayMode_Click", "MyLevel_HoliDay", 51, 8, 6, "save 1,1,1")]
+	public void Job19_RescueBalloonBurstFailsTheLevel(string mode, string key, int level, int pumping, int more, string goal)
 	{
-		using var s = new HostSession(new Dictionary<string, int> { ["MyLevel_HoliDay"] = 51 });
-		foreach (string c in new[] { "wait 3", "click HomePageButton_Click.Play_Click", "wait 2", "click HoliDayMode.HoliDayMode_Click", "wait 2", "tap 51", "wait 3", "tap 0 0", "wait 8" })
+		using var s = new HostSession(new Dictionary<string, int> { [key] = level });
+		foreach (string c in new[] { "wait 3", "click HomePageButton_Click.Play_Click", "wait 2", "click " + mode, "wait 2", "tap " + level, "wait 3", "tap 0 0", "wait " + pumping })
 			s.Do(c);
 		string show = s.Do("show");
 		Assert.Matches("\\| [1-9][0-9] % \\|", show);     // the balloon being pumped
 		Assert.DoesNotContain("state:", show);
-		s.Do("wait 6");
+		s.Do("wait " + more);
 		show = s.Do("show");
-		Assert.Contains("goals: save 1,1,1", show);
+		Assert.Contains("goals: " + goal, show);
 		Assert.Contains("state: level failed", show);
 	}
 
@@ -257,6 +294,19 @@ public class GamePlayTests
 	}
 
 	[Fact]
+	public void Job23_HolidayWinSavesHolidayProgressAndNextOpensTheHolidayMap()
+	{
+		using var s = new HostSession(new Dictionary<string, int> { ["MyLevel_HoliDay"] = 2 });
+		foreach (string c in new[] { "wait 3", "click HomePageButton_Click.Play_Click", "wait 2", "click HoliDayMode.HoliDayMode_Click", "wait 2", "tap 2", "wait 3" })
+			s.Do(c);
+		Assert.Contains("level: 2 mode 3", Won(s));
+		Assert.Contains("scene: LevelPage_HoliDay", s.Do("click LvlComplete_ButtonClick.Next_Click"));
+		string show = s.Do("show");
+		Assert.Contains("stars 2:3", show);
+		Assert.Contains("MyLevel=0 MyLevel_HoliDay=3", show);
+	}
+
+	[Fact]
 	public void Job23_WinDialogButtonsWaitForTheSlideInAndAReplayedLevelUnlocksNothingMore()
 	{
 		using var s = Level(2, new Dictionary<string, int> { ["MyLevel"] = 5 });
@@ -305,7 +355,7 @@ public class GamePlayTests
 		s.Do("tap 0 0");
 		s.Do("wait 1");
 		// Lines below the characters never lift them: the moves run out with the goal open.
-		string show = SwapUntil(s, sh => sh.Contains("state:"), 120, 4);
+		string show = SwapUntil(s, sh => sh.Contains("state:"), 120, 3);
 		Assert.Contains("moves: 0", show);
 		Assert.Matches("goals: characters \\d,\\d", show);
 		Assert.Contains("state: continue?", show);
