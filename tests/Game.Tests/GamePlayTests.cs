@@ -83,6 +83,28 @@ public class GamePlayTests
 		Assert.Contains("moves: 19", s.Do("show"));
 	}
 
+	// Job 16: after idling, the hint pulses a piece whose move makes a line; a press stops it.
+	[Fact]
+	public void Job16_IdlingShowsAHintThatMakesALine()
+	{
+		using var s = Level(1);
+		s.Do("tap 0 0");
+		string show = s.Do("wait 8") + s.Do("show");
+		Match hint = Regex.Match(show, "^row (\\d): (.*)!", RegexOptions.Multiline);
+		Assert.True(hint.Success, show);
+		int r = int.Parse(hint.Groups[1].Value), c = hint.Groups[2].Value.Split(' ').Length - 1;
+		int?[,] b = HostSession.Board(show);
+		bool line = false;
+		foreach (var (dr, dc) in new[] { (0, 1), (0, -1), (1, 0), (-1, 0) })
+			if (r + dr is >= 0 and < 8 && c + dc is >= 0 and < 8)
+			{
+				var t = (int?[,])b.Clone();
+				(t[r, c], t[r + dr, c + dc]) = (t[r + dr, c + dc], t[r, c]);
+				line |= HostSession.Lines(t, r + dr, c + dc);
+			}
+		Assert.True(line, show);
+	}
+
 	[Fact]
 	public void Job14_ALockedPieceDoesNotSwapAndALineThroughItClearsTheLock()
 	{

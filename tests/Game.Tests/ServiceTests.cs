@@ -3,6 +3,7 @@ using UnityEngine;
 using Xunit;
 
 // Jobs 28-31: the store, Facebook, Google Play and the ads, through their stand-ins.
+[Collection("Engine in process")]
 public class ServiceTests
 {
     // Level 11 (a tap level) fails by itself 15 s after its goal panel is tapped away.
@@ -53,8 +54,17 @@ public class ServiceTests
     [Fact]
     public void FacebookConnectPaysTheFirstLoginBonusOnce()
     {
-        string output = HostRun.Play("wait 3", "click DemoScript.Login", "wait 1", "click DemoScript.LogOut",
-            "click DemoScript.Login", "wait 1", "show");
+        using var s = new HostSession();
+        Assert.Contains("facebook icon: connect", s.Do("show"));
+        s.Do("wait 3");
+        s.Do("click DemoScript.Login");
+        Assert.Contains("facebook icon: disconnect", s.Do("wait 1") + s.Do("show"));
+        s.Do("click DemoScript.LogOut");
+        Assert.Contains("facebook icon: connect", s.Do("wait 1") + s.Do("show"));
+        s.Do("click DemoScript.Login");
+        s.Do("wait 1");
+        s.Do("show");
+        string output = s.All;
         Assert.Contains("> fb: login email", output);
         Assert.Contains("> fb: logout", output);
         Assert.Contains("prefs: coin=100 ", output);
