@@ -260,8 +260,8 @@ public static class GamePlayScene
 
 		LvlCompleteDialogue d = root.GetComponent<LvlCompleteDialogue>();
 		d.diag = diag;
-		d.share = Gated("Share", root, -0.25f, 1335);
-		d.invite = Gated("Invite", root, -0.25f, 1335);
+		d.share = Gated("Share", root, -0.25f, 1335, typeof(DemoScript));
+		d.invite = Gated("Invite", root, -0.25f, 1335, typeof(DemoScript));
 		d.shop = Kit.Obj("Shop", diag, 0, 0, typeof(UISprite), typeof(ShopAndWatchAnimation));
 		d.watchVideo = Kit.Obj("WatchVideo", diag, 0, 0, typeof(UISprite), typeof(ShopAndWatchAnimation));
 		d.p1 = Kit.Obj("Friend1", diag, 0, 0, typeof(UITexture));
@@ -300,8 +300,8 @@ public static class GamePlayScene
 		Label("Coins", diag, 0, 0);
 		GameOverDialogue d = root.GetComponent<GameOverDialogue>();
 		d.diag = diag;
-		d.share = Gated("Share", root, -0.25f, 1335);
-		d.invite = Gated("Invite", root, -0.25f, 1335);
+		d.share = Gated("Share", root, -0.25f, 1335, typeof(DemoScript));
+		d.invite = Gated("Invite", root, -0.25f, 1335, typeof(DemoScript));
 		d.buy = Kit.Obj("Buy", diag, 0, 0, typeof(UISprite));
 		d.watchVideo = Kit.Obj("WatchVideo", diag, 0, 0, typeof(UISprite));
 	}
@@ -361,11 +361,13 @@ public static class GamePlayScene
 	// A dialog button whose slide-in ends at world y TARGET; its holder maps that to local y
 	// THRESHOLD + 10, so the click gate (local y >= THRESHOLD) opens only once it has arrived.
 	// It waits below the screen.
-	static GameObject Gated(string name, GameObject parent, float target, float threshold)
+	static GameObject Gated(string name, GameObject parent, float target, float threshold, params Type[] more)
 	{
 		GameObject holder = Kit.Obj(name + "Holder", parent, 0, 0);
 		holder.transform.position = new Vector3(0, target - (threshold + 10) * Ui, 0);
 		holder.transform.localScale = new Vector3(Ui, Ui, 1);
-		return Kit.Obj(name, holder, 0, threshold - 8000, typeof(UISprite), typeof(UIPlaySound), typeof(UiBUttonSoundPlay));
+		GameObject button = Kit.Obj(name, holder, 0, threshold - 8000, typeof(UISprite), typeof(UIPlaySound), typeof(UiBUttonSoundPlay));
+		foreach (Type t in more) Kit.AddTo(button, t);
+		return button;
 	}
 }

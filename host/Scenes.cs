@@ -324,7 +324,7 @@ public static class Scenes
 	{
 		Camera_();
 		SoundObj();
-		Label("Title", null, 0, 3, "Pop Mania - Match 3 Game");
+		Label("Title", null, 0, 3, "Match 3 Game");
 		Button("PlayMore", null, -1, -2, typeof(PlayMore));
 		Button("Promotion", null, 1, -2, typeof(PromationScript));
 		Button("Back", null, -2.3f, 4.4f, typeof(LevelLoad)).GetComponent<LevelLoad>().LevelName = "HomePage";

@@ -174,7 +174,7 @@ public class FirstMatch : MonoBehaviour {
 		}
 	}
 		disableTween ();
-		if (Play.gameObjectMatrix [matchRow, matchCol].GetComponent<Animator> () != null) {
+		if (isFirstMatch && Play.gameObjectMatrix [matchRow, matchCol].GetComponent<Animator> () != null) {
 		Play.gameObjectMatrix [matchRow, matchCol].GetComponent<Animator> ().enabled = false;
 		}
 		if (!isFirstMatch) {

@@ -7,7 +7,7 @@ using Xunit;
 public class GamePlayTests
 {
 	// From the start to the board of normal level LEVEL (level 1 through Help); the goal panel still up.
-	static HostSession Level(int level, Dictionary<string, int> prefs = null)
+	internal static HostSession Level(int level, Dictionary<string, int> prefs = null)
 	{
 		prefs ??= new Dictionary<string, int>();
 		prefs.TryAdd("MyLevel", level);
@@ -57,7 +57,7 @@ public class GamePlayTests
 		return show;
 	}
 
-	static string Won(HostSession s)
+	internal static string Won(HostSession s)
 	{
 		s.Do("tap 0 0");
 		s.Do("wait 1");

@@ -51,6 +51,19 @@ public class ServiceTests
         }
     }
 
+    // The SDK's example Pay menu (no scene of the game holds it): Call Pay answers unpaid.
+    [Fact]
+    public void ExamplePayMenuIsAnsweredUnpaid()
+    {
+        var reports = new List<string>();
+        EngineHost.Report = reports.Add;
+        new GameObject("Pay").AddComponent(Type.GetType("Facebook.Unity.Example.Pay, Assembly-CSharp"));
+        Facebook.Unity.Example.ConsoleBase.Press("Call Pay");
+        EngineHost.Frame();
+        Assert.Contains(reports, r => r.StartsWith("fb: pay refused"));
+        Assert.DoesNotContain(reports, r => r.Contains("Success Response"));
+    }
+
     [Fact]
     public void FacebookConnectPaysTheFirstLoginBonusOnce()
     {
@@ -101,15 +114,14 @@ public class ServiceTests
     }
 
     [Fact]
-    public void LevelCompleteSubmitsTheScoreAndShowsTheLeaderboard()
+    public void LevelCompleteSubmitsTheScoreShowsTheLeaderboardAndPaysShareAndInvite()
     {
-        using var s = new HostSession(new Dictionary<string, int> { ["MyLevel"] = 2 });
-        foreach (string c in new[] { "wait 3", "click HomePageButton_Click.Play_Click", "wait 2", "click NormalMode.NormalMode_Click",
-            "wait 2", "tap 2", "wait 3", "tap 0 0" })
-            s.Do(c);
-        Assert.Contains("state: level complete", s.PlayUntil("state: level complete", 90));
-        s.Do("wait 4");
+        using var s = GamePlayTests.Level(2);
+        Assert.Contains("coin=0 ", GamePlayTests.Won(s));
         Assert.Contains("> leaderboard: YOUR_LEADERBOARD_ID", s.Do("click LvlComplete_ButtonClick.LeaderBoard_Click"));
         Assert.Matches("> score: [1-9][0-9]* to YOUR_LEADERBOARD_ID", s.All);
+        Assert.Contains("> fb: app request", s.Do("click DemoScript.Invite"));
+        Assert.Contains("> fb: share", s.Do("click DemoScript.Share"));
+        Assert.Contains("coin=200 ", s.Do("show"));
     }
 }
