@@ -26,8 +26,6 @@ public class GamePlayTests
 		return s;
 	}
 
-	static int Num(string show, string name) => int.Parse(Regex.Match(show, "^" + name + ": (-?\\d+)", RegexOptions.Multiline).Groups[1].Value);
-
 	// Line-making swaps (with pieces from row FROMROW down while there are such) until DONE holds for `show`, at most MAX.
 	static string SwapUntil(HostSession s, Func<string, bool> done, int max = 90, int fromRow = 0)
 	{
@@ -100,7 +98,7 @@ public class GamePlayTests
 			{
 				var t = (int?[,])b.Clone();
 				(t[r, c], t[r + dr, c + dc]) = (t[r + dr, c + dc], t[r, c]);
-				line |= HostSession.Lines(t, r + dr, c + dc);
+				line |= HostSession.Run(t, r + dr, c + dc) >= 3;
 			}
 		Assert.True(line, show);
 	}
@@ -157,7 +155,7 @@ public class GamePlayTests
 		s.Do("click PowerButtonClick.PowerDestroy");
 		s.Do("wait 4");
 		string show = s.Do("show");
-		Assert.True(Num(show, "score") > 0);
+		Assert.True(HostSession.Num(show, "score") > 0);
 		Assert.Contains("moves: 25", show);
 		for (int p = 1; p <= 4; p++) Assert.Contains("power" + (p - 1) + "=" + (p == power ? 0 : 1), show);
 	}
@@ -174,7 +172,7 @@ public class GamePlayTests
 		s.Do("click PowerButtonClick.PowerDestroy");
 		s.Do("wait 2");
 		string show = s.Do("show");
-		Assert.Equal(0, Num(show, "score"));
+		Assert.Equal(0, HostSession.Num(show, "score"));
 		Assert.Equal(HostSession.Board(before), HostSession.Board(show));
 	}
 
@@ -186,7 +184,7 @@ public class GamePlayTests
 		Assert.Contains("seconds: 60", s.Do("show"));      // not while the goal panel is up
 		s.Do("tap 0 0");
 		s.Do("wait 10");
-		int left = Num(s.Do("show"), "seconds");
+		int left = HostSession.Num(s.Do("show"), "seconds");
 		Assert.InRange(left, 49, 51);
 		s.Do("wait 55");
 		string show = s.Do("show");
@@ -196,7 +194,7 @@ public class GamePlayTests
 		s.Do("wait 1");
 		show = s.Do("show");
 		Assert.DoesNotContain("state:", show);
-		Assert.InRange(Num(show, "seconds"), 9, 10);
+		Assert.InRange(HostSession.Num(show, "seconds"), 9, 10);
 		Assert.Contains("coin=0", show);
 	}
 
@@ -222,7 +220,7 @@ public class GamePlayTests
 	public void Job20_ChallengeLivesBurstContinueThenGameOverWithTheScore()
 	{
 		using var s = Challenge(new Dictionary<string, int> { ["coin"] = 60 });
-		string show = SwapUntil(s, sh => Num(sh, "score") > 0);
+		string show = SwapUntil(s, sh => HostSession.Num(sh, "score") > 0);
 		Assert.Contains("lives: 3", show);
 		show = WaitFor(s, "state: continue?", 90);
 		Assert.Contains("lives: 0", show);
@@ -237,7 +235,7 @@ public class GamePlayTests
 		s.Do("wait 2");
 		s.Do("click DoYouWantToContinue_ButtonClick.PlayOn_Click");     // 10 coins: the coin notice, then game over
 		string output = s.Do("wait 4");
-		int score = Num(s.Do("show"), "score");
+		int score = HostSession.Num(s.Do("show"), "score");
 		Assert.Contains("> score: " + score + " to ", output);
 		show = s.Do("show");
 		Assert.Contains("state: game over", show);
@@ -271,7 +269,7 @@ public class GamePlayTests
 		}
 		string end = s.Do("show");
 		Assert.Contains("state: level complete", end);
-		Assert.Equal(300, Num(end, "score"));
+		Assert.Equal(300, HostSession.Num(end, "score"));
 	}
 
 	[Fact]
@@ -279,8 +277,8 @@ public class GamePlayTests
 	{
 		using var s = Level(2);
 		s.Do("tap 0 0");
-		string show = SwapUntil(s, sh => Num(sh, "score") >= 1500);
-		int moves = Num(show, "moves"), score = Num(show, "score");
+		string show = SwapUntil(s, sh => HostSession.Num(sh, "score") >= 1500);
+		int moves = HostSession.Num(show, "moves"), score = HostSession.Num(show, "score");
 		Assert.True(moves > 0);
 		bool special = false;
 		for (int i = 0; i < 120 && !show.Contains("state: level complete"); i++)
@@ -293,7 +291,7 @@ public class GamePlayTests
 		Assert.True(special);
 		Assert.Contains("moves: 0", show);
 		Assert.Contains("state: level complete", show);
-		Assert.True(Num(show, "score") > score);
+		Assert.True(HostSession.Num(show, "score") > score);
 	}
 
 	[Theory]
@@ -334,7 +332,7 @@ public class GamePlayTests
 		using var s = Level(2, new Dictionary<string, int> { ["MyLevel"] = 5 });
 		s.Do("tap 0 0");
 		s.Do("wait 1");
-		SwapUntil(s, show => Num(show, "score") >= 1500);
+		SwapUntil(s, show => HostSession.Num(show, "score") >= 1500);
 		for (int i = 0; i < 600 && !s.Do("show").Contains("state: level complete"); i++) s.Do("wait 0.1");
 		Assert.DoesNotContain("scene: LevelPage", s.Do("click LvlComplete_ButtonClick.Next_Click"));
 		s.Do("wait 4");
@@ -423,14 +421,14 @@ public class GamePlayTests
 		s.Do("wait 1");
 		string show = s.Do("show");
 		Assert.Contains("state: paused", show);
-		int seconds = Num(show, "seconds");
+		int seconds = HostSession.Num(show, "seconds");
 		s.Do("wait 10");
-		Assert.Equal(seconds, Num(s.Do("show"), "seconds"));
+		Assert.Equal(seconds, HostSession.Num(s.Do("show"), "seconds"));
 		s.Do("click PausedDiagButton_Click.Play_Click");
 		s.Do("wait 3");
 		show = s.Do("show");
 		Assert.DoesNotContain("state: paused", show);
-		Assert.True(Num(show, "seconds") < seconds);
+		Assert.True(HostSession.Num(show, "seconds") < seconds);
 		s.Do("click paused_ButtonClick.Paused_CLick");
 		s.Do("wait 2");
 		s.Do("click PausedDiagButton_Click.Replay_Click");
