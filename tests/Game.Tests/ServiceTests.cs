@@ -9,10 +9,9 @@ public class ServiceTests
     // Level 11 (a tap level) fails by itself 15 s after its goal panel is tapped away.
     static HostSession FailLevel11(int noads)
     {
-        var s = new HostSession(new Dictionary<string, int> { ["MyLevel"] = 11, ["noads"] = noads });
-        foreach (string c in new[] { "wait 3", "click HomePageButton_Click.Play_Click", "wait 2", "click NormalMode.NormalMode_Click",
-            "wait 2", "tap 11", "wait 3", "tap 0 0", "wait 15" })
-            s.Do(c);
+        var s = GamePlayTests.Level(11, new Dictionary<string, int> { ["noads"] = noads });
+        s.Do("tap 0 0");
+        s.Do("wait 15");
         return s;
     }
 
