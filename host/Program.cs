@@ -52,7 +52,7 @@ public static class Program
 	static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
 
 	// Runs one command; true means the session ends.
-	static bool Run(string input)
+	public static bool Run(string input)
 	{
 		string[] a = input.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
 		string cmd = a[0].ToLowerInvariant();
