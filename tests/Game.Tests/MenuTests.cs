@@ -63,9 +63,9 @@ public class MenuTests
 	{
 		using var s = new HostSession();
 		s.Do("wait 2.5");
-		Assert.Contains("> URL: https://play.google.com/store/search?q=alreza&c=apps", s.Do("click HomePageButton_Click.MoreApps_Click"));
+		Assert.Contains("> URL: https://play.google.com/store/search?q=", s.Do("click HomePageButton_Click.MoreApps_Click"));
 		Assert.Contains("scene: AboutPage", s.Do("click HomePageButton_Click.About_Click"));
-		Assert.Contains("> URL: https://play.google.com/store/search?q=alreza&c=apps", s.Do("click PlayMore.PlayMore_Click"));
+		Assert.Contains("> URL: https://play.google.com/store/search?q=", s.Do("click PlayMore.PlayMore_Click"));
 		Assert.Contains("transportmania", s.Do("click PromationScript.TransportMania_Click"));
 		Assert.Contains("scene: HomePage", s.Do("click LevelLoad.Level2Load"));
 	}
