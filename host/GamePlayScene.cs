@@ -52,10 +52,10 @@ public static class GamePlayScene
 		GameObject[] balloon = new GameObject[81];
 		for (int k = 0; k < balloon.Length; k++)
 		{
-			// Board pieces (colours, specials, characters, bird, fish, shells, pearls, bricks, bird-fly) are
-			// the raycast targets; bears lie under pieces and the coin flies over the board: no collider.
+			// Board pieces (colours, specials, characters, bird, fish, shells, pearls, bird-fly) are the
+			// raycast targets; bricks are fixed, bears lie under pieces and the coin flies over the board: no collider.
 			GameObject b = Kit.Prefab(Name(k), typeof(SpriteRenderer), typeof(Move), typeof(TweenScale));
-			if (k <= 68) ((BoxCollider2D)Kit.AddTo(b, typeof(BoxCollider2D))).size = new Vector2(1, 1);
+			if (k <= 68 && k != 59 && k != 60) ((BoxCollider2D)Kit.AddTo(b, typeof(BoxCollider2D))).size = new Vector2(1, 1);
 			if (k >= 61 && k <= 68) Kit.AddTo(b, typeof(MySprite));
 			if (k >= 69 && k <= 78) Kit.AddTo(b, typeof(BearMove));
 			b.GetComponent<TweenScale>().enabled = false;

@@ -202,6 +202,12 @@ public partial class Play : MonoBehaviour
 	//**********************************************************************
 	public void powerBlast(int value, int r, int c)
 	{
+		// The special leaves its cell before it fires, so its own blast does not meet it again.
+		if (value >= 10 && value <= 49)
+		{
+			stone[r, c] = 99;
+			Destroy(gameObjectMatrix[r, c]);
+		}
 		if (value >= 10 && value <= 19)
 		{
 			bombBlast(r, c);
