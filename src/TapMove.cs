@@ -21,6 +21,8 @@ public class TapMove : MonoBehaviour
 
     void OnMouseDown()
     {
+        // A tap while paused or after the level has ended changes no count and no end state.
+        if (paused_ButtonClick.ispaused || Play.isGoal || Play.isLevelComplete || Play.isLevelFailed || Play.isLevelFailedAlert || Play.isContinue || Play.isGameOver) return;
         // Only one mode branch runs; if neither Play.isTap nor Play.isFruitNinja is set, a tap
         // does nothing.
         if (Play.isTap)
@@ -54,8 +56,6 @@ public class TapMove : MonoBehaviour
                 }
                 
             }
-			// The pop and its 50 points happen only while no pause or end-of-level state is
-			// active, but the counts above were already reduced.
 			if (!paused_ButtonClick.ispaused) {
 				if (!Play.isGoal) {
 					if (!Play.isLevelComplete) {

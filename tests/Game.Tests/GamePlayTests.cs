@@ -273,6 +273,27 @@ public class GamePlayTests
 	}
 
 	[Fact]
+	public void Job21_TapsWhilePausedOrAfterTheLevelFailedChangeNothing()
+	{
+		using var s = Level(11);
+		s.Do("tap 0 0");
+		s.Do("wait 1");
+		s.Do("click paused_ButtonClick.Paused_CLick");
+		s.Do("wait 1");
+		for (int i = 0; i < 3; i++) s.Do("tap Balloon2(Clone)");
+		string paused = s.Do("show");
+		Assert.Contains("goals: tap 3,3", paused);
+		Assert.Contains("state: paused", paused);
+		s.Do("click PausedDiagButton_Click.Play_Click");
+		string failed = WaitFor(s, "state: level failed", 20);
+		string goals = Regex.Match(failed, "goals: .*").Value;
+		for (int i = 0; i < 3; i++) s.Do("tap Balloon2(Clone)");
+		string after = s.Do("show");
+		Assert.Contains(goals, after);
+		Assert.Contains("state: level failed", after);
+	}
+
+	[Fact]
 	public void Job22_BonusTimeTurnsMovesLeftIntoBlastsBeforeTheWin()
 	{
 		using var s = Level(2);

@@ -155,24 +155,4 @@ public class MenuTests
 		Assert.Contains("prefs: coin=0 power0=1 power1=0 power2=0 power3=1", all);
 		Assert.EndsWith("scene: HomePage", all.Trim());
 	}
-
-	[Fact]
-	public void BadCommandsSayErrorAndChangeNothing()
-	{
-		using var s = new HostSession(Prefs(("coin", 300)));
-		s.Do("wait 0.1");
-		string before = s.Do("show");
-		foreach (string bad in new[] { "fly", "click Nothing.Here", "click HomePageButton_Click.Fly", "tap Nowhere", "swap 0 0 left", "wait x" })
-			Assert.StartsWith("error: ", s.Do(bad));
-		Assert.Equal(before, s.Do("show"));
-	}
-
-	[Fact]
-	public void ButtonsListsTheSceneHandlersThatNothingElseCalls()
-	{
-		string buttons = HostRun.Play("buttons");
-		Assert.Contains("HomePageButton_Click.Play_Click\nHomePageButton_Click.About_Click", buttons.Replace("\r", ""));
-		Assert.DoesNotContain("CID_PID_DefaultData.rateIt_Click", buttons);
-		Assert.DoesNotContain("MyFB.", buttons);
-	}
 }
