@@ -49,8 +49,7 @@ public class CheckMatch : MonoBehaviour
         if (ModeScreen.Mode == 1 && !Play.isSaveBalloon && !Play.isTap && !Play.isFruitNinja)
         {
             // flag1 latches so the blink coroutine is started once per breathing phase rather than
-            // on every frame. Nothing in the shown code clears flag1 except Mywait2, so while it
-            // stays set the blink is not rescheduled.
+            // on every frame; Mywait clears it once the blink has played.
             if (this.anim.GetCurrentAnimatorStateInfo(0).IsName("Breathing") && !this.flag1)
             {
                 this.flag1 = true;
@@ -72,13 +71,13 @@ public class CheckMatch : MonoBehaviour
     }
 
     /// <summary>
-    /// Waits the given number of seconds, then plays the blink and clears flag.
+    /// Waits the given number of seconds, then plays the blink and clears flag1.
     /// </summary>
     private IEnumerator Mywait(float Mytime)
     {
         yield return new WaitForSeconds(Mytime);
         this.anim.Play("EyeBlinkGameplay");
-        this.flag = false;
+        this.flag1 = false;
         yield break;
     }
 

@@ -41,7 +41,7 @@ public class LvlComplete_ButtonClick : MonoBehaviour
     public void Home_Click()
     {
         if (GameObject.Find("LevelCompleteDialogue").
-            GetComponent<LvlCompleteDialogue>().invite.transform.localPosition.y >= 1335f)
+            GetComponent<LvlCompleteDialogue>().invite.transform.localPosition.y >= 1335f && !issendDiagBack)
         {
             if (LoadLevel.currentLevel % 5 != 0 && LoadLevel.currentLevel != 1)
             {
@@ -60,7 +60,7 @@ public class LvlComplete_ButtonClick : MonoBehaviour
     public void Replay_Click()
     {
         if (GameObject.Find("LevelCompleteDialogue").
-            GetComponent<LvlCompleteDialogue>().invite.transform.localPosition.y >= 1335f)
+            GetComponent<LvlCompleteDialogue>().invite.transform.localPosition.y >= 1335f && !issendDiagBack)
         {
             if (LoadLevel.currentLevel % 5 != 0 && LoadLevel.currentLevel != 1)
             {
@@ -117,7 +117,7 @@ public class LvlComplete_ButtonClick : MonoBehaviour
     public void Shop_Click()
 {
 		if (GameObject.Find("LevelCompleteDialogue").
-			GetComponent<LvlCompleteDialogue>().invite.transform.localPosition.y >= 1335f)
+			GetComponent<LvlCompleteDialogue>().invite.transform.localPosition.y >= 1335f && !issendDiagBack)
 		{
             if (LoadLevel.currentLevel % 5 != 0 && LoadLevel.currentLevel != 1)
             {
@@ -154,14 +154,14 @@ public class LvlComplete_ButtonClick : MonoBehaviour
     }
     /// <summary>
     /// Stars are stored under currentLevel - 1 because this runs before checkAutoSave advances the
-    /// level; finishing level 5 writes "MyStar4". Two or three stars are written only if they beat
-    /// the saved count.
+    /// level; finishing level 5 writes "MyStar4". Stars are written only if they beat the saved
+    /// count.
     /// </summary>
     void starSave()
     {
         if (ModeScreen.Mode == 1)
         {
-            if (myplay.starValue == 1)
+            if (myplay.starValue == 1 && PlayerPrefs.GetInt("MyStar" + (LoadLevel.currentLevel - 1)) < 1)
             {
                 PlayerPrefs.SetInt("MyStar" + (LoadLevel.currentLevel - 1),
                     myplay.starValue);
@@ -182,7 +182,7 @@ public class LvlComplete_ButtonClick : MonoBehaviour
             }
         } else if (ModeScreen.Mode == 3)
         {
-            if (myplay.starValue == 1)
+            if (myplay.starValue == 1 && PlayerPrefs.GetInt("MyStar_HoliDay" + (LoadLevel.currentLevel - 1)) < 1)
             {
                 PlayerPrefs.SetInt("MyStar_HoliDay" + (LoadLevel.currentLevel - 1),
                     myplay.starValue);

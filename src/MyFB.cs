@@ -96,6 +96,7 @@ public class MyFB : MonoBehaviour {
 				}
 					FBPostLevel(PlayerPrefs.GetInt("MyLevel"));
 					FBGetFriends();
+					GetObjectId();
 
 				}
 	
@@ -218,8 +219,8 @@ public class MyFB : MonoBehaviour {
 	{
 
 		if (isPublishPermission()) {
-			// objectid stays empty unless GetObjectId succeeded; at most 50 recipients, and
-			// results are ignored.
+			// objectid is the one GetObjectId made at the publish login; at most 50 recipients,
+			// and results are ignored.
 			FB.AppRequest (
 				text, 
 				OGActionType.ASKFOR,
@@ -412,6 +413,8 @@ public class MyFB : MonoBehaviour {
 		
 		Debug.Log (result.RawResult);
 		JSONObject json = new JSONObject(result.RawResult);
+		if (result.Error != null || json.GetField("data") == null)
+			return;
 		
 		for(int fcount =0;fcount<json.GetField("data").Count;fcount++)
 		{

@@ -99,11 +99,9 @@ public class ParentLevel : MonoBehaviour
 					this.mygm.name = (this.counter + 1).ToString();
 					this.mygm.transform.parent = base.transform;
 					this.counter++;
-					// Levelnumber starts at 0 and trails the displayed number by one, so this
-					// matches the node just created only as long as Find returns it; it also runs
-					// when the highest level is beyond the last node built, leaving the picture
-					// unparented.
-					if (this.Levelnumber == this.temphighestlevel && MyFB.instance.isFBLoggedIn())
+					// Levelnumber starts at 0 and trails the displayed number by one, so the node
+					// just created is the highest level's when Levelnumber + 1 equals it.
+					if (this.Levelnumber + 1 == this.temphighestlevel && MyFB.instance.isFBLoggedIn())
 					{
 						this.MyPic.transform.parent = GameObject.Find(this.temphighestlevel.ToString()).transform;
 						base.StartCoroutine(MyFB.instance.FBGetPicture(MyFB.instance.id, this.MyPic.GetComponent<SpriteRenderer>()));
@@ -180,7 +178,7 @@ public class ParentLevel : MonoBehaviour
 					this.mygm.transform.parent = base.transform;
 					this.counter++;
 					// Same placement and star rules as the normal mode, reading the holiday keys.
-					if (this.Levelnumber == this.temphighestlevel && MyFB.instance.isFBLoggedIn())
+					if (this.Levelnumber + 1 == this.temphighestlevel && MyFB.instance.isFBLoggedIn())
 					{
 						this.MyPic.transform.parent = GameObject.Find(this.temphighestlevel.ToString()).transform;
 						base.StartCoroutine(MyFB.instance.FBGetPicture(MyFB.instance.id, this.MyPic.GetComponent<SpriteRenderer>()));
@@ -239,18 +237,23 @@ public class ParentLevel : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Each friend's picture goes under the node named by that friend's level, so a level outside
-	/// the built range finds no node.
+	/// Each friend's picture goes under the node named by that friend's level; a level outside the
+	/// built range finds no node, and that friend gets no picture.
 	/// </summary>
 	public void GetLeaderboard()
 	{
 		for (int i = 0; i < MyFB.instance.FBFriendList.Count; i++)
 		{
+			GameObject node = GameObject.Find(MyFB.instance.FBFriendList[i].level.ToString());
+			if (node == null)
+			{
+				continue;
+			}
 			GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(this.MyPicPrefab);
 			this.frindpic.Add(gameObject);
-			this.frindpic[i].transform.parent = GameObject.Find(MyFB.instance.FBFriendList[i].level.ToString()).transform;
-			this.frindpic[i].transform.localPosition = new Vector3(-3f, -3f, 0f);
-			this.frindpic[i].transform.localScale = new Vector3(0.002f, 0.002f, 0.002f);
+			gameObject.transform.parent = node.transform;
+			gameObject.transform.localPosition = new Vector3(-3f, -3f, 0f);
+			gameObject.transform.localScale = new Vector3(0.002f, 0.002f, 0.002f);
 			base.StartCoroutine(MyFB.instance.FBGetPicture(MyFB.instance.FBFriendList[i].userid, gameObject.GetComponent<SpriteRenderer>()));
 		}
 	}

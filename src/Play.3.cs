@@ -210,8 +210,7 @@ public partial class Play : MonoBehaviour
 		else if(noOfBirdFly==4){
 				for(int k=0;k<4;k++){
 				collectObject[k]=(GameObject)Instantiate(balloon[birdNo[k]],new Vector3(-0.88f+k*0.6f,4.5f,0.0f),Quaternion.identity);
-				// Every entry in this branch gets the same stored position, (0, 3.89).
-				collectPosList.Add(new Vector3(0f,3.89f,0.0f));
+				collectPosList.Add(new Vector3(-0.88f+k*0.6f,3.89f,0.0f));
 				collectObject[k].transform.localScale=new Vector3(0.8f,0.8f,0.8f);
 				collectObject[k].GetComponent<MySprite>().enabled=false;
 				collectObject[k].transform.parent=GameObject.Find("TargetBallons").transform;
@@ -415,8 +414,10 @@ public partial class Play : MonoBehaviour
 			generateRandomBalloon(3,10);
 		}
 		/// <summary>
-		/// This fills balloonIndex with count distinct types from 0 to range-1, none of them 1, 5,
-		/// 6 or 7, then puts a fixed pair in slots 3 and 4.
+		/// This fills balloonIndex with count distinct types below range, none of them 0, 1, 5, 6
+		/// or 7, then puts a fixed pair in slots 3 and 4. Each pick is also compared with its own
+		/// empty slot, which holds 0; that keeps colour 0 out, as copyMatrix reads a 0 in tempStone
+		/// as "no new piece".
 		/// </summary>
 		private int[] generateRandomBalloon(int count, int range)
 		{

@@ -135,6 +135,9 @@ public partial class Play : MonoBehaviour
     {
         float m_Progress;
 
+        // The bar divides by what is left, so it holds its last value once that reaches 0.
+        if ((isTimeMode ? seconds : move) == 0)
+            return;
         if (isTimeMode)
             m_Progress = progress / (seconds * 2);
         else

@@ -587,10 +587,9 @@ public partial class Play : MonoBehaviour
 						// piece at y = blockY gives 8 - 1 - 0 = 7 (the last row), and one at
 						// blockY + 4.9 gives row 0.
 						currentRow = Play.row - 1 - (int)((hit.collider.transform.position.y - blockY) / stoneHeight);
-						// The column is truncated here but rounded for selectedCol. A position a
-						// hair below an exact column centre therefore maps one column lower here
-						// than it does there.
-						currentCol = (int)((hit.collider.transform.position.x - blockX) / stoneWidth);
+						// The column is rounded, as for selectedCol, so a position a hair below an
+						// exact column centre maps to the same column in both.
+						currentCol = (int)(Mathf.Round((hit.collider.transform.position.x - blockX) / stoneWidth));
 						currGameObject = hit.collider.gameObject;
 						tempCurrObjPos = hit.collider.transform.position;
 

@@ -26,14 +26,13 @@ public class PoppyHomeGoButton : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Keeps the best score: 2 or 3 stars overwrite only a lower stored value, while 1 star is
-	/// written unconditionally.
+	/// Keeps the best score: 1, 2 or 3 stars overwrite only a lower stored value.
 	/// </summary>
 	private void starSave()
 	{
 		if (ModeScreen.Mode == 1)
 		{
-			if (this.myplay.starValue == 1)
+			if (this.myplay.starValue == 1 && PlayerPrefs.GetInt("MyStar" + (LoadLevel.currentLevel - 1)) < 1)
 			{
 				// currentLevel is one-based here and the key zero-based, so level 5 stores under
 				// "MyStar4".
@@ -53,7 +52,7 @@ public class PoppyHomeGoButton : MonoBehaviour
 		}
 		else if (ModeScreen.Mode == 3)
 		{
-			if (this.myplay.starValue == 1)
+			if (this.myplay.starValue == 1 && PlayerPrefs.GetInt("MyStar_HoliDay" + (LoadLevel.currentLevel - 1)) < 1)
 			{
 				PlayerPrefs.SetInt("MyStar_HoliDay" + (LoadLevel.currentLevel - 1), this.myplay.starValue);
 			}

@@ -1,7 +1,8 @@
 // Stand-in for the Facebook SDK for Unity 7.x (namespace Facebook.Unity): FB, FB.Canvas, the delegates,
 // the result types, AccessToken, Utilities, HttpMethod and OGActionType. Nothing goes over the network:
 // login succeeds locally with the permissions asked, shares and app requests answer success, Graph calls
-// answer empty lists, and FB.Canvas.Pay (billing) answers unpaid. Dialogs are reported to the host.
+// answer empty lists (making an object answers its new id), and FB.Canvas.Pay (billing) answers unpaid.
+// Dialogs are reported to the host.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -124,11 +125,21 @@ namespace Facebook.Unity
             if (callback != null) callback(new Result { RawResult = "{\"request\":\"1\",\"to\":[]}" });
         }
 
+        // Ids of the Open Graph objects made here; 16 digits, as the service's.
+        static long lastObjectId = 1000000000000000;
+
         // Only the IDictionary overload: MyFB passes null as formData, which would be ambiguous otherwise.
+        // Posting to /me/objects/ makes an object and answers its new id; other calls answer empty lists.
         public static void API(string query, HttpMethod method, FacebookDelegate<IGraphResult> callback = null,
             IDictionary<string, string> formData = null)
         {
-            if (callback != null) callback(new Result { RawResult = "{\"data\":[]}" });
+            string answer = "{\"data\":[]}";
+            if (method == HttpMethod.POST && query.StartsWith("/me/objects/"))
+            {
+                answer = "{\"id\":\"" + (++lastObjectId) + "\"}";
+                Report("fb: object made " + lastObjectId);
+            }
+            if (callback != null) callback(new Result { RawResult = answer });
         }
 
         public static class Canvas

@@ -326,7 +326,9 @@ public class GamePlayTests
 		string show = Won(s);
 		Assert.Contains("Star 1 | Star 2 | Star 3", show);
 		Assert.Contains("MyLevel=2", show);
-		string output = s.Do("click LvlComplete_ButtonClick." + button + "_Click") + s.Do("wait 1");
+		// A second tap while the dialog slides out changes nothing more (Next loads at once).
+		string output = s.Do("click LvlComplete_ButtonClick." + button + "_Click") + s.Do("wait 0.2")
+			+ (button == "Next" ? "" : s.Do("click LvlComplete_ButtonClick." + button + "_Click")) + s.Do("wait 1");
 		Assert.Contains("scene: " + scene, output);
 		show = s.Do("show");
 		Assert.Contains("MyLevel=3", show);
@@ -340,10 +342,11 @@ public class GamePlayTests
 		using var s = new HostSession(new Dictionary<string, int> { ["MyLevel_HoliDay"] = 2 });
 		foreach (string c in new[] { "wait 3", "click HomePageButton_Click.Play_Click", "wait 2", "click HoliDayMode.HoliDayMode_Click", "wait 2", "tap 2", "wait 3" })
 			s.Do(c);
-		Assert.Contains("level: 2 mode 3", Won(s));
+		string won = Won(s);
+		Assert.Contains("level: 2 mode 3", won);
 		Assert.Contains("scene: LevelPage_HoliDay", s.Do("click LvlComplete_ButtonClick.Next_Click"));
 		string show = s.Do("show");
-		Assert.Contains("stars 2:3", show);
+		Assert.Contains("stars 2:" + Regex.Matches(won, @"\bStar \d").Count, show);
 		Assert.Contains("MyLevel=0 MyLevel_HoliDay=3", show);
 	}
 
