@@ -1,8 +1,8 @@
 using System.Text.RegularExpressions;
 using Xunit;
 
-// The GamePlay jobs (issue 8), played from the start as a player does: map -> level -> goal panel ->
-// board -> dialogs. Swaps (12), specials and obstacles (13-14) are in BoardTests; every goal kind (15)
+// The GamePlay jobs, played from the start as a player does: map -> level -> goal panel ->
+// board -> dialogs. Swaps, specials and obstacles are in BoardTests; every goal kind
 // in LevelTests.
 public class GamePlayTests
 {
@@ -65,7 +65,7 @@ public class GamePlayTests
 	}
 
 	[Fact]
-	public void Job11_GoalPanelShowsTheGoalAndItsReleaseStartsPlay()
+	public void GoalPanelShowsTheGoalAndItsReleaseStartsPlay()
 	{
 		using var s = Level(1);
 		string show = s.Do("show");
@@ -81,9 +81,9 @@ public class GamePlayTests
 		Assert.Contains("moves: 19", s.Do("show"));
 	}
 
-	// Job 16: after idling, the hint pulses a piece whose move makes a line; a press stops it.
+	// After idling, the hint pulses a piece whose move makes a line; a press stops it.
 	[Fact]
-	public void Job16_IdlingShowsAHintThatMakesALine()
+	public void IdlingShowsAHintThatMakesALine()
 	{
 		using var s = Level(1);
 		s.Do("tap 0 0");
@@ -104,7 +104,7 @@ public class GamePlayTests
 	}
 
 	[Fact]
-	public void Job14_ALockedPieceDoesNotSwapAndALineThroughItClearsTheLock()
+	public void ALockedPieceDoesNotSwapAndALineThroughItClearsTheLock()
 	{
 		using var s = Level(4);
 		s.Do("tap 0 0");
@@ -119,7 +119,7 @@ public class GamePlayTests
 	}
 
 	[Fact]
-	public void Job14_BricksBreakAndShellsOpenIntoPearls()
+	public void BricksBreakAndShellsOpenIntoPearls()
 	{
 		using var s = Level(8);
 		s.Do("tap 0 0");
@@ -142,7 +142,7 @@ public class GamePlayTests
 	[InlineData(2)]
 	[InlineData(3)]
 	[InlineData(4)]
-	public void Job17_PowerUpSpendsOneOnTheCellItIsDroppedOn(int power)
+	public void PowerUpSpendsOneOnTheCellItIsDroppedOn(int power)
 	{
 		var prefs = new Dictionary<string, int> { ["power0"] = 1, ["power1"] = 1, ["power2"] = 1, ["power3"] = 1 };
 		using var s = Level(9, prefs);
@@ -161,7 +161,7 @@ public class GamePlayTests
 	}
 
 	[Fact]
-	public void Job17_PowerUpWithNoneLeftDoesNothing()
+	public void PowerUpWithNoneLeftDoesNothing()
 	{
 		using var s = Level(9);
 		s.Do("tap 0 0");
@@ -177,7 +177,7 @@ public class GamePlayTests
 	}
 
 	[Fact]
-	public void Job18_TimeLevelCountsDownFromTheTapAndAContinueBuysTenSeconds()
+	public void TimeLevelCountsDownFromTheTapAndAContinueBuysTenSeconds()
 	{
 		using var s = Level(3, new Dictionary<string, int> { ["coin"] = 50 });
 		s.Do("wait 5");
@@ -202,7 +202,7 @@ public class GamePlayTests
 	[Theory]
 	[InlineData("NormalMode.NormalMode_Click", "MyLevel", 10, 30, 15, "save 1,1")]
 	[InlineData("HoliDayMode.HoliDayMode_Click", "MyLevel_HoliDay", 51, 8, 6, "save 1,1,1")]
-	public void Job19_RescueBalloonBurstFailsTheLevel(string mode, string key, int level, int pumping, int more, string goal)
+	public void RescueBalloonBurstFailsTheLevel(string mode, string key, int level, int pumping, int more, string goal)
 	{
 		using var s = new HostSession(new Dictionary<string, int> { [key] = level });
 		foreach (string c in new[] { "wait 3", "click HomePageButton_Click.Play_Click", "wait 2", "click " + mode, "wait 2", "tap " + level, "wait 3", "tap 0 0", "wait " + pumping })
@@ -217,7 +217,7 @@ public class GamePlayTests
 	}
 
 	[Fact]
-	public void Job20_ChallengeLivesBurstContinueThenGameOverWithTheScore()
+	public void ChallengeLivesBurstContinueThenGameOverWithTheScore()
 	{
 		using var s = Challenge(new Dictionary<string, int> { ["coin"] = 60 });
 		string show = SwapUntil(s, sh => HostSession.Num(sh, "score") > 0);
@@ -248,7 +248,7 @@ public class GamePlayTests
 	[Theory]
 	[InlineData(11, "tap")]
 	[InlineData(12, "fruit")]
-	public void Job21_TappingEveryTargetBalloonCompletesTheLevel(int level, string goal)
+	public void TappingEveryTargetBalloonCompletesTheLevel(int level, string goal)
 	{
 		using var s = Level(level);
 		string[] targets = Regex.Matches(s.Do("show"), "\\| (Balloon\\d) ").Select(m => m.Groups[1].Value).Distinct().ToArray();
@@ -273,7 +273,7 @@ public class GamePlayTests
 	}
 
 	[Fact]
-	public void Job21_TapsWhilePausedOrAfterTheLevelFailedChangeNothing()
+	public void TapsWhilePausedOrAfterTheLevelFailedChangeNothing()
 	{
 		using var s = Level(11);
 		s.Do("tap 0 0");
@@ -294,7 +294,7 @@ public class GamePlayTests
 	}
 
 	[Fact]
-	public void Job22_BonusTimeTurnsMovesLeftIntoBlastsBeforeTheWin()
+	public void BonusTimeTurnsMovesLeftIntoBlastsBeforeTheWin()
 	{
 		using var s = Level(2);
 		s.Do("tap 0 0");
@@ -320,7 +320,7 @@ public class GamePlayTests
 	[InlineData("Replay", "GamePlay")]
 	[InlineData("Home", "HomePage")]
 	[InlineData("Shop", "ShopPage")]
-	public void Job23_WinDialogShowsTheStarsSavesAndItsButtonsGoWhereTheySay(string button, string scene)
+	public void WinDialogShowsTheStarsSavesAndItsButtonsGoWhereTheySay(string button, string scene)
 	{
 		using var s = Level(2);
 		string show = Won(s);
@@ -337,7 +337,7 @@ public class GamePlayTests
 	}
 
 	[Fact]
-	public void Job23_HolidayWinSavesHolidayProgressAndNextOpensTheHolidayMap()
+	public void HolidayWinSavesHolidayProgressAndNextOpensTheHolidayMap()
 	{
 		using var s = new HostSession(new Dictionary<string, int> { ["MyLevel_HoliDay"] = 2 });
 		foreach (string c in new[] { "wait 3", "click HomePageButton_Click.Play_Click", "wait 2", "click HoliDayMode.HoliDayMode_Click", "wait 2", "tap 2", "wait 3" })
@@ -351,7 +351,7 @@ public class GamePlayTests
 	}
 
 	[Fact]
-	public void Job23_WinDialogButtonsWaitForTheSlideInAndAReplayedLevelUnlocksNothingMore()
+	public void WinDialogButtonsWaitForTheSlideInAndAReplayedLevelUnlocksNothingMore()
 	{
 		using var s = Level(2, new Dictionary<string, int> { ["MyLevel"] = 5 });
 		s.Do("tap 0 0");
@@ -365,7 +365,7 @@ public class GamePlayTests
 	}
 
 	[Fact]
-	public void Job24_HomesBoughtForCoinsSharedAndSpentOnTheMiniGame()
+	public void HomesBoughtForCoinsSharedAndSpentOnTheMiniGame()
 	{
 		using var s = Level(2, new Dictionary<string, int> { ["coin"] = 30 });
 		Won(s);
@@ -383,7 +383,7 @@ public class GamePlayTests
 	}
 
 	[Fact]
-	public void Job24_FifthLevelRaisesTheBonusHomeAlertWhoseGoOpensTheMiniGame()
+	public void FifthLevelRaisesTheBonusHomeAlertWhoseGoOpensTheMiniGame()
 	{
 		using var s = Level(5);
 		Won(s);
@@ -393,7 +393,7 @@ public class GamePlayTests
 	}
 
 	[Fact]
-	public void Job25_OutOfMovesAContinueForFiftyCoinsAddsFiveMoves()
+	public void OutOfMovesAContinueForFiftyCoinsAddsFiveMoves()
 	{
 		using var s = Level(5, new Dictionary<string, int> { ["coin"] = 100 });
 		s.Do("tap 0 0");
@@ -417,7 +417,7 @@ public class GamePlayTests
 	[InlineData("Level", "LevelPage")]
 	[InlineData("Replay", "GamePlay")]
 	[InlineData("Shop", "ShopPage")]
-	public void Job25_TooFewCoinsShowsTheCoinNoticeThenTheFailDialogWhoseButtonsWork(string button, string scene)
+	public void TooFewCoinsShowsTheCoinNoticeThenTheFailDialogWhoseButtonsWork(string button, string scene)
 	{
 		using var s = Level(3, new Dictionary<string, int> { ["coin"] = 40 });
 		s.Do("tap 0 0");
@@ -434,7 +434,7 @@ public class GamePlayTests
 	}
 
 	[Fact]
-	public void Job26_PauseStopsTheClockAndResumesThenReplayAndHome()
+	public void PauseStopsTheClockAndResumesThenReplayAndHome()
 	{
 		using var s = Level(3);
 		s.Do("click paused_ButtonClick.Paused_CLick");      // refused while the goal panel is up

@@ -13,7 +13,7 @@ public class MenuTests
 	static Dictionary<string, int> Prefs(params (string, int)[] p) => p.ToDictionary(x => x.Item1, x => x.Item2);
 
 	[Fact]
-	public void Job1_PlayCountsOnlyAfterTheIntroAndOpensModeScreen()
+	public void PlayCountsOnlyAfterTheIntroAndOpensModeScreen()
 	{
 		using var s = new HostSession();
 		Assert.Contains("scene: HomePage", s.Do(Play) + s.Do("wait 1") + s.Do("show"));
@@ -22,7 +22,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void Job2_EachModeOpensItsSceneAndBackGoesHome()
+	public void EachModeOpensItsSceneAndBackGoesHome()
 	{
 		string all = HostRun.Play(Then(ToMap, "click LevelLoad.Level2Load", "wait 0.5",
 			"click HoliDayMode.HoliDayMode_Click", "wait 1", "click LevelLoad.Level2Load", "wait 0.5",
@@ -34,7 +34,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void Job3_SwitchesSaveMuteAndSwapIconsAndStaySoAfterARestart()
+	public void SwitchesSaveMuteAndSwapIconsAndStaySoAfterARestart()
 	{
 		string off = HostRun.Play("click SoundButton.sound_ButtonClick", "click Music_Button.music_ButtonClick", "show");
 		Assert.Contains("switches: sound=1 soundoffb music=1 musicoffb", off);
@@ -46,7 +46,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void Job4_ExitDialogNoClosesItRateOpensTheStoreAndYesQuits()
+	public void ExitDialogNoClosesItRateOpensTheStoreAndYesQuits()
 	{
 		using var s = new HostSession();
 		s.Do("wait 2.5");
@@ -59,7 +59,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void Job5_LinksOpenTheirPagesAndAboutComesBack()
+	public void LinksOpenTheirPagesAndAboutComesBack()
 	{
 		using var s = new HostSession();
 		s.Do("wait 2.5");
@@ -71,7 +71,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void Job6_BackKeyInGamePlayOpensMainPageWhoseButtonsWork()
+	public void BackKeyInGamePlayOpensMainPageWhoseButtonsWork()
 	{
 		using var s = new HostSession();
 		foreach (string c in new[] { "wait 2.5", Play, "wait 1", "click ChallengeMode.ChallengeMode_Click", "wait 1" }) s.Do(c);
@@ -86,7 +86,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void Job7_MapsOpenLevelsUpToTheSavedOneWithStarsAndScroll()
+	public void MapsOpenLevelsUpToTheSavedOneWithStarsAndScroll()
 	{
 		using var s = new HostSession(Prefs(("MyLevel", 5), ("MyStar0", 3), ("MyStar1", 2), ("MyStar2", 1)));
 		foreach (string c in ToMap) s.Do(c);
@@ -98,7 +98,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void Job8_LevelOneGoesThroughHelpOtherOpenLevelsStraightInAndLockedOnesDoNothing()
+	public void LevelOneGoesThroughHelpOtherOpenLevelsStraightInAndLockedOnesDoNothing()
 	{
 		using (var s = new HostSession())
 		{
@@ -114,7 +114,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void Job9_TheMapHomeButtonSpendsOneHomeForTheMiniGame()
+	public void TheMapHomeButtonSpendsOneHomeForTheMiniGame()
 	{
 		using (var s = new HostSession())
 		{
@@ -131,7 +131,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void Job10_MiniGameDoorsGiveRewardsThenItsButtonReturnsToTheMap()
+	public void MiniGameDoorsGiveRewardsThenItsButtonReturnsToTheMap()
 	{
 		using var s = new HostSession(Prefs(("home", 1)));
 		foreach (string c in Then(ToMap, "click LevelPageHomeButton_Click.Home_Click")) s.Do(c);
@@ -146,7 +146,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void Job27_ShopSellsPowerUpsForCoinsAndGoReturnsHome()
+	public void ShopSellsPowerUpsForCoinsAndGoReturnsHome()
 	{
 		string all = HostRun.Play(Prefs(("coin", 600)), "wait 2.5", "click HomePageButton_Click.Shop_Click", "wait 1.5",
 			"click ShopPageBuy_ButtonClick.Buy1_Click", "click ShopPageBuy_ButtonClick.Buy4_Click",
