@@ -37,11 +37,11 @@ public class LoadLevel : MonoBehaviour
             this.transform.GetChild(0).gameObject.SetActive(false);
 
 
-            StartCoroutine(xyz());
+            StartCoroutine(loadAfterDelay());
         }
     }
 
-    private IEnumerator xyz()
+    private IEnumerator loadAfterDelay()
     {
         // The 1.5 s delay lets the falling sound and particles play before the scene changes.
         yield return new WaitForSeconds(1.5f);

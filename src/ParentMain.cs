@@ -5,11 +5,11 @@ using UnityEngine;
 /// </summary>
 public class ParentMain : MonoBehaviour
 {
-	private bool flag;
+	private bool hasSlidUp;
 
 	private void Start()
 	{
-		this.flag = false;
+		this.hasSlidUp = false;
 		iTween.MoveTo(base.gameObject, iTween.Hash(new object[]
 		{
 			"position",
@@ -23,7 +23,7 @@ public class ParentMain : MonoBehaviour
 
 	private void Update()
 	{
-		if (!this.flag && HomePageButton_Click.isPlayClicked)
+		if (!this.hasSlidUp && HomePageButton_Click.isPlayClicked)
 		{
 			iTween.MoveTo(base.gameObject, iTween.Hash(new object[]
 			{
@@ -34,7 +34,7 @@ public class ParentMain : MonoBehaviour
 				"easetype",
 				iTween.EaseType.easeOutBack
 			}));
-			this.flag = true;
+			this.hasSlidUp = true;
 		}
 	}
 }

@@ -16,9 +16,9 @@ public class PausedDialogue : MonoBehaviour
 
 	public GameObject play;
 
-	private bool flag;
+	private bool isDroppedIn;
 
-	private bool flagBack;
+	private bool isSentBack;
 
 	private Vector3 diagV;
 
@@ -47,16 +47,16 @@ public class PausedDialogue : MonoBehaviour
 		{
 			// The flags make each animation start once per pause; they are cleared only after the
 			// exit animation finishes.
-			if (!this.flag)
+			if (!this.isDroppedIn)
 			{
-				this.flag = true;
+				this.isDroppedIn = true;
 				base.StartCoroutine(this.Butt_Anims(0.4f));
 				this.myplay.mysoundObject.GetComponent<AudioSource>().clip = this.myplay.mysoundManager.myclip[15];
 				this.myplay.mysoundObject.GetComponent<AudioSource>().Play();
 			}
-			if (PausedDiagButton_Click.issendDiagBack && !this.flagBack)
+			if (PausedDiagButton_Click.issendDiagBack && !this.isSentBack)
 			{
-				this.flagBack = true;
+				this.isSentBack = true;
 				base.StartCoroutine(this.Butt_Anims_Back());
 				this.myplay.mysoundObject.GetComponent<AudioSource>().clip = this.myplay.mysoundManager.myclip[15];
 				this.myplay.mysoundObject.GetComponent<AudioSource>().Play();
@@ -164,23 +164,23 @@ public class PausedDialogue : MonoBehaviour
 			// The pause statics must be reset by hand because they persist across scene loads.
 			paused_ButtonClick.ispaused = false;
 			PausedDiagButton_Click.issendDiagBack = false;
-			this.flagBack = false;
-			this.flag = false;
+			this.isSentBack = false;
+			this.isDroppedIn = false;
 		}
 		else if (PausedDiagButton_Click.mode == 2)
 		{
 			SceneManager.LoadScene("GamePlay");
 			paused_ButtonClick.ispaused = false;
 			PausedDiagButton_Click.issendDiagBack = false;
-			this.flagBack = false;
-			this.flag = false;
+			this.isSentBack = false;
+			this.isDroppedIn = false;
 		}
 		else if (PausedDiagButton_Click.mode == 3)
 		{
 			paused_ButtonClick.ispaused = false;
 			PausedDiagButton_Click.issendDiagBack = false;
-			this.flagBack = false;
-			this.flag = false;
+			this.isSentBack = false;
+			this.isDroppedIn = false;
 			// Resuming in mode 2 restarts the gameplay animation.
 			if (ModeScreen.Mode == 2)
 			{

@@ -10,7 +10,7 @@ public class PoppyHomeNotification : MonoBehaviour
 {
 	public GameObject diag;
 
-	private bool flag;
+	private bool isShown;
 
 	private Play myplay;
 
@@ -23,9 +23,9 @@ public class PoppyHomeNotification : MonoBehaviour
 
 	public void Update()
 	{
-		if (Play.isPoppyHomeAlert && !this.flag)
+		if (Play.isPoppyHomeAlert && !this.isShown)
 		{
-			this.flag = true;
+			this.isShown = true;
 			this.myplay.mysoundObject.GetComponent<AudioSource>().clip = this.myplay.mysoundManager.myclip[15];
 			this.myplay.mysoundObject.GetComponent<AudioSource>().Play();
 			GameObject.Find("Trans").GetComponent<UISprite>().enabled = true;
@@ -38,14 +38,14 @@ public class PoppyHomeNotification : MonoBehaviour
 				"easetype",
 				iTween.EaseType.easeInOutBack
 			}));
-			base.StartCoroutine(this.xyz());
+			base.StartCoroutine(this.celebrateAfterDelay());
 		}
 	}
 
 	/// <summary>
 	/// Depends on child 7 of SoundObject being the celebration sound.
 	/// </summary>
-	private IEnumerator xyz()
+	private IEnumerator celebrateAfterDelay()
 	{
 		yield return new WaitForSeconds(1f);
 		UnityEngine.Object.Instantiate<GameObject>(this.myparticle);

@@ -9,7 +9,7 @@ public class PoppyTime : MonoBehaviour
 {
 	public GameObject diag;
 
-	private bool flag;
+	private bool isShown;
 
 	private Play myplay;
 
@@ -22,9 +22,9 @@ public class PoppyTime : MonoBehaviour
 
 	public void Update()
 	{
-		if (Play.itsPoppyTime && !this.flag)
+		if (Play.itsPoppyTime && !this.isShown)
 		{
-			this.flag = true;
+			this.isShown = true;
 			this.myplay.mysoundObject.GetComponent<AudioSource>().clip = this.myplay.mysoundManager.myclip[15];
 			this.myplay.mysoundObject.GetComponent<AudioSource>().Play();
 			iTween.MoveTo(this.diag, iTween.Hash(new object[]
@@ -36,11 +36,11 @@ public class PoppyTime : MonoBehaviour
 				"easetype",
 				iTween.EaseType.easeInOutBack
 			}));
-			base.StartCoroutine(this.xyz());
+			base.StartCoroutine(this.holdAndClose());
 		}
 	}
 
-	private IEnumerator xyz()
+	private IEnumerator holdAndClose()
 	{
 		yield return new WaitForSeconds(1f);
 		UnityEngine.Object.Instantiate<GameObject>(this.myparticle);
@@ -61,7 +61,7 @@ public class PoppyTime : MonoBehaviour
 		// is still moving out.
 		yield return new WaitForSeconds(0.4f);
 		Play.itsPoppyTime = false;
-		// Clearing itsPoppyTime without resetting flag keeps this pop-up from showing again in
+		// Clearing itsPoppyTime without resetting isShown keeps this pop-up from showing again in
 		// this scene.
 		Play.isPoppyTime = true;
 		yield break;
