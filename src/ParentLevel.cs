@@ -11,7 +11,7 @@ public class ParentLevel : MonoBehaviour
 {
 	public GameObject[] gm;
 
-	private int x;
+	private int style;
 
 	private int counter;
 
@@ -19,9 +19,9 @@ public class ParentLevel : MonoBehaviour
 
 	public Sprite[] spr;
 
-	private GameObject mygm;
+	private GameObject levelNode;
 
-	private int temphighestlevel;
+	private int highestLevel;
 
 	private int Levelnumber;
 
@@ -29,7 +29,7 @@ public class ParentLevel : MonoBehaviour
 
 	private GameObject MyPic;
 
-	private List<GameObject> frindpic;
+	private List<GameObject> friendPics;
 
 	private bool once;
 
@@ -39,16 +39,16 @@ public class ParentLevel : MonoBehaviour
 		// at 0, which is raised to 1 below.
 		if (ModeScreen.Mode == 1)
 		{
-			this.temphighestlevel = PlayerPrefs.GetInt("MyLevel");
+			this.highestLevel = PlayerPrefs.GetInt("MyLevel");
 		}
 		else if (ModeScreen.Mode == 3)
 		{
-			this.temphighestlevel = PlayerPrefs.GetInt("MyLevel_HoliDay");
+			this.highestLevel = PlayerPrefs.GetInt("MyLevel_HoliDay");
 		}
-		this.frindpic = new List<GameObject>();
+		this.friendPics = new List<GameObject>();
 		// Created once up front so it can be parented later, when the loop reaches the player's
 		// level.
-		this.MyPic = (UnityEngine.Object.Instantiate(this.MyPicPrefab) as GameObject);
+		this.MyPic = UnityEngine.Object.Instantiate(this.MyPicPrefab);
 		if (MyFB.instance.isPublishPermission())
 		{
 			MyFB.instance.FBGetFriends();
@@ -56,12 +56,12 @@ public class ParentLevel : MonoBehaviour
 		else if (MyFB.instance.isFBLoggedIn())
 		{
 			MyFB.instance.FBLoginWithPublish();
-			MyFB.instance.FBPostLevel(this.temphighestlevel);
+			MyFB.instance.FBPostLevel(this.highestLevel);
 		}
 		// A missing key reads as 0, so a fresh install starts with level 1 as the highest reached.
-		if (this.temphighestlevel == 0)
+		if (this.highestLevel == 0)
 		{
-			this.temphighestlevel = 1;
+			this.highestLevel = 1;
 		}
 		if (ModeScreen.Mode == 1)
 		{
@@ -71,63 +71,62 @@ public class ParentLevel : MonoBehaviour
 			{
 				for (int j = 0; j < 2; j++)
 				{
-					// The prefab style changes every 10 levels and cycles through styles 1 to 9: x
+					// The prefab style changes every 10 levels and cycles through styles 1 to 9: style
 					// goes 1..9, then 10 wraps to 0, which is forced to 1. Levels 1-10 use gm[0],
 					// 81-90 use gm[8], 91-100 use gm[0] again, so gm and spr need at least 9
 					// entries.
 					if (this.counter % 10 == 0)
 					{
-						this.x++;
+						this.style++;
 					}
-					if (this.x == 10)
+					if (this.style == 10)
 					{
-						this.x = 0;
+						this.style = 0;
 					}
-					if (this.x == 0)
+					if (this.style == 0)
 					{
-						this.x = 1;
+						this.style = 1;
 					}
 					// Two columns zigzag upward: j=0 sits at x 1.4, j=1 at x -1.4 and 3 units
 					// higher; each row climbs 6 units. Level 3 (i=1, j=0) lands at (1.4, 4).
-					this.mygm = (UnityEngine.Object.Instantiate(this.gm[this.x - 1], new Vector3(1.4f - (float)j * 2.8f, -2f + (float)i * 6f + (float)j * 3f, 0f), Quaternion.identity) as GameObject);
-					this.mygm.transform.GetChild(0).GetChild(0).GetComponent<TextMesh>().text = (this.counter + 1).ToString();
-					this.mygm.transform.GetChild(0).GetChild(1).GetComponent<TextMesh>().text = (this.counter + 1).ToString();
-					int index = UnityEngine.Random.Range(0, 3);
-					this.mygm.transform.GetChild(0).GetComponent<Animator>().runtimeAnimatorController = this.con[index];
+					this.levelNode = (UnityEngine.Object.Instantiate(this.gm[this.style - 1], new Vector3(1.4f - j * 2.8f, -2f + i * 6f + j * 3f, 0f), Quaternion.identity) as GameObject);
+					this.levelNode.transform.GetChild(0).GetChild(0).GetComponent<TextMesh>().text = (this.counter + 1).ToString();
+					this.levelNode.transform.GetChild(0).GetChild(1).GetComponent<TextMesh>().text = (this.counter + 1).ToString();
+					this.levelNode.transform.GetChild(0).GetComponent<Animator>().runtimeAnimatorController = this.con[UnityEngine.Random.Range(0, 3)];
 					// The node is named by its level number so GameObject.Find can locate it by
 					// level when placing profile pictures.
-					this.mygm.name = (this.counter + 1).ToString();
-					this.mygm.transform.parent = base.transform;
+					this.levelNode.name = (this.counter + 1).ToString();
+					this.levelNode.transform.parent = base.transform;
 					this.counter++;
 					// Levelnumber starts at 0 and trails the displayed number by one, so the node
 					// just created is the highest level's when Levelnumber + 1 equals it.
-					if (this.Levelnumber + 1 == this.temphighestlevel && MyFB.instance.isFBLoggedIn())
+					if (this.Levelnumber + 1 == this.highestLevel && MyFB.instance.isFBLoggedIn())
 					{
-						this.MyPic.transform.parent = GameObject.Find(this.temphighestlevel.ToString()).transform;
+						this.MyPic.transform.parent = GameObject.Find(this.highestLevel.ToString()).transform;
 						base.StartCoroutine(MyFB.instance.FBGetPicture(MyFB.instance.id, this.MyPic.GetComponent<SpriteRenderer>()));
 						this.MyPic.transform.localPosition = new Vector3(-0.5f, -5.5f, 0f);
 						this.MyPic.transform.localScale = new Vector3(0.002f, 0.002f, 0.002f);
 					}
 					// Levels below the highest reached are unlocked; the star count hides stars
 					// from the right, so 1 star keeps child 2 and clears children 3 and 4.
-					if (this.Levelnumber < this.temphighestlevel)
+					if (this.Levelnumber < this.highestLevel)
 					{
 						// Star keys use the zero-based Levelnumber, matching the save that writes
 						// currentLevel - 1.
 						if (PlayerPrefs.GetInt("MyStar" + this.Levelnumber) == 0)
 						{
-							this.mygm.transform.GetChild(0).GetChild(2).GetComponent<SpriteRenderer>().sprite = null;
-							this.mygm.transform.GetChild(0).GetChild(3).GetComponent<SpriteRenderer>().sprite = null;
-							this.mygm.transform.GetChild(0).GetChild(4).GetComponent<SpriteRenderer>().sprite = null;
+							this.levelNode.transform.GetChild(0).GetChild(2).GetComponent<SpriteRenderer>().sprite = null;
+							this.levelNode.transform.GetChild(0).GetChild(3).GetComponent<SpriteRenderer>().sprite = null;
+							this.levelNode.transform.GetChild(0).GetChild(4).GetComponent<SpriteRenderer>().sprite = null;
 						}
 						else if (PlayerPrefs.GetInt("MyStar" + this.Levelnumber) == 1)
 						{
-							this.mygm.transform.GetChild(0).GetChild(3).GetComponent<SpriteRenderer>().sprite = null;
-							this.mygm.transform.GetChild(0).GetChild(4).GetComponent<SpriteRenderer>().sprite = null;
+							this.levelNode.transform.GetChild(0).GetChild(3).GetComponent<SpriteRenderer>().sprite = null;
+							this.levelNode.transform.GetChild(0).GetChild(4).GetComponent<SpriteRenderer>().sprite = null;
 						}
 						else if (PlayerPrefs.GetInt("MyStar" + this.Levelnumber) == 2)
 						{
-							this.mygm.transform.GetChild(0).GetChild(4).GetComponent<SpriteRenderer>().sprite = null;
+							this.levelNode.transform.GetChild(0).GetChild(4).GetComponent<SpriteRenderer>().sprite = null;
 						}
 						else if (PlayerPrefs.GetInt("MyStar" + this.Levelnumber) == 3)
 						{
@@ -138,14 +137,14 @@ public class ParentLevel : MonoBehaviour
 						// Locked levels lose their collider so they cannot be tapped, take the
 						// locked sprite for their style, and clear stars and the number
 						// decorations in children 2 to 7.
-						this.mygm.GetComponent<BoxCollider>().enabled = false;
-						this.mygm.transform.GetChild(0).GetComponent<SpriteRenderer>().sprite = this.spr[this.x - 1];
-						this.mygm.transform.GetChild(0).GetChild(2).GetComponent<SpriteRenderer>().sprite = null;
-						this.mygm.transform.GetChild(0).GetChild(3).GetComponent<SpriteRenderer>().sprite = null;
-						this.mygm.transform.GetChild(0).GetChild(4).GetComponent<SpriteRenderer>().sprite = null;
-						this.mygm.transform.GetChild(0).GetChild(5).GetComponent<SpriteRenderer>().sprite = null;
-						this.mygm.transform.GetChild(0).GetChild(6).GetComponent<SpriteRenderer>().sprite = null;
-						this.mygm.transform.GetChild(0).GetChild(7).GetComponent<SpriteRenderer>().sprite = null;
+						this.levelNode.GetComponent<BoxCollider>().enabled = false;
+						this.levelNode.transform.GetChild(0).GetComponent<SpriteRenderer>().sprite = this.spr[this.style - 1];
+						this.levelNode.transform.GetChild(0).GetChild(2).GetComponent<SpriteRenderer>().sprite = null;
+						this.levelNode.transform.GetChild(0).GetChild(3).GetComponent<SpriteRenderer>().sprite = null;
+						this.levelNode.transform.GetChild(0).GetChild(4).GetComponent<SpriteRenderer>().sprite = null;
+						this.levelNode.transform.GetChild(0).GetChild(5).GetComponent<SpriteRenderer>().sprite = null;
+						this.levelNode.transform.GetChild(0).GetChild(6).GetComponent<SpriteRenderer>().sprite = null;
+						this.levelNode.transform.GetChild(0).GetChild(7).GetComponent<SpriteRenderer>().sprite = null;
 					}
 					this.Levelnumber++;
 				}
@@ -159,48 +158,47 @@ public class ParentLevel : MonoBehaviour
 				{
 					if (this.counter % 10 == 0)
 					{
-						this.x++;
+						this.style++;
 					}
-					if (this.x == 10)
+					if (this.style == 10)
 					{
-						this.x = 0;
+						this.style = 0;
 					}
-					if (this.x == 0)
+					if (this.style == 0)
 					{
-						this.x = 1;
+						this.style = 1;
 					}
-					this.mygm = (UnityEngine.Object.Instantiate(this.gm[this.x - 1], new Vector3(1.4f - (float)l * 2.8f, -2f + (float)k * 6f + (float)l * 3f, 0f), Quaternion.identity) as GameObject);
-					this.mygm.transform.GetChild(0).GetChild(0).GetComponent<TextMesh>().text = (this.counter + 1).ToString();
-					this.mygm.transform.GetChild(0).GetChild(1).GetComponent<TextMesh>().text = (this.counter + 1).ToString();
-					int index2 = UnityEngine.Random.Range(0, 3);
-					this.mygm.transform.GetChild(0).GetComponent<Animator>().runtimeAnimatorController = this.con[index2];
-					this.mygm.name = (this.counter + 1).ToString();
-					this.mygm.transform.parent = base.transform;
+					this.levelNode = (UnityEngine.Object.Instantiate(this.gm[this.style - 1], new Vector3(1.4f - l * 2.8f, -2f + k * 6f + l * 3f, 0f), Quaternion.identity) as GameObject);
+					this.levelNode.transform.GetChild(0).GetChild(0).GetComponent<TextMesh>().text = (this.counter + 1).ToString();
+					this.levelNode.transform.GetChild(0).GetChild(1).GetComponent<TextMesh>().text = (this.counter + 1).ToString();
+					this.levelNode.transform.GetChild(0).GetComponent<Animator>().runtimeAnimatorController = this.con[UnityEngine.Random.Range(0, 3)];
+					this.levelNode.name = (this.counter + 1).ToString();
+					this.levelNode.transform.parent = base.transform;
 					this.counter++;
 					// Same placement and star rules as the normal mode, reading the holiday keys.
-					if (this.Levelnumber + 1 == this.temphighestlevel && MyFB.instance.isFBLoggedIn())
+					if (this.Levelnumber + 1 == this.highestLevel && MyFB.instance.isFBLoggedIn())
 					{
-						this.MyPic.transform.parent = GameObject.Find(this.temphighestlevel.ToString()).transform;
+						this.MyPic.transform.parent = GameObject.Find(this.highestLevel.ToString()).transform;
 						base.StartCoroutine(MyFB.instance.FBGetPicture(MyFB.instance.id, this.MyPic.GetComponent<SpriteRenderer>()));
 						this.MyPic.transform.localPosition = new Vector3(-0.5f, -5.5f, 0f);
 						this.MyPic.transform.localScale = new Vector3(0.002f, 0.002f, 0.002f);
 					}
-					if (this.Levelnumber < this.temphighestlevel)
+					if (this.Levelnumber < this.highestLevel)
 					{
 						if (PlayerPrefs.GetInt("MyStar_HoliDay" + this.Levelnumber) == 0)
 						{
-							this.mygm.transform.GetChild(0).GetChild(2).GetComponent<SpriteRenderer>().sprite = null;
-							this.mygm.transform.GetChild(0).GetChild(3).GetComponent<SpriteRenderer>().sprite = null;
-							this.mygm.transform.GetChild(0).GetChild(4).GetComponent<SpriteRenderer>().sprite = null;
+							this.levelNode.transform.GetChild(0).GetChild(2).GetComponent<SpriteRenderer>().sprite = null;
+							this.levelNode.transform.GetChild(0).GetChild(3).GetComponent<SpriteRenderer>().sprite = null;
+							this.levelNode.transform.GetChild(0).GetChild(4).GetComponent<SpriteRenderer>().sprite = null;
 						}
 						else if (PlayerPrefs.GetInt("MyStar_HoliDay" + this.Levelnumber) == 1)
 						{
-							this.mygm.transform.GetChild(0).GetChild(3).GetComponent<SpriteRenderer>().sprite = null;
-							this.mygm.transform.GetChild(0).GetChild(4).GetComponent<SpriteRenderer>().sprite = null;
+							this.levelNode.transform.GetChild(0).GetChild(3).GetComponent<SpriteRenderer>().sprite = null;
+							this.levelNode.transform.GetChild(0).GetChild(4).GetComponent<SpriteRenderer>().sprite = null;
 						}
 						else if (PlayerPrefs.GetInt("MyStar_HoliDay" + this.Levelnumber) == 2)
 						{
-							this.mygm.transform.GetChild(0).GetChild(4).GetComponent<SpriteRenderer>().sprite = null;
+							this.levelNode.transform.GetChild(0).GetChild(4).GetComponent<SpriteRenderer>().sprite = null;
 						}
 						else if (PlayerPrefs.GetInt("MyStar_HoliDay" + this.Levelnumber) == 3)
 						{
@@ -208,14 +206,14 @@ public class ParentLevel : MonoBehaviour
 					}
 					else
 					{
-						this.mygm.GetComponent<BoxCollider>().enabled = false;
-						this.mygm.transform.GetChild(0).GetComponent<SpriteRenderer>().sprite = this.spr[this.x - 1];
-						this.mygm.transform.GetChild(0).GetChild(2).GetComponent<SpriteRenderer>().sprite = null;
-						this.mygm.transform.GetChild(0).GetChild(3).GetComponent<SpriteRenderer>().sprite = null;
-						this.mygm.transform.GetChild(0).GetChild(4).GetComponent<SpriteRenderer>().sprite = null;
-						this.mygm.transform.GetChild(0).GetChild(5).GetComponent<SpriteRenderer>().sprite = null;
-						this.mygm.transform.GetChild(0).GetChild(6).GetComponent<SpriteRenderer>().sprite = null;
-						this.mygm.transform.GetChild(0).GetChild(7).GetComponent<SpriteRenderer>().sprite = null;
+						this.levelNode.GetComponent<BoxCollider>().enabled = false;
+						this.levelNode.transform.GetChild(0).GetComponent<SpriteRenderer>().sprite = this.spr[this.style - 1];
+						this.levelNode.transform.GetChild(0).GetChild(2).GetComponent<SpriteRenderer>().sprite = null;
+						this.levelNode.transform.GetChild(0).GetChild(3).GetComponent<SpriteRenderer>().sprite = null;
+						this.levelNode.transform.GetChild(0).GetChild(4).GetComponent<SpriteRenderer>().sprite = null;
+						this.levelNode.transform.GetChild(0).GetChild(5).GetComponent<SpriteRenderer>().sprite = null;
+						this.levelNode.transform.GetChild(0).GetChild(6).GetComponent<SpriteRenderer>().sprite = null;
+						this.levelNode.transform.GetChild(0).GetChild(7).GetComponent<SpriteRenderer>().sprite = null;
 					}
 					this.Levelnumber++;
 				}
@@ -249,12 +247,12 @@ public class ParentLevel : MonoBehaviour
 			{
 				continue;
 			}
-			GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(this.MyPicPrefab);
-			this.frindpic.Add(gameObject);
-			gameObject.transform.parent = node.transform;
-			gameObject.transform.localPosition = new Vector3(-3f, -3f, 0f);
-			gameObject.transform.localScale = new Vector3(0.002f, 0.002f, 0.002f);
-			base.StartCoroutine(MyFB.instance.FBGetPicture(MyFB.instance.FBFriendList[i].userid, gameObject.GetComponent<SpriteRenderer>()));
+			GameObject pic = UnityEngine.Object.Instantiate<GameObject>(this.MyPicPrefab);
+			this.friendPics.Add(pic);
+			pic.transform.parent = node.transform;
+			pic.transform.localPosition = new Vector3(-3f, -3f, 0f);
+			pic.transform.localScale = new Vector3(0.002f, 0.002f, 0.002f);
+			base.StartCoroutine(MyFB.instance.FBGetPicture(MyFB.instance.FBFriendList[i].userid, pic.GetComponent<SpriteRenderer>()));
 		}
 	}
 }
