@@ -48,12 +48,12 @@ public class CheckMatch : MonoBehaviour
         // variants, which is the only case where anim points at "Character5".
         if (ModeScreen.Mode == 1 && !Play.isSaveBalloon && !Play.isTap && !Play.isFruitNinja)
         {
-            // flag1 latches so the blink coroutine is started once per breathing phase rather than
-            // on every frame; Mywait clears it once the blink has played.
-            if (this.anim.GetCurrentAnimatorStateInfo(0).IsName("Breathing") && !this.flag1)
+            // blinkPending latches so the blink coroutine is started once per breathing phase rather than
+            // on every frame; waitAndBlink clears it once the blink has played.
+            if (this.anim.GetCurrentAnimatorStateInfo(0).IsName("Breathing") && !this.blinkPending)
             {
-                this.flag1 = true;
-                base.StartCoroutine(this.Mywait(2f));
+                this.blinkPending = true;
+                base.StartCoroutine(this.waitAndBlink(2f));
             }
             // The home animation is restarted on every frame that the character is in its pumping
             // state.
@@ -71,23 +71,23 @@ public class CheckMatch : MonoBehaviour
     }
 
     /// <summary>
-    /// Waits the given number of seconds, then plays the blink and clears flag1.
+    /// Waits the given number of seconds, then plays the blink and clears blinkPending.
     /// </summary>
-    private IEnumerator Mywait(float Mytime)
+    private IEnumerator waitAndBlink(float delay)
     {
-        yield return new WaitForSeconds(Mytime);
+        yield return new WaitForSeconds(delay);
         this.anim.Play("EyeBlinkGameplay");
-        this.flag1 = false;
+        this.blinkPending = false;
         yield break;
     }
 
     /// <summary>
-    /// Waits the given number of seconds, then clears flag1 so the blink can be scheduled again.
+    /// Waits the given number of seconds, then clears blinkPending so the blink can be scheduled again.
     /// </summary>
-    private IEnumerator Mywait2(float Mytime)
+    private IEnumerator waitAndAllowBlink(float delay)
     {
-        yield return new WaitForSeconds(Mytime);
-        this.flag1 = false;
+        yield return new WaitForSeconds(delay);
+        this.blinkPending = false;
         yield break;
     }
 
@@ -118,7 +118,7 @@ public class CheckMatch : MonoBehaviour
     /// counts are at least 1. For example, a horizontal run of three with the origin in the middle
     /// gives rowCount 3 and colCount 1.
     /// </summary>
-    private void commonCode(int gemsValue, int tempRow, int tempCol)
+    private void markRuns(int gemsValue, int tempRow, int tempCol)
     {
         this.initCheckSameMatrix();
         this.checkSameRowMatrix[tempRow, tempCol] = 1;
@@ -272,11 +272,11 @@ public class CheckMatch : MonoBehaviour
     /// balloon still below y = 5 can be rescued, so one already on its way up is not counted twice.
     /// Objects are compared by name, not by reference.
     /// </summary>
-    private void checkSaveBalloon(GameObject gemsValue)
+    private void checkSaveBalloon(GameObject balloon)
     {
         if (ModeScreen.Mode == 2)
         {
-            if (this.play.saveBallonTemp != null && gemsValue.name == this.play.saveBallonTemp.name && this.play.saveBallonTemp.transform.position.y < 5f)
+            if (this.play.saveBallonTemp != null && balloon.name == this.play.saveBallonTemp.name && this.play.saveBallonTemp.transform.position.y < 5f)
             {
                 this.play.isBalloonBlast = false;
                 UnityEngine.Object.Destroy(this.play.saveBallonTemp.GetComponent<test>());
@@ -291,7 +291,7 @@ public class CheckMatch : MonoBehaviour
         {
             for (int i = 0; i < this.play.noOfSaveBalloons; i++)
             {
-                if (this.play.saveBallonTemp != null && gemsValue.name == this.play.saveBallonTemp.name && this.play.saveBallonTemp.transform.position.y < 5f && this.play.totalNoOfSaveBalloonToBeCollected[i] > 0)
+                if (this.play.saveBallonTemp != null && balloon.name == this.play.saveBallonTemp.name && this.play.saveBallonTemp.transform.position.y < 5f && this.play.totalNoOfSaveBalloonToBeCollected[i] > 0)
                 {
                     this.play.totalNoOfSaveBalloonToBeCollected[i]--;
                     this.play.isBalloonBlast = false;
@@ -326,7 +326,7 @@ public class CheckMatch : MonoBehaviour
     /// </summary>
     public void checkFiveMatch(int gemsValue, int tempRow, int tempCol)
     {
-        this.commonCode(gemsValue, tempRow, tempCol);
+        this.markRuns(gemsValue, tempRow, tempCol);
         if (this.rowCount >= 5)
         {
             // The whole grid is scanned, rather than just the run, because the marker grid is the
@@ -349,7 +349,7 @@ public class CheckMatch : MonoBehaviour
                         if (Play.stone[i, j] == 57 && this.firstTime)
                         {
                             Play.stone[i, j] = 58;
-                            Play.gameObjectMatrix[i, j] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[58], new Vector3(Play.blockX + (float)j * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)i * Play.stoneHeight, 0f), Quaternion.identity);
+                            Play.gameObjectMatrix[i, j] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[58], new Vector3(Play.blockX + j * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - i * Play.stoneHeight, 0f), Quaternion.identity);
                             this.firstTime = false;
                         }
                         else
@@ -392,7 +392,7 @@ public class CheckMatch : MonoBehaviour
             if (gemsValue <= 9)
             {
                 Play.stone[tempRow, tempCol] = 50;
-                Play.gameObjectMatrix[tempRow, tempCol] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[Play.stone[tempRow, tempCol]], new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                Play.gameObjectMatrix[tempRow, tempCol] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[Play.stone[tempRow, tempCol]], new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                 Play.gameObjectMatrix[tempRow, tempCol].GetComponent<TweenScale>().enabled = false;
             }
             // Each qualifying match spawns at most one coin, flown from the origin to goal slot 0,
@@ -400,10 +400,10 @@ public class CheckMatch : MonoBehaviour
             if (Play.isCoin && this.play.totalNoOfCoinToBeCollected > 0)
             {
                 this.play.totalNoOfCoinToBeCollected--;
-                this.play.coin = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[80], new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                this.play.coin = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[80], new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                 this.play.coin.transform.localScale = new Vector3(0.15f, 0.15f, 0.15f);
                 // The sorting layer is looked up by the name "5".
-                this.play.coin.GetComponent<SpriteRenderer>().sortingLayerName = 5.ToString();
+                this.play.coin.GetComponent<SpriteRenderer>().sortingLayerName = "5";
                 this.play.coin.GetComponent<Move>().endPosition = Play.collectPosList[0];
                 this.play.coin.GetComponent<Move>().speed = 0.4f;
             }
@@ -435,7 +435,7 @@ public class CheckMatch : MonoBehaviour
                         if (Play.stone[k, l] == 57 && this.firstTime)
                         {
                             Play.stone[k, l] = 58;
-                            Play.gameObjectMatrix[k, l] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[58], new Vector3(Play.blockX + (float)l * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)k * Play.stoneHeight, 0f), Quaternion.identity);
+                            Play.gameObjectMatrix[k, l] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[58], new Vector3(Play.blockX + l * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - k * Play.stoneHeight, 0f), Quaternion.identity);
                             this.firstTime = false;
                         }
                         else
@@ -468,15 +468,15 @@ public class CheckMatch : MonoBehaviour
             if (gemsValue <= 9)
             {
                 Play.stone[tempRow, tempCol] = 50;
-                Play.gameObjectMatrix[tempRow, tempCol] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[Play.stone[tempRow, tempCol]], new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                Play.gameObjectMatrix[tempRow, tempCol] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[Play.stone[tempRow, tempCol]], new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                 Play.gameObjectMatrix[tempRow, tempCol].GetComponent<TweenScale>().enabled = false;
             }
             if (Play.isCoin && this.play.totalNoOfCoinToBeCollected > 0)
             {
                 this.play.totalNoOfCoinToBeCollected--;
-                this.play.coin = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[80], new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                this.play.coin = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[80], new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                 this.play.coin.transform.localScale = new Vector3(0.15f, 0.15f, 0.15f);
-                this.play.coin.GetComponent<SpriteRenderer>().sortingLayerName = 5.ToString();
+                this.play.coin.GetComponent<SpriteRenderer>().sortingLayerName = "5";
                 this.play.coin.GetComponent<Move>().endPosition = Play.collectPosList[0];
                 this.play.coin.GetComponent<Move>().speed = 0.4f;
             }
@@ -496,7 +496,7 @@ public class CheckMatch : MonoBehaviour
     /// </summary>
     public void checkLMatch(int gemsValue, int tempRow, int tempCol)
     {
-        this.commonCode(gemsValue, tempRow, tempCol);
+        this.markRuns(gemsValue, tempRow, tempCol);
         if (this.rowCount >= 3 && this.colCount >= 3)
         {
             for (int i = 0; i < Play.row; i++)
@@ -516,7 +516,7 @@ public class CheckMatch : MonoBehaviour
                         if (Play.stone[i, j] == 57 && this.firstTime)
                         {
                             Play.stone[i, j] = 58;
-                            Play.gameObjectMatrix[i, j] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[58], new Vector3(Play.blockX + (float)j * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)i * Play.stoneHeight, 0f), Quaternion.identity);
+                            Play.gameObjectMatrix[i, j] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[58], new Vector3(Play.blockX + j * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - i * Play.stoneHeight, 0f), Quaternion.identity);
                             this.firstTime = false;
                         }
                         else
@@ -549,15 +549,15 @@ public class CheckMatch : MonoBehaviour
             if (gemsValue <= 9)
             {
                 Play.stone[tempRow, tempCol] = gemsValue + 10;
-                Play.gameObjectMatrix[tempRow, tempCol] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[Play.stone[tempRow, tempCol]], new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                Play.gameObjectMatrix[tempRow, tempCol] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[Play.stone[tempRow, tempCol]], new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                 Play.gameObjectMatrix[tempRow, tempCol].GetComponent<TweenScale>().enabled = false;
             }
             if (Play.isCoin && this.play.totalNoOfCoinToBeCollected > 0)
             {
                 this.play.totalNoOfCoinToBeCollected--;
-                this.play.coin = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[80], new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                this.play.coin = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[80], new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                 this.play.coin.transform.localScale = new Vector3(0.15f, 0.15f, 0.15f);
-                this.play.coin.GetComponent<SpriteRenderer>().sortingLayerName = 5.ToString();
+                this.play.coin.GetComponent<SpriteRenderer>().sortingLayerName = "5";
                 this.play.coin.GetComponent<Move>().endPosition = Play.collectPosList[0];
                 this.play.coin.GetComponent<Move>().speed = 0.4f;
             }
@@ -576,7 +576,7 @@ public class CheckMatch : MonoBehaviour
     /// </summary>
     public void checkFourMatch(int gemsValue, int tempRow, int tempCol)
     {
-        this.commonCode(gemsValue, tempRow, tempCol);
+        this.markRuns(gemsValue, tempRow, tempCol);
         if (this.rowCount >= 4)
         {
             for (int i = 0; i < Play.row; i++)
@@ -594,7 +594,7 @@ public class CheckMatch : MonoBehaviour
                         if (Play.stone[i, j] == 57 && this.firstTime)
                         {
                             Play.stone[i, j] = 58;
-                            Play.gameObjectMatrix[i, j] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[58], new Vector3(Play.blockX + (float)j * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)i * Play.stoneHeight, 0f), Quaternion.identity);
+                            Play.gameObjectMatrix[i, j] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[58], new Vector3(Play.blockX + j * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - i * Play.stoneHeight, 0f), Quaternion.identity);
                             this.firstTime = false;
                         }
                         else
@@ -627,15 +627,15 @@ public class CheckMatch : MonoBehaviour
             if (gemsValue <= 9)
             {
                 Play.stone[tempRow, tempCol] = gemsValue + 40;
-                Play.gameObjectMatrix[tempRow, tempCol] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[Play.stone[tempRow, tempCol]], new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                Play.gameObjectMatrix[tempRow, tempCol] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[Play.stone[tempRow, tempCol]], new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                 Play.gameObjectMatrix[tempRow, tempCol].GetComponent<TweenScale>().enabled = false;
             }
             if (Play.isCoin && this.play.totalNoOfCoinToBeCollected > 0)
             {
                 this.play.totalNoOfCoinToBeCollected--;
-                this.play.coin = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[80], new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                this.play.coin = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[80], new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                 this.play.coin.transform.localScale = new Vector3(0.15f, 0.15f, 0.15f);
-                this.play.coin.GetComponent<SpriteRenderer>().sortingLayerName = 5.ToString();
+                this.play.coin.GetComponent<SpriteRenderer>().sortingLayerName = "5";
                 this.play.coin.GetComponent<Move>().endPosition = Play.collectPosList[0];
                 this.play.coin.GetComponent<Move>().speed = 0.4f;
             }
@@ -664,7 +664,7 @@ public class CheckMatch : MonoBehaviour
                         if (Play.stone[k, l] == 57 && this.firstTime)
                         {
                             Play.stone[k, l] = 58;
-                            Play.gameObjectMatrix[k, l] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[58], new Vector3(Play.blockX + (float)l * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)k * Play.stoneHeight, 0f), Quaternion.identity);
+                            Play.gameObjectMatrix[k, l] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[58], new Vector3(Play.blockX + l * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - k * Play.stoneHeight, 0f), Quaternion.identity);
                             this.firstTime = false;
                         }
                         else
@@ -697,15 +697,15 @@ public class CheckMatch : MonoBehaviour
             if (gemsValue <= 9)
             {
                 Play.stone[tempRow, tempCol] = gemsValue + 30;
-                Play.gameObjectMatrix[tempRow, tempCol] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[Play.stone[tempRow, tempCol]], new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                Play.gameObjectMatrix[tempRow, tempCol] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[Play.stone[tempRow, tempCol]], new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                 Play.gameObjectMatrix[tempRow, tempCol].GetComponent<TweenScale>().enabled = false;
             }
             if (Play.isCoin && this.play.totalNoOfCoinToBeCollected > 0)
             {
                 this.play.totalNoOfCoinToBeCollected--;
-                this.play.coin = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[80], new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                this.play.coin = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[80], new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                 this.play.coin.transform.localScale = new Vector3(0.15f, 0.15f, 0.15f);
-                this.play.coin.GetComponent<SpriteRenderer>().sortingLayerName = 5.ToString();
+                this.play.coin.GetComponent<SpriteRenderer>().sortingLayerName = "5";
                 this.play.coin.GetComponent<Move>().endPosition = Play.collectPosList[0];
                 this.play.coin.GetComponent<Move>().speed = 0.4f;
             }
@@ -724,7 +724,7 @@ public class CheckMatch : MonoBehaviour
     /// </summary>
     public void checkThreeMatch(int gemsValue, int tempRow, int tempCol)
     {
-        this.commonCode(gemsValue, tempRow, tempCol);
+        this.markRuns(gemsValue, tempRow, tempCol);
         this.firstTime = true;
         if (this.rowCount >= 3)
         {
@@ -743,7 +743,7 @@ public class CheckMatch : MonoBehaviour
                         if (Play.stone[i, j] == 57 && this.firstTime)
                         {
                             Play.stone[i, j] = 58;
-                            Play.gameObjectMatrix[i, j] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[58], new Vector3(Play.blockX + (float)j * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)i * Play.stoneHeight, 0f), Quaternion.identity);
+                            Play.gameObjectMatrix[i, j] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[58], new Vector3(Play.blockX + j * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - i * Play.stoneHeight, 0f), Quaternion.identity);
                             this.firstTime = false;
                         }
                         else
@@ -777,9 +777,9 @@ public class CheckMatch : MonoBehaviour
             if (Play.isCoin && this.play.totalNoOfCoinToBeCollected > 0)
             {
                 this.play.totalNoOfCoinToBeCollected--;
-                this.play.coin = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[80], new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                this.play.coin = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[80], new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                 this.play.coin.transform.localScale = new Vector3(0.15f, 0.15f, 0.15f);
-                this.play.coin.GetComponent<SpriteRenderer>().sortingLayerName = 5.ToString();
+                this.play.coin.GetComponent<SpriteRenderer>().sortingLayerName = "5";
                 this.play.coin.GetComponent<Move>().endPosition = Play.collectPosList[0];
                 this.play.coin.GetComponent<Move>().speed = 0.4f;
             }
@@ -808,7 +808,7 @@ public class CheckMatch : MonoBehaviour
                         if (Play.stone[k, l] == 57 && this.firstTime)
                         {
                             Play.stone[k, l] = 58;
-                            Play.gameObjectMatrix[k, l] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[58], new Vector3(Play.blockX + (float)l * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)k * Play.stoneHeight, 0f), Quaternion.identity);
+                            Play.gameObjectMatrix[k, l] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[58], new Vector3(Play.blockX + l * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - k * Play.stoneHeight, 0f), Quaternion.identity);
                             this.firstTime = false;
                         }
                         else
@@ -840,9 +840,9 @@ public class CheckMatch : MonoBehaviour
             if (Play.isCoin && this.play.totalNoOfCoinToBeCollected > 0)
             {
                 this.play.totalNoOfCoinToBeCollected--;
-                this.play.coin = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[80], new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                this.play.coin = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[80], new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                 this.play.coin.transform.localScale = new Vector3(0.15f, 0.15f, 0.15f);
-                this.play.coin.GetComponent<SpriteRenderer>().sortingLayerName = 5.ToString();
+                this.play.coin.GetComponent<SpriteRenderer>().sortingLayerName = "5";
                 this.play.coin.GetComponent<Move>().endPosition = Play.collectPosList[0];
                 this.play.coin.GetComponent<Move>().speed = 0.4f;
             }
@@ -901,7 +901,7 @@ public class CheckMatch : MonoBehaviour
                     Play.stone[tempRow, tempCol + 1] = 99;
                     Play.stone[tempRow + 1, tempCol] = 99;
                     Play.stone[tempRow + 1, tempCol + 1] = 99;
-                    Play.gameObjectMatrix[tempRow, tempCol] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[58], new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                    Play.gameObjectMatrix[tempRow, tempCol] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[58], new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                 }
                 else
                 {
@@ -975,13 +975,13 @@ public class CheckMatch : MonoBehaviour
                 if (this.isCheckWater)
                 {
                     Play.waterMatrix[tempRow, tempCol] = 1;
-                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                     Play.waterMatrix[tempRow, tempCol + 1] = 1;
-                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + (float)(tempCol + 1) * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + (tempCol + 1) * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                     Play.waterMatrix[tempRow + 1, tempCol] = 1;
-                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)(tempRow + 1) * Play.stoneHeight, 0f), Quaternion.identity);
+                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - (tempRow + 1) * Play.stoneHeight, 0f), Quaternion.identity);
                     Play.waterMatrix[tempRow + 1, tempCol + 1] = 1;
-                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + (float)(tempCol + 1) * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)(tempRow + 1) * Play.stoneHeight, 0f), Quaternion.identity);
+                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + (tempCol + 1) * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - (tempRow + 1) * Play.stoneHeight, 0f), Quaternion.identity);
                     this.updateFish();
                 }
                 this.checkSaveBalloon(Play.gameObjectMatrix[tempRow, tempCol]);
@@ -989,15 +989,15 @@ public class CheckMatch : MonoBehaviour
                 if (gemsValue <= 9)
                 {
                     Play.stone[tempRow, tempCol] = gemsValue + 20;
-                    Play.gameObjectMatrix[tempRow, tempCol] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[Play.stone[tempRow, tempCol]], new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                    Play.gameObjectMatrix[tempRow, tempCol] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[Play.stone[tempRow, tempCol]], new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                     Play.gameObjectMatrix[tempRow, tempCol].GetComponent<TweenScale>().enabled = false;
                 }
                 if (Play.isCoin && this.play.totalNoOfCoinToBeCollected > 0)
                 {
                     this.play.totalNoOfCoinToBeCollected--;
-                    this.play.coin = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[80], new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                    this.play.coin = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[80], new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                     this.play.coin.transform.localScale = new Vector3(0.15f, 0.15f, 0.15f);
-                    this.play.coin.GetComponent<SpriteRenderer>().sortingLayerName = 5.ToString();
+                    this.play.coin.GetComponent<SpriteRenderer>().sortingLayerName = "5";
                     this.play.coin.GetComponent<Move>().endPosition = Play.collectPosList[0];
                     this.play.coin.GetComponent<Move>().speed = 0.4f;
                 }
@@ -1041,7 +1041,7 @@ public class CheckMatch : MonoBehaviour
                     Play.stone[tempRow, tempCol + 1] = 99;
                     Play.stone[tempRow + 1, tempCol] = 99;
                     Play.stone[tempRow + 1, tempCol + 1] = 99;
-                    Play.gameObjectMatrix[tempRow, tempCol] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[58], new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                    Play.gameObjectMatrix[tempRow, tempCol] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[58], new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                 }
                 else
                 {
@@ -1113,28 +1113,28 @@ public class CheckMatch : MonoBehaviour
                 if (this.isCheckWater)
                 {
                     Play.waterMatrix[tempRow, tempCol] = 1;
-                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                     Play.waterMatrix[tempRow, tempCol - 1] = 1;
-                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + (float)(tempCol - 1) * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + (tempCol - 1) * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                     Play.waterMatrix[tempRow + 1, tempCol] = 1;
-                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)(tempRow + 1) * Play.stoneHeight, 0f), Quaternion.identity);
+                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - (tempRow + 1) * Play.stoneHeight, 0f), Quaternion.identity);
                     Play.waterMatrix[tempRow + 1, tempCol - 1] = 1;
-                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + (float)(tempCol - 1) * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)(tempRow + 1) * Play.stoneHeight, 0f), Quaternion.identity);
+                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + (tempCol - 1) * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - (tempRow + 1) * Play.stoneHeight, 0f), Quaternion.identity);
                     this.updateFish();
                 }
                 this.checkSaveBalloon(Play.gameObjectMatrix[tempRow, tempCol]);
                 if (gemsValue <= 9)
                 {
                     Play.stone[tempRow, tempCol] = gemsValue + 20;
-                    Play.gameObjectMatrix[tempRow, tempCol] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[Play.stone[tempRow, tempCol]], new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                    Play.gameObjectMatrix[tempRow, tempCol] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[Play.stone[tempRow, tempCol]], new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                     Play.gameObjectMatrix[tempRow, tempCol].GetComponent<TweenScale>().enabled = false;
                 }
                 if (Play.isCoin && this.play.totalNoOfCoinToBeCollected > 0)
                 {
                     this.play.totalNoOfCoinToBeCollected--;
-                    this.play.coin = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[80], new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                    this.play.coin = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[80], new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                     this.play.coin.transform.localScale = new Vector3(0.15f, 0.15f, 0.15f);
-                    this.play.coin.GetComponent<SpriteRenderer>().sortingLayerName = 5.ToString();
+                    this.play.coin.GetComponent<SpriteRenderer>().sortingLayerName = "5";
                     this.play.coin.GetComponent<Move>().endPosition = Play.collectPosList[0];
                     this.play.coin.GetComponent<Move>().speed = 0.4f;
                 }
@@ -1178,7 +1178,7 @@ public class CheckMatch : MonoBehaviour
                     Play.stone[tempRow, tempCol + 1] = 99;
                     Play.stone[tempRow + 1, tempCol] = 99;
                     Play.stone[tempRow + 1, tempCol + 1] = 99;
-                    Play.gameObjectMatrix[tempRow, tempCol] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[58], new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                    Play.gameObjectMatrix[tempRow, tempCol] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[58], new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                 }
                 else
                 {
@@ -1248,28 +1248,28 @@ public class CheckMatch : MonoBehaviour
                 if (this.isCheckWater)
                 {
                     Play.waterMatrix[tempRow, tempCol] = 1;
-                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                     Play.waterMatrix[tempRow, tempCol + 1] = 1;
-                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + (float)(tempCol + 1) * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + (tempCol + 1) * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                     Play.waterMatrix[tempRow - 1, tempCol] = 1;
-                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)(tempRow - 1) * Play.stoneHeight, 0f), Quaternion.identity);
+                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - (tempRow - 1) * Play.stoneHeight, 0f), Quaternion.identity);
                     Play.waterMatrix[tempRow - 1, tempCol + 1] = 1;
-                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + (float)(tempCol + 1) * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)(tempRow - 1) * Play.stoneHeight, 0f), Quaternion.identity);
+                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + (tempCol + 1) * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - (tempRow - 1) * Play.stoneHeight, 0f), Quaternion.identity);
                     this.updateFish();
                 }
                 this.checkSaveBalloon(Play.gameObjectMatrix[tempRow, tempCol]);
                 if (gemsValue <= 9)
                 {
                     Play.stone[tempRow, tempCol] = gemsValue + 20;
-                    Play.gameObjectMatrix[tempRow, tempCol] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[Play.stone[tempRow, tempCol]], new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                    Play.gameObjectMatrix[tempRow, tempCol] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[Play.stone[tempRow, tempCol]], new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                     Play.gameObjectMatrix[tempRow, tempCol].GetComponent<TweenScale>().enabled = false;
                 }
                 if (Play.isCoin && this.play.totalNoOfCoinToBeCollected > 0)
                 {
                     this.play.totalNoOfCoinToBeCollected--;
-                    this.play.coin = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[80], new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                    this.play.coin = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[80], new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                     this.play.coin.transform.localScale = new Vector3(0.15f, 0.15f, 0.15f);
-                    this.play.coin.GetComponent<SpriteRenderer>().sortingLayerName = 5.ToString();
+                    this.play.coin.GetComponent<SpriteRenderer>().sortingLayerName = "5";
                     this.play.coin.GetComponent<Move>().endPosition = Play.collectPosList[0];
                     this.play.coin.GetComponent<Move>().speed = 0.4f;
                 }
@@ -1314,7 +1314,7 @@ public class CheckMatch : MonoBehaviour
                     Play.stone[tempRow, tempCol + 1] = 99;
                     Play.stone[tempRow + 1, tempCol] = 99;
                     Play.stone[tempRow + 1, tempCol + 1] = 99;
-                    Play.gameObjectMatrix[tempRow, tempCol] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[58], new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                    Play.gameObjectMatrix[tempRow, tempCol] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[58], new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                 }
                 else
                 {
@@ -1384,28 +1384,28 @@ public class CheckMatch : MonoBehaviour
                 if (this.isCheckWater)
                 {
                     Play.waterMatrix[tempRow, tempCol] = 1;
-                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                     Play.waterMatrix[tempRow, tempCol - 1] = 1;
-                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + (float)(tempCol - 1) * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + (tempCol - 1) * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                     Play.waterMatrix[tempRow - 1, tempCol] = 1;
-                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)(tempRow - 1) * Play.stoneHeight, 0f), Quaternion.identity);
+                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - (tempRow - 1) * Play.stoneHeight, 0f), Quaternion.identity);
                     Play.waterMatrix[tempRow - 1, tempCol - 1] = 1;
-                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + (float)(tempCol - 1) * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)(tempRow - 1) * Play.stoneHeight, 0f), Quaternion.identity);
+                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + (tempCol - 1) * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - (tempRow - 1) * Play.stoneHeight, 0f), Quaternion.identity);
                     this.updateFish();
                 }
                 this.checkSaveBalloon(Play.gameObjectMatrix[tempRow, tempCol]);
                 if (gemsValue <= 9)
                 {
                     Play.stone[tempRow, tempCol] = gemsValue + 20;
-                    Play.gameObjectMatrix[tempRow, tempCol] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[Play.stone[tempRow, tempCol]], new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                    Play.gameObjectMatrix[tempRow, tempCol] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[Play.stone[tempRow, tempCol]], new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                     Play.gameObjectMatrix[tempRow, tempCol].GetComponent<TweenScale>().enabled = false;
                 }
                 if (Play.isCoin && this.play.totalNoOfCoinToBeCollected > 0)
                 {
                     this.play.totalNoOfCoinToBeCollected--;
-                    this.play.coin = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[80], new Vector3(Play.blockX + (float)tempCol * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)tempRow * Play.stoneHeight, 0f), Quaternion.identity);
+                    this.play.coin = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[80], new Vector3(Play.blockX + tempCol * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - tempRow * Play.stoneHeight, 0f), Quaternion.identity);
                     this.play.coin.transform.localScale = new Vector3(0.15f, 0.15f, 0.15f);
-                    this.play.coin.GetComponent<SpriteRenderer>().sortingLayerName = 5.ToString();
+                    this.play.coin.GetComponent<SpriteRenderer>().sortingLayerName = "5";
                     this.play.coin.GetComponent<Move>().endPosition = Play.collectPosList[0];
                     this.play.coin.GetComponent<Move>().speed = 0.4f;
                 }
@@ -1455,7 +1455,7 @@ public class CheckMatch : MonoBehaviour
             {
                 Play.stone[r, c - 1] = 60;
                 UnityEngine.Object.Destroy(Play.gameObjectMatrix[r, c - 1]);
-                Play.gameObjectMatrix[r, c - 1] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[Play.stone[r, c - 1]], new Vector3(Play.blockX + (float)(c - 1) * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)r * Play.stoneHeight, 0f), Quaternion.identity);
+                Play.gameObjectMatrix[r, c - 1] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[Play.stone[r, c - 1]], new Vector3(Play.blockX + (c - 1) * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - r * Play.stoneHeight, 0f), Quaternion.identity);
                 this.play.mysoundObject.transform.GetChild(8).GetComponent<AudioSource>().Play();
             }
             else if (Play.stone[r, c - 1] == 60)
@@ -1471,7 +1471,7 @@ public class CheckMatch : MonoBehaviour
             {
                 Play.stone[r, c + 1] = 60;
                 UnityEngine.Object.Destroy(Play.gameObjectMatrix[r, c + 1]);
-                Play.gameObjectMatrix[r, c + 1] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[Play.stone[r, c + 1]], new Vector3(Play.blockX + (float)(c + 1) * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)r * Play.stoneHeight, 0f), Quaternion.identity);
+                Play.gameObjectMatrix[r, c + 1] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[Play.stone[r, c + 1]], new Vector3(Play.blockX + (c + 1) * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - r * Play.stoneHeight, 0f), Quaternion.identity);
                 this.play.mysoundObject.transform.GetChild(8).GetComponent<AudioSource>().Play();
             }
             else if (Play.stone[r, c + 1] == 60)
@@ -1487,7 +1487,7 @@ public class CheckMatch : MonoBehaviour
             {
                 Play.stone[r - 1, c] = 60;
                 UnityEngine.Object.Destroy(Play.gameObjectMatrix[r - 1, c]);
-                Play.gameObjectMatrix[r - 1, c] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[Play.stone[r - 1, c]], new Vector3(Play.blockX + (float)c * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)(r - 1) * Play.stoneHeight, 0f), Quaternion.identity);
+                Play.gameObjectMatrix[r - 1, c] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[Play.stone[r - 1, c]], new Vector3(Play.blockX + c * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - (r - 1) * Play.stoneHeight, 0f), Quaternion.identity);
                 this.play.mysoundObject.transform.GetChild(8).GetComponent<AudioSource>().Play();
             }
             else if (Play.stone[r - 1, c] == 60)
@@ -1503,7 +1503,7 @@ public class CheckMatch : MonoBehaviour
             {
                 Play.stone[r + 1, c] = 60;
                 UnityEngine.Object.Destroy(Play.gameObjectMatrix[r + 1, c]);
-                Play.gameObjectMatrix[r + 1, c] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[Play.stone[r + 1, c]], new Vector3(Play.blockX + (float)c * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)(r + 1) * Play.stoneHeight, 0f), Quaternion.identity);
+                Play.gameObjectMatrix[r + 1, c] = (GameObject)UnityEngine.Object.Instantiate(this.play.balloon[Play.stone[r + 1, c]], new Vector3(Play.blockX + c * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - (r + 1) * Play.stoneHeight, 0f), Quaternion.identity);
                 this.play.mysoundObject.transform.GetChild(8).GetComponent<AudioSource>().Play();
                 // Returns after the last neighbour, so no later check is skipped.
                 return;
@@ -1530,7 +1530,7 @@ public class CheckMatch : MonoBehaviour
                 if (this.checkSameColMatrix[i, j] == 1 || this.checkSameRowMatrix[i, j] == 1)
                 {
                     Play.waterMatrix[i, j] = 1;
-                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + (float)j * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)i * Play.stoneHeight, 0f), Quaternion.identity);
+                    UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + j * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - i * Play.stoneHeight, 0f), Quaternion.identity);
                 }
             }
         }
@@ -1552,22 +1552,22 @@ public class CheckMatch : MonoBehaviour
                     if (j > 0 && Play.waterMatrix[i, j - 1] == 1)
                     {
                         Play.waterMatrix[i, j] = 1;
-                        UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + (float)j * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)i * Play.stoneHeight, 0f), Quaternion.identity);
+                        UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + j * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - i * Play.stoneHeight, 0f), Quaternion.identity);
                     }
                     else if (j < Play.col - 1 && Play.waterMatrix[i, j + 1] == 1)
                     {
                         Play.waterMatrix[i, j] = 1;
-                        UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + (float)j * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)i * Play.stoneHeight, 0f), Quaternion.identity);
+                        UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + j * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - i * Play.stoneHeight, 0f), Quaternion.identity);
                     }
                     else if (i > 0 && Play.waterMatrix[i - 1, j] == 1)
                     {
                         Play.waterMatrix[i, j] = 1;
-                        UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + (float)j * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)i * Play.stoneHeight, 0f), Quaternion.identity);
+                        UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + j * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - i * Play.stoneHeight, 0f), Quaternion.identity);
                     }
                     else if (i < Play.row - 1 && Play.waterMatrix[i + 1, j] == 1)
                     {
                         Play.waterMatrix[i, j] = 1;
-                        UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + (float)j * Play.stoneWidth, Play.blockY + (float)(Play.row - 1) * Play.stoneHeight - (float)i * Play.stoneHeight, 0f), Quaternion.identity);
+                        UnityEngine.Object.Instantiate(this.play.water, new Vector3(Play.blockX + j * Play.stoneWidth, Play.blockY + (Play.row - 1) * Play.stoneHeight - i * Play.stoneHeight, 0f), Quaternion.identity);
                     }
                 }
             }
@@ -1614,5 +1614,5 @@ public class CheckMatch : MonoBehaviour
 
     private bool flag;
 
-    private bool flag1;
+    private bool blinkPending;
 }
