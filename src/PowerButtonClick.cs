@@ -17,7 +17,7 @@ public class PowerButtonClick : MonoBehaviour {
     bool isBirdFly;
 
 
-	GameObject gm,birdGm;
+	GameObject powerIcon,birdGm;
     Play play;
     FillMatrix fm;
 
@@ -44,7 +44,7 @@ public class PowerButtonClick : MonoBehaviour {
 		// The collider stays off for 0.5 s so a double tap cannot flip the counter twice while the
 		// tray is still moving.
 		GameObject.Find ("Power").GetComponent<BoxCollider> ().enabled = false;
-		StartCoroutine (MyStop (0.5f));
+		StartCoroutine (EnableTrayAfter (0.5f));
 		counter++;
 		if (counter % 2 != 0) {
 			iTween.MoveTo (transform.GetChild (0).gameObject, iTween.Hash ("position", new Vector3 (-0.35f, -0.75f, 0.0f), "time", 1.0f, "easetype", iTween.EaseType.easeOutBounce));
@@ -63,8 +63,8 @@ public class PowerButtonClick : MonoBehaviour {
 
 	}
 
-	IEnumerator MyStop (float StopTime) {
-		yield return new WaitForSeconds (StopTime);
+	IEnumerator EnableTrayAfter (float delay) {
+		yield return new WaitForSeconds (delay);
 		GameObject.Find ("Power").GetComponent<BoxCollider> ().enabled = true;
 	}
 
@@ -75,14 +75,14 @@ public class PowerButtonClick : MonoBehaviour {
      * Power 1 -------------------------
      */
 	public void Power1_Click() {
-        // Only one power-up can be held at once (gm is null), the board must be settled
+        // Only one power-up can be held at once (powerIcon is null), the board must be settled
         // (movingList empty), and the stored count for "power0" must be above zero.
-        if (gm == null && fm.movingList.Count == 0 && PlayerPrefs.GetInt("power0") > 0 && !Play.isLevelFailed && !Play.isLevelComplete && !paused_ButtonClick.ispaused && !Play.isGoal && !Play.isContinue && !Play.itsPoppyTime) { 
+        if (powerIcon == null && fm.movingList.Count == 0 && PlayerPrefs.GetInt("power0") > 0 && !Play.isLevelFailed && !Play.isLevelComplete && !paused_ButtonClick.ispaused && !Play.isGoal && !Play.isContinue && !Play.itsPoppyTime) { 
        
             power1 = true;
             isPowerClicked = true;
         // The spawned icon follows the pointer in Update until PowerDestroy removes it.
-        gm = (GameObject)Instantiate(power[0],new Vector3(-0.4f,3,0),Quaternion.identity);
+        powerIcon = (GameObject)Instantiate(power[0],new Vector3(-0.4f,3,0),Quaternion.identity);
 
         //Sound Generation for power1
         play.mysoundObject.GetComponent<AudioSource>().clip = play.mysoundManager.myclip[5];
@@ -95,12 +95,12 @@ public class PowerButtonClick : MonoBehaviour {
      * Power 2 -------------------------
      */
     public void Power2_Click() {
-        if (gm == null && fm.movingList.Count == 0 && PlayerPrefs.GetInt("power1") > 0 && !Play.isLevelFailed && !Play.isLevelComplete && !paused_ButtonClick.ispaused && !Play.isGoal && !Play.isContinue && !Play.itsPoppyTime)
+        if (powerIcon == null && fm.movingList.Count == 0 && PlayerPrefs.GetInt("power1") > 0 && !Play.isLevelFailed && !Play.isLevelComplete && !paused_ButtonClick.ispaused && !Play.isGoal && !Play.isContinue && !Play.itsPoppyTime)
         {
 
             power2 = true;
             isPowerClicked = true;
-            gm = (GameObject)Instantiate(power[1], new Vector3(-0.25f, 3, 0), Quaternion.identity);
+            powerIcon = (GameObject)Instantiate(power[1], new Vector3(-0.25f, 3, 0), Quaternion.identity);
 
             //Sound Generation for power2
             play.mysoundObject.GetComponent<AudioSource>().clip = play.mysoundManager.myclip[5];
@@ -117,14 +117,14 @@ public class PowerButtonClick : MonoBehaviour {
     {
         // Power 3 also waits for the previous bird to leave, since birdGm is shared and is
         // destroyed by Update.
-        if (gm == null && birdGm == null && fm.movingList.Count == 0 && PlayerPrefs.GetInt("power2") > 0 && !Play.isLevelFailed && !Play.isLevelComplete && !paused_ButtonClick.ispaused && !Play.isGoal && !Play.isContinue && !Play.itsPoppyTime)
+        if (powerIcon == null && birdGm == null && fm.movingList.Count == 0 && PlayerPrefs.GetInt("power2") > 0 && !Play.isLevelFailed && !Play.isLevelComplete && !paused_ButtonClick.ispaused && !Play.isGoal && !Play.isContinue && !Play.itsPoppyTime)
             {
             power3 = true;
 
             
             isPowerClicked = true;
 
-            gm = (GameObject)Instantiate(power[2], new Vector3(-0.1f, 3, 0), Quaternion.identity);
+            powerIcon = (GameObject)Instantiate(power[2], new Vector3(-0.1f, 3, 0), Quaternion.identity);
 
             //Sound Generation for power3
             play.mysoundObject.GetComponent<AudioSource>().clip = play.mysoundManager.myclip[5];
@@ -138,11 +138,11 @@ public class PowerButtonClick : MonoBehaviour {
      * Power 4 -------------------------
      */
     public void Power4_Click() {
-        if (gm == null && fm.movingList.Count == 0 && PlayerPrefs.GetInt("power3") > 0 && !Play.isLevelFailed && !Play.isLevelComplete && !paused_ButtonClick.ispaused && !Play.isGoal && !Play.isContinue && !Play.itsPoppyTime) { 
+        if (powerIcon == null && fm.movingList.Count == 0 && PlayerPrefs.GetInt("power3") > 0 && !Play.isLevelFailed && !Play.isLevelComplete && !paused_ButtonClick.ispaused && !Play.isGoal && !Play.isContinue && !Play.itsPoppyTime) { 
        
             power4 = true;
             isPowerClicked = true;
-        gm = (GameObject)Instantiate(power[3],new Vector3(0.2f,3.2f,0),Quaternion.identity);
+        powerIcon = (GameObject)Instantiate(power[3],new Vector3(0.2f,3.2f,0),Quaternion.identity);
 
         //Sound Generation for power4
         play.mysoundObject.GetComponent<AudioSource>().clip = play.mysoundManager.myclip[5];
@@ -167,13 +167,12 @@ public class PowerButtonClick : MonoBehaviour {
 
         if (!paused_ButtonClick.ispaused) { 
 
-            if (r >=0 && r<=7 && c>=0 && c<=7) { 
+            if (r >=0 && r<Play.row && c>=0 && c<Play.col) { 
 
                 if (power1 == true) { 
 
                     if (Play.stone[r, c] != -1) { 
-                        int temp = PlayerPrefs.GetInt("power0") - 1;
-                        PlayerPrefs.SetInt("power0", temp);
+                        PlayerPrefs.SetInt("power0", PlayerPrefs.GetInt("power0") - 1);
                         play.twoWayBlast(r, c);
                         fm.setIndex();
                     }
@@ -183,8 +182,7 @@ public class PowerButtonClick : MonoBehaviour {
 
                     if (Play.stone[r, c] != -1) { 
 
-                    int temp = PlayerPrefs.GetInt("power1") - 1;
-                        PlayerPrefs.SetInt("power1", temp);
+                        PlayerPrefs.SetInt("power1", PlayerPrefs.GetInt("power1") - 1);
                         play.bombBlast(r, c);
                         fm.setIndex();
                     }
@@ -194,16 +192,14 @@ public class PowerButtonClick : MonoBehaviour {
                     if (Play.stone[r, c] != -1) { 
                     
 
-                        int temp = PlayerPrefs.GetInt("power2") - 1;
-                        PlayerPrefs.SetInt("power2", temp);
+                        PlayerPrefs.SetInt("power2", PlayerPrefs.GetInt("power2") - 1);
 
                         isBirdFly = true;
                         // The bird starts in column c, seven stone heights below the top row, and
                         // Update moves it up until y passes 5.
                         birdGm = (GameObject)Instantiate(birdFly, new Vector3(Play.blockX+c*Play.stoneWidth,Play.blockY+(Play.row-1)*Play.stoneHeight-7*Play.stoneHeight,0.0f), Quaternion.identity);
-                       SpriteRenderer m= birdGm.GetComponent<SpriteRenderer>();
                        // Raised by one layer so the bird draws above the prefab's default layer.
-                       m.sortingOrder++;
+                       birdGm.GetComponent<SpriteRenderer>().sortingOrder++;
                        
                         play.verticalBlast(r, c);
 
@@ -218,8 +214,7 @@ public class PowerButtonClick : MonoBehaviour {
                     // The colour blast only accepts stone values 0..9. Larger values never spend
                     // the power.
                     if (Play.stone[r, c] != -1 && Play.stone[r,c] <=9) { 
-                        int temp = PlayerPrefs.GetInt("power3") - 1;
-                        PlayerPrefs.SetInt("power3", temp);
+                        PlayerPrefs.SetInt("power3", PlayerPrefs.GetInt("power3") - 1);
                         play.colorBlast(Play.stone[r, c]);
                         fm.setIndex();
                     }
@@ -232,7 +227,7 @@ public class PowerButtonClick : MonoBehaviour {
             power4 = false;
 
             isPowerClicked = false;
-            Destroy(gm);
+            Destroy(powerIcon);
         }
     }
 
@@ -245,12 +240,12 @@ public class PowerButtonClick : MonoBehaviour {
         powerGm.transform.GetChild(2).GetChild(0).GetChild(0).GetComponent<UILabel>().text = PlayerPrefs.GetInt("power2").ToString();
         powerGm.transform.GetChild(3).GetChild(0).GetChild(0).GetComponent<UILabel>().text = PlayerPrefs.GetInt("power3").ToString();
 
-     if (gm != null) { 
+     if (powerIcon != null) { 
         Vector3 pos;
 
             pos=Camera.main.ScreenToWorldPoint(Input.mousePosition);
             pos.z=0.0f;
-            gm.transform.position=pos;
+            powerIcon.transform.position=pos;
      }
 
         // Moves 0.1 units per frame, so the speed depends on frame rate.
