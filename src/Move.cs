@@ -38,20 +38,20 @@ public class Move : MonoBehaviour {
 				Destroy (transform.gameObject);
 				// Each loop runs up to its own count and uses the same collectObject, circleUp and
 				// collectPosList index, so those arrays must be at least that long.
-				for (int temp = 0; temp < play.noOfBalloons; temp++) {
+				for (int i = 0; i < play.noOfBalloons; i++) {
 
-					if (play.collectObject [temp].name == gameObject.name) {
+					if (play.collectObject [i].name == gameObject.name) {
 
 						// A target is cleared only when its count is used up and its slot under
 						// TargetBallons holds no children.
-						if (play.totalNoOfBalloonToBeCollected [temp] <= 0 && GameObject.Find ("TargetBallons").transform.GetChild (temp).transform.childCount == 0) {
+						if (play.totalNoOfBalloonToBeCollected [i] <= 0 && GameObject.Find ("TargetBallons").transform.GetChild (i).transform.childCount == 0) {
 
-							Destroy (play.circleUp [temp]);
+							Destroy (play.circleUp [i]);
 
 							// Sending the target to y 10 at speed 0.1 moves it off the top of the
 							// screen.
-							play.collectObject [temp].GetComponent<Move> ().endPosition = new Vector3 (Play.collectPosList [temp].x, 10, 0);	
-							play.collectObject [temp].GetComponent<Move> ().speed = 0.1f;
+							play.collectObject [i].GetComponent<Move> ().endPosition = new Vector3 (Play.collectPosList [i].x, 10, 0);	
+							play.collectObject [i].GetComponent<Move> ().speed = 0.1f;
 
 						}
 
@@ -158,16 +158,16 @@ public class Move : MonoBehaviour {
 
 				}
 
-				for (int temp = 0; temp < play.noOfBirdFly; temp++) {
+				for (int i = 0; i < play.noOfBirdFly; i++) {
 
-					if (play.collectObject [temp].name == gameObject.name) {
+					if (play.collectObject [i].name == gameObject.name) {
 
-						if (play.totalNoOfBirdFlyToBeCollected [temp] <= 0 && GameObject.Find ("TargetBallons").transform.GetChild (temp).transform.childCount == 0) {
+						if (play.totalNoOfBirdFlyToBeCollected [i] <= 0 && GameObject.Find ("TargetBallons").transform.GetChild (i).transform.childCount == 0) {
 
-							Destroy (play.circleUp [temp]);
+							Destroy (play.circleUp [i]);
 
-							play.collectObject [temp].GetComponent<Move> ().endPosition = new Vector3 (Play.collectPosList [temp].x, 10, 0);	
-							play.collectObject [temp].GetComponent<Move> ().speed = 0.1f;
+							play.collectObject [i].GetComponent<Move> ().endPosition = new Vector3 (Play.collectPosList [i].x, 10, 0);	
+							play.collectObject [i].GetComponent<Move> ().speed = 0.1f;
 
 
 						}
@@ -176,11 +176,11 @@ public class Move : MonoBehaviour {
 					}
 				}
 
-				for (int temp = 0; temp < play.noOfBigBoss; temp++) {
+				for (int i = 0; i < play.noOfBigBoss; i++) {
 
-					if (play.collectObject [temp].name == gameObject.name) {
+					if (play.collectObject [i].name == gameObject.name) {
 
-						if (play.totalNoOfBigBossToBeCollected [temp] <= 0 && GameObject.Find ("TargetBallons").transform.GetChild (temp).transform.childCount == 0) {
+						if (play.totalNoOfBigBossToBeCollected [i] <= 0 && GameObject.Find ("TargetBallons").transform.GetChild (i).transform.childCount == 0) {
 
 							// Reads indices 0 to 3 whatever noOfBigBoss is, so
 							// totalNoOfBigBossToBeCollected needs at least four entries.
@@ -189,10 +189,10 @@ public class Move : MonoBehaviour {
 								play.isTimeStop = true;
 							}
 							
-							Destroy (play.circleUp [temp]);
+							Destroy (play.circleUp [i]);
 
 							play.mysoundObject.transform.GetChild (4).GetComponent<AudioSource> ().Play ();
-							play.collectObject [temp].GetComponent<SpriteRenderer> ().enabled = false;
+							play.collectObject [i].GetComponent<SpriteRenderer> ().enabled = false;
 
 							// With one big boss the defeat uses BossCharacter; with two, slot 0
 							// maps to BigBossCharacter1 and slot 1 to BigBossCharacter2.
@@ -207,14 +207,14 @@ public class Move : MonoBehaviour {
 
 							if (play.noOfBigBoss == 2) {
 
-								if (temp == 0) {
+								if (i == 0) {
 
 									GameObject.Find ("BigBossCharacter1").AddComponent<Rigidbody> ();
 									GameObject.Find ("BigBossCharacter1").transform.GetChild (0).gameObject.SetActive (true);
 									GameObject.Find ("BigBossCharacter1").transform.GetChild (0).GetComponent <BossCharacter>().enabled = true;
 
 
-								} else if (temp == 1) {
+								} else if (i == 1) {
 
 									GameObject.Find ("BigBossCharacter2").AddComponent<Rigidbody> ();
 
