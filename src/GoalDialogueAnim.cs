@@ -23,13 +23,13 @@ public class GoalDialogueAnim : MonoBehaviour
 	/// makes it exactly 1 starts the dismissal. Nothing in this class sets it back to 0, so later
 	/// releases never dismiss it again.
 	/// </summary>
-	private int x;
+	private int releaseCount;
 	private Play myplay;
 	/// <summary>
 	/// Set when the panel is filled and shown. It keeps the setup below from running every frame
-	/// while Play.isGoal stays true. xyz clears it together with Play.isGoal.
+	/// while Play.isGoal stays true. EndGoalAfterSlide clears it together with Play.isGoal.
 	/// </summary>
-	private bool flag=false;
+	private bool isFilled=false;
 	
 	/// <summary>
 	/// Looks up Play in Awake so that Start and Update can use it. A scene without an object named
@@ -61,9 +61,9 @@ public class GoalDialogueAnim : MonoBehaviour
 		{
 			// Guards the setup so that the SetActive calls, label writes and slide-in tween are
 			// issued only once per goal display.
-			if(flag==false)
+			if(isFilled==false)
 			{
-				flag=true;
+				isFilled=true;
 				
 				// Mode 1 checks every goal kind in turn. Each branch deactivates all the other
 				// type panels but never reactivates its own. So the panel assumes a single goal
@@ -1110,13 +1110,13 @@ public class GoalDialogueAnim : MonoBehaviour
 			// to that line decides whether taps during the slide-in can dismiss it.
 			if(diag.transform.position.y>=0)
 			{
-				x++;
-				if(x==1)
+				releaseCount++;
+				if(releaseCount==1)
 				{
-					// Sends the panel up to y = 2 over 0.3 s with a back-out ease. xyz waits the
+					// Sends the panel up to y = 2 over 0.3 s with a back-out ease. EndGoalAfterSlide waits the
 					// same 0.3 s before releasing the game, so play resumes as the panel leaves.
 					iTween.MoveTo(diag, iTween.Hash("position", new Vector3(diag.transform.position.x,2f,0), "time", 0.3f, "easetype", iTween.EaseType.easeInBack));
-					StartCoroutine(xyz());
+					StartCoroutine(EndGoalAfterSlide());
 					
 					myplay.mysoundObject.GetComponent<AudioSource>().clip=myplay.mysoundManager.myclip[15];
 					myplay.mysoundObject.GetComponent<AudioSource>().Play();
@@ -1129,10 +1129,10 @@ public class GoalDialogueAnim : MonoBehaviour
 	/// Clears Play.isGoal and the local guard once the 0.3 s dismissal tween has had time to
 	/// finish. If the delay is shortened, the game resumes while the panel is still moving.
 	/// </summary>
-	IEnumerator xyz()
+	IEnumerator EndGoalAfterSlide()
 	{
 		yield return new WaitForSeconds(0.3f);
 		Play.isGoal=false;
-		flag=false;
+		isFilled=false;
 	}
 }
