@@ -12,7 +12,7 @@ using System.Collections.Generic;
 public class LevelFailAlertDialogue : MonoBehaviour {
 
 	public GameObject diag;
-	private bool flag;
+	private bool isFilled;
 	private Play myplay;
 
 	// Use this for initialization
@@ -24,21 +24,21 @@ public class LevelFailAlertDialogue : MonoBehaviour {
 	
 	// Update is called once per frame
 	public void Update () {
-		// Update runs every frame, so flag is what makes the popup show only once per alert. flag
+		// Update runs every frame, so isFilled is what makes the popup show only once per alert. isFilled
 		// is never reset in this class, so a second alert on the same instance does nothing unless
 		// the object is recreated.
-		if(Play.isLevelFailedAlert&&!flag){
+		if(Play.isLevelFailedAlert&&!isFilled){
 			orderCollection();
-			// This is set after orderCollection returns. orderCollection checks and sets flag
-			// itself, so it must be called while flag is still false, or it fills in nothing.
-			flag=true;
+			// This is set after orderCollection returns. orderCollection checks and sets isFilled
+			// itself, so it must be called while isFilled is still false, or it fills in nothing.
+			isFilled=true;
 			// This slides the dialog to y=0 while keeping its current x, with an overshoot ease
 			// over 0.4 s. orderCollection has already chosen the visible panel, so the content is
 			// correct before it moves.
 			iTween.MoveTo(diag, iTween.Hash("position", new Vector3(diag.transform.position.x,0,0), "time",0.4, "easetype", iTween.EaseType.easeOutBack));
 			// This starts the hide sequence once, alongside the slide-in. The 1.5 s wait inside it
 			// is measured from this point, not from when the slide-in ends.
-			StartCoroutine(xyz());
+			StartCoroutine(HideThenFail());
 		}
 	}
 
@@ -48,7 +48,7 @@ public class LevelFailAlertDialogue : MonoBehaviour {
 	/// after the dialog has left. Clearing isLevelFailedAlert last stops Update from treating the
 	/// alert as still pending.
 	/// </summary>
-	IEnumerator xyz(){
+	IEnumerator HideThenFail(){
 		yield return new WaitForSeconds(1.5f);
 		iTween.MoveTo(diag, iTween.Hash("position", new Vector3(diag.transform.position.x,2,0), "time",0.3, "easetype", iTween.EaseType.easeInBack));
 		yield return new WaitForSeconds(0.3f);
@@ -66,9 +66,9 @@ public class LevelFailAlertDialogue : MonoBehaviour {
 	/// nothing is left to collect.
 	/// </summary>
 	private void orderCollection(){
-		// This guards against filling in twice. It relies on the caller passing in flag as false.
-		if(!flag){
-			flag=true;
+		// This guards against filling in twice. It relies on the caller passing in isFilled as false.
+		if(!isFilled){
+			isFilled=true;
 			// Balloon goal, with one to three balloon types. A count of 0, or one above 3, matches
 			// no branch here and leaves this panel untouched.
 			if(myplay.noOfBalloons>0){
