@@ -372,10 +372,10 @@ public class MyFB : MonoBehaviour {
 	
 		// LoadImageIntoTexture resizes the texture to the downloaded image, so this size is only a
 		// placeholder.
-		Texture2D tempPic = new Texture2D(25, 25);
+		Texture2D picture = new Texture2D(25, 25);
 
-		www.LoadImageIntoTexture(tempPic); 
-	tex.mainTexture = tempPic;
+		www.LoadImageIntoTexture(picture); 
+	tex.mainTexture = picture;
 	
 		
 	}
@@ -387,13 +387,12 @@ public class MyFB : MonoBehaviour {
 		
 		yield return www; 
 		
-		Texture2D tempPic = new Texture2D(2, 2);
+		Texture2D picture = new Texture2D(2, 2);
 		
-		www.LoadImageIntoTexture(tempPic); 
-		Rect rec = new Rect(0, 0, tempPic.width,  tempPic.height);
+		www.LoadImageIntoTexture(picture); 
+		Rect rec = new Rect(0, 0, picture.width,  picture.height);
 		// Bottom-left pivot at 0.25 pixels per unit: a 210-pixel picture spans 840 units.
-		Sprite sprite = Sprite.Create (tempPic, rec, new Vector2 (0, 0), 0.25f);
-		sp.sprite = sprite;
+		sp.sprite = Sprite.Create (picture, rec, new Vector2 (0, 0), 0.25f);
 		Debug.Log ("fb pic");
 		
 	
