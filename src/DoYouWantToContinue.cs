@@ -87,8 +87,7 @@ public class DoYouWantToContinue : MonoBehaviour {
 					}else{
 						myplay.move+=5;
 					}
-					int x=PlayerPrefs.GetInt("coin");
-					PlayerPrefs.SetInt("coin",x-50);
+					PlayerPrefs.SetInt("coin",PlayerPrefs.GetInt("coin")-50);
 				}else{
 					Play.isInsufficientCoin = true;
 				}
@@ -96,8 +95,7 @@ public class DoYouWantToContinue : MonoBehaviour {
 				if(PlayerPrefs.GetInt("coin")>=50){
 					// In Mode 2, a continue refills life to 3.
 					myplay.life=3;
-					int x=PlayerPrefs.GetInt("coin");
-					PlayerPrefs.SetInt("coin",x-50);
+					PlayerPrefs.SetInt("coin",PlayerPrefs.GetInt("coin")-50);
 				}else{
 					Play.isInsufficientCoin = true;
 				}

@@ -119,12 +119,11 @@ public class LevelCompDiagHomeButtonClick : MonoBehaviour {
         if (LoadLevel.currentLevel % 5 != 0 && LoadLevel.currentLevel != 1 && Play.isLevelComplete)
         {
 
-            int c = PlayerPrefs.GetInt("coin");
-            if (c >= 25)
+            int coin = PlayerPrefs.GetInt("coin");
+            if (coin >= 25)
             {
-                PlayerPrefs.SetInt("coin", c - 25);
-                int home1 = PlayerPrefs.GetInt("home");
-                PlayerPrefs.SetInt("home", home1 + 1);
+                PlayerPrefs.SetInt("coin", coin - 25);
+                PlayerPrefs.SetInt("home", PlayerPrefs.GetInt("home") + 1);
             }
             else
             {
@@ -134,7 +133,7 @@ public class LevelCompDiagHomeButtonClick : MonoBehaviour {
                 {
                     flag = true;
                     iTween.MoveTo(diag, iTween.Hash("position", new Vector3(0f, 0f, 0f), "time", 0.3f, "easetype", iTween.EaseType.easeOutBack));
-                    StartCoroutine(xyz());
+                    StartCoroutine(HideNotice());
                 }
 
 
@@ -148,8 +147,7 @@ public class LevelCompDiagHomeButtonClick : MonoBehaviour {
             if (coin >= 25)
             {
                 PlayerPrefs.SetInt("coin", coin - 25);
-                int home1 = PlayerPrefs.GetInt("home");
-                PlayerPrefs.SetInt("home", home1 + 1);
+                PlayerPrefs.SetInt("home", PlayerPrefs.GetInt("home") + 1);
             }
             else
             {
@@ -157,7 +155,7 @@ public class LevelCompDiagHomeButtonClick : MonoBehaviour {
                 {
                     flag = true;
                     iTween.MoveTo(diag, iTween.Hash("position", new Vector3(0f, 0f, 0f), "time", 0.3f, "easetype", iTween.EaseType.easeOutBack));
-                    StartCoroutine(xyz());
+                    StartCoroutine(HideNotice());
                 }
 
 
@@ -166,12 +164,11 @@ public class LevelCompDiagHomeButtonClick : MonoBehaviour {
         else if (Play.isLevelFailed)
         {
 
-            int c = PlayerPrefs.GetInt("coin");
-            if (c >= 25)
+            int coin = PlayerPrefs.GetInt("coin");
+            if (coin >= 25)
             {
-                PlayerPrefs.SetInt("coin", c - 25);
-                int home1 = PlayerPrefs.GetInt("home");
-                PlayerPrefs.SetInt("home", home1 + 1);
+                PlayerPrefs.SetInt("coin", coin - 25);
+                PlayerPrefs.SetInt("home", PlayerPrefs.GetInt("home") + 1);
             }
             else
             {
@@ -179,7 +176,7 @@ public class LevelCompDiagHomeButtonClick : MonoBehaviour {
                 {
                     flag = true;
                     iTween.MoveTo(diag, iTween.Hash("position", new Vector3(0f, 0f, 0f), "time", 0.3f, "easetype", iTween.EaseType.easeOutBack));
-                    StartCoroutine(xyz());
+                    StartCoroutine(HideNotice());
                 }
 
 
@@ -189,7 +186,7 @@ public class LevelCompDiagHomeButtonClick : MonoBehaviour {
     /// <summary>
     /// Holds the notice for 1 second, slides it out over 0.3 seconds, then allows it to show again.
     /// </summary>
-    IEnumerator xyz()
+    IEnumerator HideNotice()
     {
         yield return new WaitForSeconds(1f);
         iTween.MoveTo(diag, iTween.Hash("position", new Vector3(0f, 2f, 0f), "time", 0.3f, "easetype", iTween.EaseType.easeInBack));

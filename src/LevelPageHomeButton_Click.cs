@@ -8,9 +8,8 @@ public class LevelPageHomeButton_Click : MonoBehaviour
         // Ignored while a level pick is loading.
         if (LoadLevel.flag)
             return;
-        int temp = PlayerPrefs.GetInt("home");
         // Each trip to MiniGame takes one from the saved home count.
-        PlayerPrefs.SetInt("home", temp - 1);
+        PlayerPrefs.SetInt("home", PlayerPrefs.GetInt("home") - 1);
         SceneManager.LoadScene("MiniGame");
     }
 }

@@ -17,14 +17,13 @@ public class ShopPageBuy_ButtonClick : MonoBehaviour {
     /// </summary>
     public void Buy1_Click() {
 		
-        int temp = PlayerPrefs.GetInt("coin");
-        if (temp >= 100) { 
+        int coins = PlayerPrefs.GetInt("coin");
+        if (coins >= 100) { 
             
-            int temp1 = PlayerPrefs.GetInt("power0");
-            PlayerPrefs.SetInt("power0", temp1 + 1);
+            PlayerPrefs.SetInt("power0", PlayerPrefs.GetInt("power0") + 1);
 
 
-            PlayerPrefs.SetInt("coin", temp - 100);
+            PlayerPrefs.SetInt("coin", coins - 100);
             
         }
 
@@ -32,14 +31,13 @@ public class ShopPageBuy_ButtonClick : MonoBehaviour {
 
     }
     public void Buy2_Click() {
-        int temp = PlayerPrefs.GetInt("coin");
-        if (temp >= 200) { 
+        int coins = PlayerPrefs.GetInt("coin");
+        if (coins >= 200) { 
 
-            int temp1 = PlayerPrefs.GetInt("power1");
-            PlayerPrefs.SetInt("power1", temp1 + 1);
+            PlayerPrefs.SetInt("power1", PlayerPrefs.GetInt("power1") + 1);
 
 
-            PlayerPrefs.SetInt("coin", temp - 200);
+            PlayerPrefs.SetInt("coin", coins - 200);
 
         }
 
@@ -47,28 +45,26 @@ public class ShopPageBuy_ButtonClick : MonoBehaviour {
     }
 
     public void Buy3_Click() {
-        int temp = PlayerPrefs.GetInt("coin");
-        if (temp >= 200) { 
+        int coins = PlayerPrefs.GetInt("coin");
+        if (coins >= 200) { 
 
-            int temp1 = PlayerPrefs.GetInt("power2");
-            PlayerPrefs.SetInt("power2", temp1 + 1);
+            PlayerPrefs.SetInt("power2", PlayerPrefs.GetInt("power2") + 1);
 
 
-            PlayerPrefs.SetInt("coin", temp - 200);
+            PlayerPrefs.SetInt("coin", coins - 200);
         }
 
 
     }
 
     public void Buy4_Click() {
-        int temp = PlayerPrefs.GetInt("coin");
-        if (temp >= 500) { 
+        int coins = PlayerPrefs.GetInt("coin");
+        if (coins >= 500) { 
 
-            int temp1 = PlayerPrefs.GetInt("power3");
-            PlayerPrefs.SetInt("power3", temp1 + 1);
+            PlayerPrefs.SetInt("power3", PlayerPrefs.GetInt("power3") + 1);
 
 
-            PlayerPrefs.SetInt("coin", temp - 500);
+            PlayerPrefs.SetInt("coin", coins - 500);
         }
 
 
