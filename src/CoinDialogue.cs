@@ -13,7 +13,7 @@ public class CoinDialogue : MonoBehaviour {
 		if (Play.isInsufficientCoin == true && flag==false) {
 			flag=true;
 			iTween.MoveTo (diag, iTween.Hash ("position", new Vector3 (diag.transform.position.x, 0, 0), "time", 0.3f, "easetype", iTween.EaseType.easeOutBack));
-			StartCoroutine (xyz ());
+			StartCoroutine (HideAndEndRun ());
 		}
 	}
 
@@ -21,7 +21,7 @@ public class CoinDialogue : MonoBehaviour {
 	/// Shows the notice for 1.5s and slides it out over 0.3s. Only then does it end the run, by
 	/// level failure in Mode 1 or game over in Mode 2.
 	/// </summary>
-	IEnumerator xyz()
+	IEnumerator HideAndEndRun()
 	{
 		yield return new WaitForSeconds (1.5f);
 		iTween.MoveTo (diag, iTween.Hash ("position", new Vector3 (diag.transform.position.x, 2, 0), "time", 0.3f, "easetype", iTween.EaseType.easeInBack));

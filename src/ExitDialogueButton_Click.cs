@@ -6,11 +6,11 @@ using System.Collections;
 /// </summary>
 public class ExitDialogueButton_Click : MonoBehaviour {
 
-	CID_PID_DefaultData obj;
+	CID_PID_DefaultData storeLinks;
 	public static bool isSendDiagBack;
 	private ExitDialogue_Anim exitanim;
 	void Start () {
-		obj = Camera.main.GetComponent<CID_PID_DefaultData>();
+		storeLinks = Camera.main.GetComponent<CID_PID_DefaultData>();
 		exitanim = GameObject.Find ("ExitDialogue").GetComponent<ExitDialogue_Anim>();
 	}
 	
@@ -18,14 +18,14 @@ public class ExitDialogueButton_Click : MonoBehaviour {
 	{
 		if (exitanim.rateit.transform.position.y == -0.2f) {
 			isSendDiagBack = true;
-			StartCoroutine (xyz ());
+			StartCoroutine (QuitAfterSlide ());
 		}
 	}
 
 	/// <summary>
 	/// The 0.5s delay lets the 0.5s exit slide play before the app quits.
 	/// </summary>
-	IEnumerator xyz()
+	IEnumerator QuitAfterSlide()
 	{
 		yield return new WaitForSeconds (0.5f);
 		Application.Quit ();
@@ -43,7 +43,7 @@ public class ExitDialogueButton_Click : MonoBehaviour {
 	public void RateIt_Click()
 	{
 		if (exitanim.rateit.transform.position.y == -0.2f) {
-			obj.rateIt_Click();
+			storeLinks.rateIt_Click();
 		}
 	}
 }

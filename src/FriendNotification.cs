@@ -26,13 +26,13 @@ public class FriendNotification : MonoBehaviour
 			StartCoroutine (MyFB.instance.FBGetPicture (friendid, fpic));
 			flag = true;
 			iTween.MoveTo (diag, iTween.Hash ("position", new Vector3 (-0.1f, -0.1f, 0), "time", 0.8, "easetype", iTween.EaseType.easeInOutBack));
-			StartCoroutine (xyz ());
+			StartCoroutine (SpawnParticleAfterDelay ());
 
 
 		}
 
 	}
-	IEnumerator xyz()
+	IEnumerator SpawnParticleAfterDelay()
 	{
 		yield return new WaitForSeconds (1f);
 		Instantiate (myparticle);

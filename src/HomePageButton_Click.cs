@@ -14,18 +14,18 @@ public class HomePageButton_Click : MonoBehaviour {
 
     public static bool isPlayClicked;
 
-    bool flag;
+    bool isUnlocked;
 
     // Use this for initialization
     void Start () {
         obj = Camera.main.GetComponent<CID_PID_DefaultData>();
         // Buttons stay locked for 2.2 seconds after the scene starts.
-        StartCoroutine(xyz(2.2f));
+        StartCoroutine(UnlockButtonsAfter(2.2f));
 	}
 
     public void Play_Click()
     {
-        if (flag)
+        if (isUnlocked)
         {
             // Only raises a static flag; something else must read and reset it.
             isPlayClicked = true;
@@ -34,7 +34,7 @@ public class HomePageButton_Click : MonoBehaviour {
 
     public void About_Click()
     {
-        if (flag)
+        if (isUnlocked)
         {
             UnityEngine.SceneManagement.SceneManager.LoadScene("AboutPage");
         }
@@ -43,7 +43,7 @@ public class HomePageButton_Click : MonoBehaviour {
     public void Exit_Click()
     {
         // The static flag keeps a second exit dialog from opening while one is already shown.
-        if (flag && _isallowDiag==false)
+        if (isUnlocked && _isallowDiag==false)
         {
             _isallowDiag = true;
             GameObject.Find("BlackImage").GetComponent<UISprite>().enabled = true;
@@ -52,7 +52,7 @@ public class HomePageButton_Click : MonoBehaviour {
 
     public void Shop_Click()
     {
-        if (flag)
+        if (isUnlocked)
         {
             // Marks that the shop was opened from the home page.
             PlayerPrefs.SetInt("shop",1);
@@ -62,7 +62,7 @@ public class HomePageButton_Click : MonoBehaviour {
 
     public void MoreApps_Click()
     {
-        if (flag)
+        if (isUnlocked)
         {
             obj.moreApps_Click();
         }
@@ -71,9 +71,9 @@ public class HomePageButton_Click : MonoBehaviour {
     /// <summary>
     /// Unlocks all buttons once the given delay has passed.
     /// </summary>
-    IEnumerator xyz(float mytime)
+    IEnumerator UnlockButtonsAfter(float mytime)
     {
         yield return new WaitForSeconds(mytime);
-        flag = true;
+        isUnlocked = true;
     }
 }
