@@ -13,7 +13,7 @@ public class HorizontalScroll1 : MonoBehaviour {
 	public float TopPoint;
 	public float DownPoint;
 	bool ispress;
-	float diffrancePos;
+	float differencePos;
 	bool flag;
 	// Use this for initialization
 	void Start () {
@@ -40,12 +40,12 @@ public class HorizontalScroll1 : MonoBehaviour {
 			mousePos =  Camera.main.ScreenToWorldPoint (new Vector3(Input.mousePosition.x, Input.mousePosition.y, Camera.main.nearClipPlane));
 			if(ispress)
 			{
-				diffrancePos =mousePos.x - initialMousePos.x ;
+				differencePos =mousePos.x - initialMousePos.x ;
 				// A drag is applied only while the position allows movement in that direction.
 				// Drag motion is multiplied by 4.
-				if(transform.position.x >=TopPoint && diffrancePos <0 || transform.position.x <= DownPoint && diffrancePos >0)
+				if(transform.position.x >=TopPoint && differencePos <0 || transform.position.x <= DownPoint && differencePos >0)
 				{
-					transform.position = initialBgPos +new Vector3(diffrancePos*4,0,0);
+					transform.position = initialBgPos +new Vector3(differencePos*4,0,0);
 				}
 				// Clamps x to the range from TopPoint to DownPoint. This also resets y and z to 0.
 				if(transform.position.x > DownPoint)

@@ -9,9 +9,9 @@ public class verticalScroll : MonoBehaviour {
 	public float TopPoint;
 	public float DownPoint;
 	private bool ispress;
-	private float diffrancePos;
+	private float differencePos;
 	bool flag;
-	int x;
+	int level;
 
 	
 	void Start () {
@@ -23,19 +23,19 @@ public class verticalScroll : MonoBehaviour {
 		if (!flag) {
 			flag = true;
 		
-				// Mode 1 and mode 3 read separate progress keys. Other modes keep x at 0, so no
+				// Mode 1 and mode 3 read separate progress keys. Other modes keep level at 0, so no
 				// initial offset is applied.
 				if (ModeScreen.Mode == 1) {
-					x = PlayerPrefs.GetInt ("MyLevel");
+					level = PlayerPrefs.GetInt ("MyLevel");
 				
 				} else if (ModeScreen.Mode == 3) {
-					x = PlayerPrefs.GetInt ("MyLevel_HoliDay");
+					level = PlayerPrefs.GetInt ("MyLevel_HoliDay");
 				} 
-			if (x > 1) {
+			if (level > 1) {
 
-				// Offsets the map by x - 4(x-2) - 1, that is 7 - 3x. For example, level 5 gives y
-				// = -8.
-				transform.position = new Vector3 (transform.position.x, x - ((x-2) * 4+1), transform.position.z);
+				// Offsets the map by level - 4(level-2) - 1, that is 7 - 3 * level. For example, level 5
+				// gives y = -8.
+				transform.position = new Vector3 (transform.position.x, level - ((level-2) * 4+1), transform.position.z);
 			}
 
 
@@ -57,12 +57,12 @@ public class verticalScroll : MonoBehaviour {
 
 
 			if (ispress) { 
-				diffrancePos = (mousePos.y-initialMousePos.y);
+				differencePos = (mousePos.y-initialMousePos.y);
 
 				// A drag applies only from the clamped edges, and at four times the pointer
 				// movement. TopPoint is the lower bound and DownPoint the upper one.
-				if ((transform.position.y >= TopPoint && diffrancePos < 0.0f) || (transform.position.y <= DownPoint && diffrancePos > 0.0f)) {
-					transform.position = initialBgPos + new Vector3 (0.0f, 4 * diffrancePos, 0.0f);
+				if ((transform.position.y >= TopPoint && differencePos < 0.0f) || (transform.position.y <= DownPoint && differencePos > 0.0f)) {
+					transform.position = initialBgPos + new Vector3 (0.0f, 4 * differencePos, 0.0f);
 
 				}
 				// Clamping also resets x and z to 0.
