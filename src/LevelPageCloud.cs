@@ -17,15 +17,15 @@ public class LevelPageCloud : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // The flag stops a second cycle from starting while pigStop is still running.
+        // The flag stops a second cycle from starting while SpawnCycle is still running.
         if (!flag)
         {
             flag = true;
-            StartCoroutine(pigStop());
+            StartCoroutine(SpawnCycle());
         }
     }
 
-    private IEnumerator pigStop()
+    private IEnumerator SpawnCycle()
     {
         // Integer Random.Range excludes its upper bound, so only character[0..2] are ever picked.
         Instantiate(character[UnityEngine.Random.Range(0, 3)],

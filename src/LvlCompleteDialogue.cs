@@ -40,7 +40,7 @@ public class LvlCompleteDialogue : MonoBehaviour
     /// </summary>
     List<string> Getid(int Level)
     {
-        List<string> templist = new List<string>();
+        List<string> ids = new List<string>();
         for (int i = 0; i < MyFB.instance.FBFriendList.Count; i++)
         {
             Debug.Log(MyFB.instance.FBFriendList[i].userid);
@@ -52,10 +52,10 @@ public class LvlCompleteDialogue : MonoBehaviour
                     FriendNotification.friendid = MyFB.instance.FBFriendList[i].userid;
                     FriendNotification.isFriendPassed = true;
                 }
-                templist.Add(MyFB.instance.FBFriendList[i].userid);
+                ids.Add(MyFB.instance.FBFriendList[i].userid);
             }
         }
-        return templist;
+        return ids;
     }
 
     public void Update()
@@ -72,23 +72,23 @@ public class LvlCompleteDialogue : MonoBehaviour
                 if (MyFB.instance.isFBLoggedIn())
                 {
                     Debug.Log("level " + LoadLevel.currentLevel);
-                    List<string> temlistVal = Getid(LoadLevel.currentLevel);
-                    Debug.Log(temlistVal.Count);
-                    if (temlistVal != null)
+                    List<string> friendIds = Getid(LoadLevel.currentLevel);
+                    Debug.Log(friendIds.Count);
+                    if (friendIds != null)
                     {
-                        if (temlistVal.Count > 0)
+                        if (friendIds.Count > 0)
                         {
                             // Only the first three matching friends get a photo; fewer leave the
                             // remaining textures as they are.
-                            StartCoroutine(MyFB.instance.FBGetPicture(temlistVal[0], pic1));
+                            StartCoroutine(MyFB.instance.FBGetPicture(friendIds[0], pic1));
                         }
-                        if (temlistVal.Count > 1)
+                        if (friendIds.Count > 1)
                         {
-                            StartCoroutine(MyFB.instance.FBGetPicture(temlistVal[1], pic2));
+                            StartCoroutine(MyFB.instance.FBGetPicture(friendIds[1], pic2));
                         }
-                        if (temlistVal.Count > 2)
+                        if (friendIds.Count > 2)
                         {
-                            StartCoroutine(MyFB.instance.FBGetPicture(temlistVal[2], pic3));
+                            StartCoroutine(MyFB.instance.FBGetPicture(friendIds[2], pic3));
                         }
                     }
                 }

@@ -43,7 +43,7 @@ public class ModeScreen : MonoBehaviour {
             GameObject.Find("Sound").GetComponent<AudioSource>().Play();
 			// 0.4s is half of the 0.8s slide, so the next scene loads partway through the
 			// animation.
-			StartCoroutine(wait(0.4f));
+			StartCoroutine(LoadModeScene(0.4f));
 			
 		}
 		else if (isChallengeMode) 
@@ -56,7 +56,7 @@ public class ModeScreen : MonoBehaviour {
 			isChallengeMode = false;
 
             GameObject.Find("Sound").GetComponent<AudioSource>().Play();
-			StartCoroutine(wait(0.4f));
+			StartCoroutine(LoadModeScene(0.4f));
 		}
 		else if(isHoliDayMode)
 		{
@@ -67,7 +67,7 @@ public class ModeScreen : MonoBehaviour {
 			
 			isHoliDayMode = false;
 			GameObject.Find("Sound").GetComponent<AudioSource>().Play();
-			StartCoroutine(wait(0.4f));
+			StartCoroutine(LoadModeScene(0.4f));
 		}
 		
 	
@@ -77,7 +77,7 @@ public class ModeScreen : MonoBehaviour {
 	/// Any Mode other than 1, 2 or 3 loads nothing. The loading bar is shown first, before
 	/// LoadScene replaces the scene.
 	/// </summary>
-	IEnumerator wait(float myTime)
+	IEnumerator LoadModeScene(float myTime)
 	{
 		yield return new WaitForSeconds (myTime);
 

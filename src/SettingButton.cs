@@ -12,13 +12,13 @@ public class SettingButton : MonoBehaviour {
     /// <summary>
     /// True means the panel is hidden, so the next click slides it in.
     /// </summary>
-    private bool isClick;
+    private bool isHidden;
 
     
 
     // Use this for initialization
     void Start () {
-        isClick = true;
+        isHidden = true;
     }
 	
 	// Update is called once per frame
@@ -29,7 +29,7 @@ public class SettingButton : MonoBehaviour {
     {
         print("Setting Button Clicked");
 
-        if (isClick)
+        if (isHidden)
         {
             // Opening takes a linear 0.8 second slide, with items stacked at y 0.70, 0.50 and
             // 0.30.
@@ -37,7 +37,7 @@ public class SettingButton : MonoBehaviour {
             iTween.MoveTo(music, iTween.Hash("position", new Vector3(0.50f, 0.70f), "time", 0.8, "easetype", iTween.EaseType.linear));
             iTween.MoveTo(sound, iTween.Hash("position", new Vector3(0.50f, 0.50f), "time", 0.8, "easetype", iTween.EaseType.linear));
             iTween.MoveTo(reset, iTween.Hash("Position", new Vector3(0.50f, 0.30f), "time", 0.8, "easetype", iTween.EaseType.linear));
-            isClick = false;
+            isHidden = false;
         }
         else
         {
@@ -47,7 +47,7 @@ public class SettingButton : MonoBehaviour {
             iTween.MoveTo(music, iTween.Hash("position", new Vector3(0.50f, 0.9f), "time", 1, "easetype", iTween.EaseType.easeInBack));
             iTween.MoveTo(sound, iTween.Hash("position", new Vector3(0.50f, 0.9f), "time", 1, "easetype", iTween.EaseType.easeInBack));
             iTween.MoveTo(reset, iTween.Hash("position", new Vector3(0.50f, 0.9f), "time", 1, "easetype", iTween.EaseType.easeInBack));
-            isClick = true;
+            isHidden = true;
         }
         
     }
