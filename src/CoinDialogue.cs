@@ -6,12 +6,12 @@ using System.Collections;
 /// </summary>
 public class CoinDialogue : MonoBehaviour {
 	public GameObject diag;
-	private bool flag=false;
+	private bool hasShown=false;
 	
 	public void Update () {
-		// flag stops the slide-in from restarting on every frame while the static flag stays set.
-		if (Play.isInsufficientCoin == true && flag==false) {
-			flag=true;
+		// hasShown stops the slide-in from restarting on every frame while the static flag stays set.
+		if (Play.isInsufficientCoin == true && hasShown==false) {
+			hasShown=true;
 			iTween.MoveTo (diag, iTween.Hash ("position", new Vector3 (diag.transform.position.x, 0, 0), "time", 0.3f, "easetype", iTween.EaseType.easeOutBack));
 			StartCoroutine (HideAndEndRun ());
 		}

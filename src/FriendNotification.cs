@@ -5,7 +5,7 @@ using System.Collections.Generic;
 public class FriendNotification : MonoBehaviour
 {
 	public GameObject diag;
-	bool flag;
+	bool hasShown;
 
 
 
@@ -20,11 +20,11 @@ public class FriendNotification : MonoBehaviour
 	}
 	public void Update()
 	{
-		if (isFriendPassed && !flag) {
+		if (isFriendPassed && !hasShown) {
 			GameObject.Find ("Black").GetComponent<UISprite> ().enabled = true;
 			StartCoroutine (MyFB.instance.FBGetPicture (MyFB.instance.id, mypic));
 			StartCoroutine (MyFB.instance.FBGetPicture (friendid, fpic));
-			flag = true;
+			hasShown = true;
 			iTween.MoveTo (diag, iTween.Hash ("position", new Vector3 (-0.1f, -0.1f, 0), "time", 0.8, "easetype", iTween.EaseType.easeInOutBack));
 			StartCoroutine (SpawnParticleAfterDelay ());
 

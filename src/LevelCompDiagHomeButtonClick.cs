@@ -16,7 +16,7 @@ public class LevelCompDiagHomeButtonClick : MonoBehaviour {
 
     public GameObject diag;
 
-    bool flag;
+    bool isNoticeShowing;
 
     // Use this for initialization
     void Start ()
@@ -129,9 +129,9 @@ public class LevelCompDiagHomeButtonClick : MonoBehaviour {
             {
                 // With too few coins, shows a notice panel. The flag blocks repeat taps until the
                 // panel has left.
-                if (flag == false)
+                if (isNoticeShowing == false)
                 {
-                    flag = true;
+                    isNoticeShowing = true;
                     iTween.MoveTo(diag, iTween.Hash("position", new Vector3(0f, 0f, 0f), "time", 0.3f, "easetype", iTween.EaseType.easeOutBack));
                     StartCoroutine(HideNotice());
                 }
@@ -151,9 +151,9 @@ public class LevelCompDiagHomeButtonClick : MonoBehaviour {
             }
             else
             {
-                if (flag == false)
+                if (isNoticeShowing == false)
                 {
-                    flag = true;
+                    isNoticeShowing = true;
                     iTween.MoveTo(diag, iTween.Hash("position", new Vector3(0f, 0f, 0f), "time", 0.3f, "easetype", iTween.EaseType.easeOutBack));
                     StartCoroutine(HideNotice());
                 }
@@ -172,9 +172,9 @@ public class LevelCompDiagHomeButtonClick : MonoBehaviour {
             }
             else
             {
-                if (flag == false)
+                if (isNoticeShowing == false)
                 {
-                    flag = true;
+                    isNoticeShowing = true;
                     iTween.MoveTo(diag, iTween.Hash("position", new Vector3(0f, 0f, 0f), "time", 0.3f, "easetype", iTween.EaseType.easeOutBack));
                     StartCoroutine(HideNotice());
                 }
@@ -191,6 +191,6 @@ public class LevelCompDiagHomeButtonClick : MonoBehaviour {
         yield return new WaitForSeconds(1f);
         iTween.MoveTo(diag, iTween.Hash("position", new Vector3(0f, 2f, 0f), "time", 0.3f, "easetype", iTween.EaseType.easeInBack));
         yield return new WaitForSeconds(0.3f);
-        flag = false;
+        isNoticeShowing = false;
     }
 }

@@ -11,16 +11,16 @@ public class LevelPageCloud : MonoBehaviour
 {
     public GameObject[] character;
     public GameObject cloud;
-    private bool flag;
+    private bool isCycleRunning;
 
 
     // Update is called once per frame
     void Update()
     {
         // The flag stops a second cycle from starting while SpawnCycle is still running.
-        if (!flag)
+        if (!isCycleRunning)
         {
-            flag = true;
+            isCycleRunning = true;
             StartCoroutine(SpawnCycle());
         }
     }
@@ -34,6 +34,6 @@ public class LevelPageCloud : MonoBehaviour
         Instantiate(cloud, new Vector3(5f, UnityEngine.Random.Range(-4.5f, 4.5f),
             1f), Quaternion.identity);
         yield return new WaitForSeconds(5f);
-        flag = false;
+        isCycleRunning = false;
     }
 }

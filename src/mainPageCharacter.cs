@@ -10,7 +10,7 @@ public class mainPageCharacter : MonoBehaviour {
 
 	public BoxCollider[] buttons;
 
-	bool flag;
+	bool isLoading;
 
 
 
@@ -33,8 +33,8 @@ public class mainPageCharacter : MonoBehaviour {
 				if (buttons[i] != null)
 					{buttons [i].enabled = false;}
 			}
-			if (!flag) {
-				flag = true;
+			if (!isLoading) {
+				isLoading = true;
 				StartCoroutine (load (0.5f));
 			}
 		}	

@@ -10,7 +10,7 @@ public class verticalScroll : MonoBehaviour {
 	public float DownPoint;
 	private bool ispress;
 	private float differencePos;
-	bool flag;
+	bool isPlaced;
 	int level;
 
 	
@@ -20,8 +20,8 @@ public class verticalScroll : MonoBehaviour {
 	}
 
 	void Update () {
-		if (!flag) {
-			flag = true;
+		if (!isPlaced) {
+			isPlaced = true;
 		
 				// Mode 1 and mode 3 read separate progress keys. Other modes keep level at 0, so no
 				// initial offset is applied.
