@@ -11,13 +11,13 @@ public class ExitDialogue_Anim : MonoBehaviour {
 	public GameObject yes,no,rateit;
 	private bool flag=false;
 	private bool flagBack=false;
-	private GameObject gm;
+	private GameObject soundObject;
 	private Vector3 diagV;
 	private Vector3 yesV;
 	private Vector3 noV;
 	private Vector3 rateitV;
 	void Start () {
-		gm=GameObject.Find("Sound");
+		soundObject=GameObject.Find("Sound");
 		diagV = diag.transform.localPosition;
 		yesV = yes.transform.localPosition;
 		noV = no.transform.localPosition;
@@ -30,13 +30,13 @@ public class ExitDialogue_Anim : MonoBehaviour {
 			if (flag == false) {
 				flag = true;
 				StartCoroutine (Butt_Anims (0.5f));
-				gm.transform.GetChild (0).GetComponent<AudioSource> ().Play ();
+				soundObject.transform.GetChild (0).GetComponent<AudioSource> ().Play ();
 
 			}
 			if (ExitDialogueButton_Click.isSendDiagBack == true && flagBack == false) {
 				flagBack = true;
 				StartCoroutine (Butt_Anims_Back ());
-				gm.transform.GetChild (0).GetComponent<AudioSource> ().Play ();
+				soundObject.transform.GetChild (0).GetComponent<AudioSource> ().Play ();
 
 			}
 		} else {

@@ -11,13 +11,13 @@ public class Help : MonoBehaviour {
 	public GameObject tap;
 	public GameObject Loading;
 
-	GameObject gm; 
+	GameObject soundObject; 
 	public GameObject myparticle;
 	// Use this for initialization
 	void Start () {
 	
-		gm =  GameObject.Find("Sound");
-		gm.GetComponent<AudioSource> ().Play ();
+		soundObject =  GameObject.Find("Sound");
+		soundObject.GetComponent<AudioSource> ().Play ();
 
 		// The tap prompt starts moving one second after the dialog, once its 1 s bounce is done.
 		StartCoroutine (Butt_Anims (1f));
@@ -35,7 +35,7 @@ public class Help : MonoBehaviour {
 			if (tap.transform.position.y == -3.9f) {
 			
 		
-gm.GetComponent<AudioSource> ().Play ();
+soundObject.GetComponent<AudioSource> ().Play ();
 			Loading.GetComponent<UILabel> ().enabled = true;
 				StartCoroutine (Butt_Anims_Back ());
 			}

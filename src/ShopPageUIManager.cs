@@ -5,11 +5,11 @@ public class ShopPageUIManager : MonoBehaviour {
 
 
 	public GameObject diag,total,go;
-	GameObject gm;
+	GameObject soundObject;
 	// Use this for initialization
 	void Start () {
 
-		gm = GameObject.Find ("Sound");
+		soundObject = GameObject.Find ("Sound");
 		// A "shop" value of 3 opens the purchase panel straight away and skips the staggered entry
 		// of the dialogue, total and Go button.
 		if (PlayerPrefs.GetInt("shop") == 3)
@@ -21,7 +21,7 @@ public class ShopPageUIManager : MonoBehaviour {
 			StartCoroutine (Butt_Anims (0.5f));
 		}
 		// Needs an object named "Sound" with an AudioSource, or Start throws.
-		gm.GetComponent<AudioSource> ().Play ();
+		soundObject.GetComponent<AudioSource> ().Play ();
 	}
 
 	IEnumerator Butt_Anims(float myTime){

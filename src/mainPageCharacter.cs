@@ -6,7 +6,7 @@ public class mainPageCharacter : MonoBehaviour {
 	Animator anim;
 
 
-	GameObject gm;
+	GameObject blackImage;
 
 	public BoxCollider[] buttons;
 
@@ -18,7 +18,7 @@ public class mainPageCharacter : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		anim = GetComponent<Animator> ();
-		gm = GameObject.Find ("BlackImage");
+		blackImage = GameObject.Find ("BlackImage");
 
 	
 	}
