@@ -9,10 +9,10 @@ public class Friends  {
     public string username="" ;
     public int level=0 ;
 
-    public Friends (string uid,string uname, int l)
+    public Friends (string uid,string uname, int lvl)
     {
         userid = uid;
         username = uname;
-        level = l;
+        level = lvl;
     }
 }
