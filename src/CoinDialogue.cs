@@ -6,14 +6,14 @@ using System.Collections;
 /// </summary>
 public class CoinDialogue : MonoBehaviour {
 	public GameObject diag;
-	private bool flag=false;
+	private bool hasShown=false;
 	
 	public void Update () {
-		// flag stops the slide-in from restarting on every frame while the static flag stays set.
-		if (Play.isInsufficientCoin == true && flag==false) {
-			flag=true;
+		// hasShown stops the slide-in from restarting on every frame while the static flag stays set.
+		if (Play.isInsufficientCoin == true && hasShown==false) {
+			hasShown=true;
 			iTween.MoveTo (diag, iTween.Hash ("position", new Vector3 (diag.transform.position.x, 0, 0), "time", 0.3f, "easetype", iTween.EaseType.easeOutBack));
-			StartCoroutine (xyz ());
+			StartCoroutine (HideAndEndRun ());
 		}
 	}
 
@@ -21,7 +21,7 @@ public class CoinDialogue : MonoBehaviour {
 	/// Shows the notice for 1.5s and slides it out over 0.3s. Only then does it end the run, by
 	/// level failure in Mode 1 or game over in Mode 2.
 	/// </summary>
-	IEnumerator xyz()
+	IEnumerator HideAndEndRun()
 	{
 		yield return new WaitForSeconds (1.5f);
 		iTween.MoveTo (diag, iTween.Hash ("position", new Vector3 (diag.transform.position.x, 2, 0), "time", 0.3f, "easetype", iTween.EaseType.easeInBack));

@@ -16,7 +16,7 @@ public class LevelCompDiagHomeButtonClick : MonoBehaviour {
 
     public GameObject diag;
 
-    bool flag;
+    bool isNoticeShowing;
 
     // Use this for initialization
     void Start ()
@@ -119,22 +119,21 @@ public class LevelCompDiagHomeButtonClick : MonoBehaviour {
         if (LoadLevel.currentLevel % 5 != 0 && LoadLevel.currentLevel != 1 && Play.isLevelComplete)
         {
 
-            int c = PlayerPrefs.GetInt("coin");
-            if (c >= 25)
+            int coin = PlayerPrefs.GetInt("coin");
+            if (coin >= 25)
             {
-                PlayerPrefs.SetInt("coin", c - 25);
-                int home1 = PlayerPrefs.GetInt("home");
-                PlayerPrefs.SetInt("home", home1 + 1);
+                PlayerPrefs.SetInt("coin", coin - 25);
+                PlayerPrefs.SetInt("home", PlayerPrefs.GetInt("home") + 1);
             }
             else
             {
                 // With too few coins, shows a notice panel. The flag blocks repeat taps until the
                 // panel has left.
-                if (flag == false)
+                if (isNoticeShowing == false)
                 {
-                    flag = true;
+                    isNoticeShowing = true;
                     iTween.MoveTo(diag, iTween.Hash("position", new Vector3(0f, 0f, 0f), "time", 0.3f, "easetype", iTween.EaseType.easeOutBack));
-                    StartCoroutine(xyz());
+                    StartCoroutine(HideNotice());
                 }
 
 
@@ -148,16 +147,15 @@ public class LevelCompDiagHomeButtonClick : MonoBehaviour {
             if (coin >= 25)
             {
                 PlayerPrefs.SetInt("coin", coin - 25);
-                int home1 = PlayerPrefs.GetInt("home");
-                PlayerPrefs.SetInt("home", home1 + 1);
+                PlayerPrefs.SetInt("home", PlayerPrefs.GetInt("home") + 1);
             }
             else
             {
-                if (flag == false)
+                if (isNoticeShowing == false)
                 {
-                    flag = true;
+                    isNoticeShowing = true;
                     iTween.MoveTo(diag, iTween.Hash("position", new Vector3(0f, 0f, 0f), "time", 0.3f, "easetype", iTween.EaseType.easeOutBack));
-                    StartCoroutine(xyz());
+                    StartCoroutine(HideNotice());
                 }
 
 
@@ -166,20 +164,19 @@ public class LevelCompDiagHomeButtonClick : MonoBehaviour {
         else if (Play.isLevelFailed)
         {
 
-            int c = PlayerPrefs.GetInt("coin");
-            if (c >= 25)
+            int coin = PlayerPrefs.GetInt("coin");
+            if (coin >= 25)
             {
-                PlayerPrefs.SetInt("coin", c - 25);
-                int home1 = PlayerPrefs.GetInt("home");
-                PlayerPrefs.SetInt("home", home1 + 1);
+                PlayerPrefs.SetInt("coin", coin - 25);
+                PlayerPrefs.SetInt("home", PlayerPrefs.GetInt("home") + 1);
             }
             else
             {
-                if (flag == false)
+                if (isNoticeShowing == false)
                 {
-                    flag = true;
+                    isNoticeShowing = true;
                     iTween.MoveTo(diag, iTween.Hash("position", new Vector3(0f, 0f, 0f), "time", 0.3f, "easetype", iTween.EaseType.easeOutBack));
-                    StartCoroutine(xyz());
+                    StartCoroutine(HideNotice());
                 }
 
 
@@ -189,11 +186,11 @@ public class LevelCompDiagHomeButtonClick : MonoBehaviour {
     /// <summary>
     /// Holds the notice for 1 second, slides it out over 0.3 seconds, then allows it to show again.
     /// </summary>
-    IEnumerator xyz()
+    IEnumerator HideNotice()
     {
         yield return new WaitForSeconds(1f);
         iTween.MoveTo(diag, iTween.Hash("position", new Vector3(0f, 2f, 0f), "time", 0.3f, "easetype", iTween.EaseType.easeInBack));
         yield return new WaitForSeconds(0.3f);
-        flag = false;
+        isNoticeShowing = false;
     }
 }

@@ -11,21 +11,21 @@ public class LevelPageCloud : MonoBehaviour
 {
     public GameObject[] character;
     public GameObject cloud;
-    private bool flag;
+    private bool isCycleRunning;
 
 
     // Update is called once per frame
     void Update()
     {
-        // The flag stops a second cycle from starting while pigStop is still running.
-        if (!flag)
+        // The flag stops a second cycle from starting while SpawnCycle is still running.
+        if (!isCycleRunning)
         {
-            flag = true;
-            StartCoroutine(pigStop());
+            isCycleRunning = true;
+            StartCoroutine(SpawnCycle());
         }
     }
 
-    private IEnumerator pigStop()
+    private IEnumerator SpawnCycle()
     {
         // Integer Random.Range excludes its upper bound, so only character[0..2] are ever picked.
         Instantiate(character[UnityEngine.Random.Range(0, 3)],
@@ -34,6 +34,6 @@ public class LevelPageCloud : MonoBehaviour
         Instantiate(cloud, new Vector3(5f, UnityEngine.Random.Range(-4.5f, 4.5f),
             1f), Quaternion.identity);
         yield return new WaitForSeconds(5f);
-        flag = false;
+        isCycleRunning = false;
     }
 }

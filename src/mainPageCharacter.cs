@@ -6,11 +6,11 @@ public class mainPageCharacter : MonoBehaviour {
 	Animator anim;
 
 
-	GameObject gm;
+	GameObject blackImage;
 
 	public BoxCollider[] buttons;
 
-	bool flag;
+	bool isLoading;
 
 
 
@@ -18,7 +18,7 @@ public class mainPageCharacter : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		anim = GetComponent<Animator> ();
-		gm = GameObject.Find ("BlackImage");
+		blackImage = GameObject.Find ("BlackImage");
 
 	
 	}
@@ -33,8 +33,8 @@ public class mainPageCharacter : MonoBehaviour {
 				if (buttons[i] != null)
 					{buttons [i].enabled = false;}
 			}
-			if (!flag) {
-				flag = true;
+			if (!isLoading) {
+				isLoading = true;
 				StartCoroutine (load (0.5f));
 			}
 		}	
