@@ -12,17 +12,17 @@ public class Mytest : MonoBehaviour
     {
         myfill = GameObject.Find("GamePage").GetComponent<FillMatrix>();
         iTween.MoveBy(this.gameObject, iTween.Hash("y", 0.5f, "time", 1f, "easetype", iTween.EaseType.easeOutBounce));
-        StartCoroutine(xyz());
+        StartCoroutine(fallAfterBounce());
     }
 
     /// <summary>
     /// The board bounces up 0.5 over 1 s. After 0.5 s the fall targets are set, and 1.2 s later the
     /// Animator is turned off.
     /// </summary>
-    private IEnumerator xyz()
+    private IEnumerator fallAfterBounce()
     {
         yield return new WaitForSeconds(0.5f);
-        speed();
+        setFallTargets();
         yield return new WaitForSeconds(1.2f);
         GetComponent<Animator>().enabled = false;
     }
@@ -31,7 +31,7 @@ public class Mytest : MonoBehaviour
     /// Gives each occupied cell its landing position and fall speed. Row 0 is the top: with row =
     /// 8, cell i = 0 lands at blockY + 7·stoneHeight and i = 7 at blockY.
     /// </summary>
-    void speed()
+    void setFallTargets()
     {
         for (int i = 0; i < Play.row; i++)
         {
