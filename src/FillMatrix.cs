@@ -5,7 +5,7 @@ using UnityEngine.UI;
 
 public class FillMatrix : MonoBehaviour {
 
-	private Play p;
+	private Play play;
 	public Transform[] SpawnPoint ;
 	public RuntimeAnimatorController con;
 	private int gm;
@@ -16,7 +16,7 @@ public class FillMatrix : MonoBehaviour {
 	public int[,] setIndexMatrix=new int[Play.row,Play.col]; 
 	// Use this for initialization
 	void Start () {
-		p = gameObject.GetComponent<Play> ();
+		play = gameObject.GetComponent<Play> ();
 	}
 
 	//Function which fills null spaces
@@ -25,7 +25,7 @@ public class FillMatrix : MonoBehaviour {
 		//Clear list
 		movingList.Clear ();
 		templist.Clear ();
-		p.initTempStone ();
+		play.initTempStone ();
 		for (int i = 0; i <=Play.row-1 ; i++) {
 			for (int j = 0; j <=Play.col-1 ; j++) {
 				if (Play.stone [i, j] == 99 && setIndexMatrix [i, j] != 1) {
@@ -36,7 +36,7 @@ public class FillMatrix : MonoBehaviour {
 								Play.tempStone [k, j] = Play.stone [m, j];
 								Play.gameObjectMatrix [k, j] = Play.gameObjectMatrix [m, j];
 								Vector3 endpos=Play.gameObjectMatrix [k, j].transform.position;
-								StartCoroutine(Mywait(0.2f,k,j,endpos));
+								StartCoroutine(moveAfterDelay(0.2f,k,j,endpos));
 								Play.stone [m, j] = 99;
 								m = Play.row;
 							}
@@ -48,19 +48,19 @@ public class FillMatrix : MonoBehaviour {
 											&& Play.stone [n, j] != 59 && Play.stone [n, j] != 60) {
 											setIndexMatrix [n, j] = 1;	
 											if (Play.isPearl) {
-												int k2 = Random.Range (0, 6);
-												if (k2 == 5) {
+												int roll = Random.Range (0, 6);
+												if (roll == 5) {
 													Play.tempStone [n, j] = 57;
 												} else {	
-													Play.tempStone [n, j] = p.balloonIndex [k2];
+													Play.tempStone [n, j] = play.balloonIndex [roll];
 												}
 											} else {
-												Play.tempStone [n, j] = p.balloonIndex [Random.Range (0, 5)];
+												Play.tempStone [n, j] = play.balloonIndex [Random.Range (0, 5)];
 											}
 											//play homeparticle
 											int id = Random.Range (0, 7);
 											Instantiate (homeparticle,SpawnPoint[id].transform.position,Quaternion.identity);
-											Play.gameObjectMatrix [n, j] = (GameObject)Instantiate (p.balloon [Play.tempStone [n, j]],
+											Play.gameObjectMatrix [n, j] = (GameObject)Instantiate (play.balloon [Play.tempStone [n, j]],
 												SpawnPoint [id].transform.position, Quaternion.identity);
 											movingList.Add (Play.gameObjectMatrix [n, j]);
 											templist.Add (Play.gameObjectMatrix [n, j]);
@@ -83,9 +83,9 @@ public class FillMatrix : MonoBehaviour {
 		}
 
 	}
-	IEnumerator Mywait(float Mytime,int k,int j,Vector3 endPos)
+	IEnumerator moveAfterDelay(float delay,int k,int j,Vector3 endPos)
 	{
-		yield return new WaitForSeconds(Mytime);
+		yield return new WaitForSeconds(delay);
 		Play.gameObjectMatrix [k, j].GetComponent<Move>().endPosition=endPos;
 		Play.gameObjectMatrix [k, j].GetComponent<Move> ().speed  = 0.3f;	
 	}
