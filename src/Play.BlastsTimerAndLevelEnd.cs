@@ -110,13 +110,13 @@ public partial class Play : MonoBehaviour
 	//********************************************************************
 	private void getTime()
 	{
-		if (seconds > 0 && !isLevelFailed && !isLevelComplete && !itsPoppyTime && !isPoppyTime && !isTimeStop && !flag)
+		if (seconds > 0 && !isLevelFailed && !isLevelComplete && !itsPoppyTime && !isPoppyTime && !isTimeStop && !isTimerTicking)
 		{
-			flag = true;
-			StartCoroutine(m_Time(1.0f));
+			isTimerTicking = true;
+			StartCoroutine(countDownSecond(1.0f));
 		}
 	}
-    private IEnumerator m_Time(float myTime)
+    private IEnumerator countDownSecond(float myTime)
 	{
 		yield return new WaitForSeconds(myTime);
 		// The conditions are checked again after the wait, because the level can end or a bonus
@@ -126,7 +126,7 @@ public partial class Play : MonoBehaviour
 			seconds--;
 		}
 		// Cleared even when no second was taken off, so getTime can schedule the next tick.
-		flag = false;
+		isTimerTicking = false;
 	}
 	//***********************************************************************
 	//  Progress Bar of level

@@ -154,7 +154,7 @@ public partial class Play : MonoBehaviour
 	private bool ismoveLeft;
 	private bool isMoveRight;
 
-	private bool flag;
+	private bool isTimerTicking;
 	//bool for poppy
 
 	private bool PoppyFlag;
