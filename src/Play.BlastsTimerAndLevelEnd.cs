@@ -233,7 +233,7 @@ public partial class Play : MonoBehaviour
         }
 		yield return new WaitForSeconds(MyTime);
 		// Cleared after the wait so LevelComplete can start the next pass.
-		levelFlag = false;
+		isActionPassRunning = false;
 	}
 	//***********************************************************************
 	// Poppy Time
@@ -318,7 +318,7 @@ public partial class Play : MonoBehaviour
             }
         }
         // Cleared at the end so LevelComplete can start the next spark.
-        PoppyFlag = false;
+        isPoppySparkRunning = false;
     }
 	void PoppyTime()
 	{
@@ -366,10 +366,10 @@ public partial class Play : MonoBehaviour
 						isSoundPlayed = true;
 					}
 					anim.Play("HappyAndClapping");
-					if (!PoppyFlag && isPoppyTime)
+					if (!isPoppySparkRunning && isPoppyTime)
 					{
 						PoppyTime();
-						PoppyFlag = true;
+						isPoppySparkRunning = true;
 					}
 				}
                 else if (seconds > 0)
@@ -385,10 +385,10 @@ public partial class Play : MonoBehaviour
                         isSoundPlayed = true;
                     }
                     anim.Play("HappyAndClapping");
-                    if (!PoppyFlag && isPoppyTime)
+                    if (!isPoppySparkRunning && isPoppyTime)
                     {
                         PoppyTime();
-                        PoppyFlag = true;
+                        isPoppySparkRunning = true;
                     }
                 }
 				else
@@ -402,12 +402,12 @@ public partial class Play : MonoBehaviour
 						mysoundObject.GetComponent<AudioSource>().Play();
 					}
 				}
-				// Leftover specials on the board are fired one pass at a time; levelFlag keeps a
+				// Leftover specials on the board are fired one pass at a time; isActionPassRunning keeps a
 				// second pass from starting until performAction finishes.
-				if (fm.movingList.Count == 0 && !levelFlag && isPerformAction)
+				if (fm.movingList.Count == 0 && !isActionPassRunning && isPerformAction)
 				{
 					StartCoroutine(performAction(0.5f));
-					levelFlag = true;
+					isActionPassRunning = true;
 				}
 			}
 			else
@@ -434,10 +434,10 @@ public partial class Play : MonoBehaviour
 						isSoundPlayed = true;
 					}
 					anim.Play("HappyAndClapping");
-					if (!PoppyFlag && isPoppyTime)
+					if (!isPoppySparkRunning && isPoppyTime)
 					{
 						PoppyTime();
-						PoppyFlag = true;
+						isPoppySparkRunning = true;
 					}
 				}
 				else
@@ -449,10 +449,10 @@ public partial class Play : MonoBehaviour
 						mysoundObject.GetComponent<AudioSource>().Play();
 					}
 				}
-				if (fm.movingList.Count == 0 && !levelFlag && isPerformAction)
+				if (fm.movingList.Count == 0 && !isActionPassRunning && isPerformAction)
 				{
 					StartCoroutine(performAction(0.5f));
-					levelFlag = true;
+					isActionPassRunning = true;
 				}
 			}
 		}
@@ -487,7 +487,7 @@ public partial class Play : MonoBehaviour
 			}
         }
         // Cleared even when the level was already complete, so the next call is not blocked.
-        extraFlag = false;
+        isExtraPatakhaRunning = false;
     }
     //************************************************
     // Level failed

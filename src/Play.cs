@@ -144,7 +144,7 @@ public partial class Play : MonoBehaviour
 	private bool isBalloonReached;
 	private bool isShuffleComplete;
 	private bool isSoundPlayed;
-	private bool extraFlag;
+	private bool isExtraPatakhaRunning;
 
 	//bool flags for movement
 
@@ -157,8 +157,8 @@ public partial class Play : MonoBehaviour
 	private bool isTimerTicking;
 	//bool for poppy
 
-	private bool PoppyFlag;
-	private bool levelFlag;
+	private bool isPoppySparkRunning;
+	private bool isActionPassRunning;
 
 	public bool isPerformAction;
 	public bool isBalloonBlast;
@@ -427,8 +427,8 @@ public partial class Play : MonoBehaviour
 
 		paused_ButtonClick.ispaused = false;
 		isPoppyTime = false;
-		PoppyFlag = false;
-		levelFlag = false;
+		isPoppySparkRunning = false;
+		isActionPassRunning = false;
 
 		isSoundPlayed = false;
 
@@ -442,7 +442,7 @@ public partial class Play : MonoBehaviour
 		isBalloonBlast = true;
 		isGameOver = false;
 
-		extraFlag = false;
+		isExtraPatakhaRunning = false;
 
 		isSaveBalloon= false;
 		isBearFly = false;
@@ -713,11 +713,11 @@ public partial class Play : MonoBehaviour
 			BalloonMovement();
 			NoMoreMatch();
 			progressBar();
-			// extraFlag makes extraPatakha start only once per level.
-			if (isPerformAction && !extraFlag && !isLevelComplete)
+			// isExtraPatakhaRunning makes extraPatakha start only once per level.
+			if (isPerformAction && !isExtraPatakhaRunning && !isLevelComplete)
 			{
 				StartCoroutine(extraPatakha());
-				extraFlag = true;
+				isExtraPatakhaRunning = true;
 			}
 			LevelComplete();
 			LevelFailed();
