@@ -23,7 +23,7 @@ public partial class Play : MonoBehaviour
         mysoundObject.GetComponent<AudioSource>().Play();
         // The particle is placed at the centre cell's object position, so gameObjectMatrix[r, c]
         // must still be a live reference at this point.
-        GameObject vac = (GameObject)Instantiate(bombparticle, gameObjectMatrix[r, c].transform.position, Quaternion.identity);
+        Instantiate(bombparticle, gameObjectMatrix[r, c].transform.position, Quaternion.identity);
         // A cell is hit unless its code is -1, 99, one of 51–56 or one of 61–68. Those codes are
         // neither scored nor changed and keep any lock they have. 99 is the cleared marker.
         // Because of it, a cell reached a second time in the same chain, such as an overlapping
