@@ -20,7 +20,7 @@ public partial class Play : MonoBehaviour
 	//**********************************************************************
 	//  it search for all balloon with same color
 	//*******************************************************************
-	public void colorBlast(int balloon)
+	public void colorBlast(int color)
 	{
 		mysoundObject.GetComponent<AudioSource>().clip = mysoundManager.myclip[1];
 		mysoundObject.GetComponent<AudioSource>().Play();
@@ -29,7 +29,7 @@ public partial class Play : MonoBehaviour
 		{
 			for (int j = 0; j < col; j++)
 			{
-				if (stone[i, j] == balloon)
+				if (stone[i, j] == color)
 				{
 					score+=50;
                     // Stays true only if none of the goal checks below claim this balloon; a
@@ -133,29 +133,29 @@ public partial class Play : MonoBehaviour
 	//***********************************************************************
 	void progressBar()
     {
-        float m_Progress;
+        float barFill;
 
         // The bar divides by what is left, so it holds its last value once that reaches 0.
         if ((isTimeMode ? seconds : move) == 0)
             return;
         if (isTimeMode)
-            m_Progress = progress / (seconds * 2);
+            barFill = progress / (seconds * 2);
         else
-            m_Progress = progress / (move * 30);
+            barFill = progress / (move * 30);
 
         // Clamped so the bar never overfills once progress passes the goal.
-        if (m_Progress > 1)
-            m_Progress = 1;
+        if (barFill > 1)
+            barFill = 1;
 
-        prog.fillAmount = m_Progress;
+        prog.fillAmount = barFill;
 
         // Stars are checked from lowest to highest and never switched off here, so starValue ends
         // as the highest threshold reached: 0.48, 0.73 and 0.98 give 1, 2 and 3 stars.
-        if (m_Progress >= 0.48)
+        if (barFill >= 0.48)
         { prog.transform.parent.GetChild(5).transform.gameObject.SetActive(true); starValue = 1; }
-        if (m_Progress >= 0.73)
+        if (barFill >= 0.73)
         { prog.transform.parent.GetChild(6).transform.gameObject.SetActive(true); starValue = 2; }
-        if (m_Progress >= 0.98)
+        if (barFill >= 0.98)
         { prog.transform.parent.GetChild(7).transform.gameObject.SetActive(true); starValue = 3; }
     }
 	//****************************************************************
@@ -261,8 +261,8 @@ public partial class Play : MonoBehaviour
                 {
                     // The spark that uses up the last time is kept in sparkEndGm, apart from the
                     // earlier sparks held in sparkGm.
-                    GameObject gm = (GameObject)Instantiate(poppytimeparticle, new Vector3(-2, 4.4f, 0), Quaternion.identity);
-                    poppyTimeAnim.AnimPos(poppyRow, poppyCol,gm);
+                    GameObject particle = (GameObject)Instantiate(poppytimeparticle, new Vector3(-2, 4.4f, 0), Quaternion.identity);
+                    poppyTimeAnim.AnimPos(poppyRow, poppyCol,particle);
                     sparkEndGm = (GameObject)Instantiate(spark, new Vector3(-1.98f, 4.3f, 0), Quaternion.identity);
                     // Rows count from the top, so y is flipped: with 9 rows, row 0 lands at blockY
                     // + 8 * stoneHeight.
@@ -274,8 +274,8 @@ public partial class Play : MonoBehaviour
                 }
                 else
                 {
-                    GameObject gm = (GameObject)Instantiate(poppytimeparticle, new Vector3(-2, 4.4f, 0), Quaternion.identity);
-                    poppyTimeAnim.AnimPos(poppyRow, poppyCol,gm);
+                    GameObject particle = (GameObject)Instantiate(poppytimeparticle, new Vector3(-2, 4.4f, 0), Quaternion.identity);
+                    poppyTimeAnim.AnimPos(poppyRow, poppyCol,particle);
                     sparkGm = (GameObject)Instantiate(spark, new Vector3(-1.98f, 4.3f, 0), Quaternion.identity);
                     sparkGm.GetComponent<PoppyMove>().endPosition = new Vector3(blockX + poppyCol * stoneWidth,
                         blockY + (Play.row - 1) * stoneHeight - poppyRow * stoneHeight, 0);
@@ -295,8 +295,8 @@ public partial class Play : MonoBehaviour
                 findPosition();
                 if (move == 0)
                 {
-                    GameObject gm = (GameObject)Instantiate(poppytimeparticle, new Vector3(-2, 4.4f, 0), Quaternion.identity);
-                    poppyTimeAnim.AnimPos(poppyRow, poppyCol, gm);
+                    GameObject particle = (GameObject)Instantiate(poppytimeparticle, new Vector3(-2, 4.4f, 0), Quaternion.identity);
+                    poppyTimeAnim.AnimPos(poppyRow, poppyCol, particle);
                     sparkEndGm = (GameObject)Instantiate(spark, new Vector3(-1.98f, 4.3f, 0), Quaternion.identity);
                     sparkEndGm.GetComponent<PoppyMove>().endPosition = new Vector3(blockX + poppyCol * stoneWidth,
                         blockY + (Play.row - 1) * stoneHeight - poppyRow * stoneHeight, 0);
@@ -306,8 +306,8 @@ public partial class Play : MonoBehaviour
                 }
                 else
                 {
-                    GameObject gm = (GameObject)Instantiate(poppytimeparticle, new Vector3(-2, 4.4f, 0), Quaternion.identity);
-                    poppyTimeAnim.AnimPos(poppyRow, poppyCol, gm);
+                    GameObject particle = (GameObject)Instantiate(poppytimeparticle, new Vector3(-2, 4.4f, 0), Quaternion.identity);
+                    poppyTimeAnim.AnimPos(poppyRow, poppyCol, particle);
                     sparkGm = (GameObject)Instantiate(spark, new Vector3(-1.98f, 4.3f, 0), Quaternion.identity);
                     sparkGm.GetComponent<PoppyMove>().endPosition = new Vector3(blockX + poppyCol * stoneWidth,
                         blockY + (Play.row - 1) * stoneHeight - poppyRow * stoneHeight, 0);

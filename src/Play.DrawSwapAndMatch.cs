@@ -56,12 +56,12 @@ public partial class Play : MonoBehaviour
 	// Overlays get no touch: the only colliders on the board must be the pieces.
 	GameObject drawOver(GameObject prefab, Vector3 pos)
 	{
-		GameObject gm = (GameObject)Instantiate(prefab, pos, Quaternion.identity);
-		if (gm.GetComponent<BoxCollider2D>() != null)
+		GameObject overlay = (GameObject)Instantiate(prefab, pos, Quaternion.identity);
+		if (overlay.GetComponent<BoxCollider2D>() != null)
 		{
-			gm.GetComponent<BoxCollider2D>().enabled = false;
+			overlay.GetComponent<BoxCollider2D>().enabled = false;
 		}
-		return gm;
+		return overlay;
 	}
 
 	//**********************************************************************

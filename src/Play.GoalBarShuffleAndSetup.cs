@@ -58,7 +58,7 @@ public partial class Play : MonoBehaviour
 	
 		
 	}
-	void FruitNInjaCollection(){
+	void FruitNinjaCollection(){
 		if (noOfFruitNinjaBalloons == 1) {
             collectObject[0] = (GameObject)Instantiate(collectOrder[balloonIndex[0]], new Vector3(0.0f, 3.9f, 0.0f), Quaternion.identity);
             collectPosList.Add(new Vector3(0.0f, 3.89f, 0.0f));
@@ -422,7 +422,7 @@ public partial class Play : MonoBehaviour
 		private int[] generateRandomBalloon(int count, int range)
 		{
             // A coin flip picks the fixed pair: 0 gives types 1 and 5, 1 gives types 6 and 7.
-            int z=Random.Range(0,2);
+            int pairChoice=Random.Range(0,2);
             int cnt = count;
             int[] arr = new int[cnt];
             for(int i=0;i<cnt;i++)
@@ -444,7 +444,7 @@ public partial class Play : MonoBehaviour
 				   // pair.
 				   balloonIndex[i]=b;
 				   
-				   if(z==0)
+				   if(pairChoice==0)
 				   {
 				   	if(i==cnt-1)
 				   	{
@@ -453,7 +453,7 @@ public partial class Play : MonoBehaviour
 				   	}
 				   	
 				   }
-				   else if(z==1)
+				   else if(pairChoice==1)
 				   {
 				   	if(i==cnt-1)
 				   	{

@@ -75,7 +75,7 @@ public partial class Play : MonoBehaviour
                     saveBalloonCount = 0;
                     // The coroutine stops itself here; without this it would keep ticking against
                     // a destroyed object.
-                    StopCoroutine(saveBalloonCortn);
+                    StopCoroutine(saveBalloonCoroutine);
                 }
             }
 
@@ -99,7 +99,7 @@ public partial class Play : MonoBehaviour
                 isBalloonBlast = true;
                 // The 0.1 s interval sets the pump rate and so the time the player has before the
                 // burst.
-                saveBalloonCortn = StartCoroutine(SaveBalloonWait(0.1f));
+                saveBalloonCoroutine = StartCoroutine(SaveBalloonWait(0.1f));
             }
         }
         saveBalloonCount++;
@@ -113,7 +113,7 @@ public partial class Play : MonoBehaviour
             {
                 saveBalloonCount = 0;
                 Destroy(saveBallonTemp);
-                StopCoroutine(saveBalloonCortn);
+                StopCoroutine(saveBalloonCoroutine);
             }
         }
 
@@ -258,7 +258,7 @@ public partial class Play : MonoBehaviour
         }
         if (isFruitNinja)
         {
-            FruitNInjaCollection();
+            FruitNinjaCollection();
         }
         // The loop runs over TargetBallons' child count, not over the slots that were filled.
         // Every child must therefore have a matching collectObject entry, or this indexes past it

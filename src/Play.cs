@@ -242,7 +242,7 @@ public partial class Play : MonoBehaviour
 	public static Animator anim;
 
 	//--------------------------------------
-	Coroutine saveBalloonCortn = null; 
+	Coroutine saveBalloonCoroutine = null; 
 	void Start()
 	{
 		// tempStone is static, so it keeps values from the previous scene unless it is cleared on
@@ -738,7 +738,7 @@ public partial class Play : MonoBehaviour
 					saveBallonTemp.transform.localScale = new Vector3(0.075f, 0.075f, 0.075f);
 					anim.Play("Airpumping");
 					isBalloonBlast = true;
-					saveBalloonCortn = StartCoroutine(SaveBalloonWait(0.1f));
+					saveBalloonCoroutine = StartCoroutine(SaveBalloonWait(0.1f));
 				}
 				saveBalloonCount = saveBalloonCount + 1;
 				if (saveBallonTemp != null)
@@ -749,9 +749,9 @@ public partial class Play : MonoBehaviour
 					{
 						saveBalloonCount = 0;
 						Destroy(saveBallonTemp);
-						// saveBalloonCortn is the coroutine started in the spawn branch; the
+						// saveBalloonCoroutine is the coroutine started in the spawn branch; the
 						// balloon and its inflate routine end together.
-						StopCoroutine(saveBalloonCortn);
+						StopCoroutine(saveBalloonCoroutine);
 					}
 				}
 				if (saveBallonTemp != null)
