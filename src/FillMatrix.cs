@@ -55,7 +55,7 @@ public class FillMatrix : MonoBehaviour {
 													Play.tempStone [n, j] = play.balloonIndex [roll];
 												}
 											} else {
-												Play.tempStone [n, j] = play.balloonIndex [Random.Range (0, 5)];
+												Play.tempStone [n, j] = play.balloonIndex [Random.Range (0, Play.totalNoOfBalloons)];
 											}
 											//play homeparticle
 											int id = Random.Range (0, 7);

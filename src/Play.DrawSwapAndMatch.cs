@@ -227,7 +227,7 @@ public partial class Play : MonoBehaviour
 		else if (value == 50)
 		{
 			// A colour bomb caught in a blast clears one of the level's colours.
-			colorBlast(balloonIndex[Random.Range(0, 5)]);
+			colorBlast(balloonIndex[Random.Range(0, totalNoOfBalloons)]);
 		}
 	}
 

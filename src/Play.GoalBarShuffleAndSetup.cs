@@ -483,7 +483,7 @@ public partial class Play : MonoBehaviour
                         }
                       
                     }else{
-                        stone[i, j]=balloonIndex[Random.Range(0, 5)];
+                        stone[i, j]=balloonIndex[Random.Range(0, totalNoOfBalloons)];
                     }
                 }
            }
@@ -511,7 +511,7 @@ public partial class Play : MonoBehaviour
                        		 stone[i,j]=balloonIndex[p];
                         }
                        	}else{
-                       	     stone[i,j]=balloonIndex[Random.Range(0, 5)];
+                       	     stone[i,j]=balloonIndex[Random.Range(0, totalNoOfBalloons)];
                        	}
                        	 // A re-roll can produce the same type again or form a new run with a
                        	 // neighbour, so another full pass is needed.
@@ -528,7 +528,7 @@ public partial class Play : MonoBehaviour
                        		 stone[i,j]=balloonIndex[p];
                         }
                        	 }else{
-                       	     stone[i,j]=balloonIndex[Random.Range(0, 5)];
+                       	     stone[i,j]=balloonIndex[Random.Range(0, totalNoOfBalloons)];
                        	 }
                        	 isChangeMatrix=true;
                     }else if(i+1<row && j+1<col && stone[i,j+1]==stone[i,j] && stone[i+1,j]==stone[i,j] && stone[i+1, j+1]==stone[i,j]){
@@ -543,7 +543,7 @@ public partial class Play : MonoBehaviour
                        		 stone[i,j]=balloonIndex[p];
                         }
                        	}else{
-                       	     stone[i,j]=balloonIndex[Random.Range(0, 5)];
+                       	     stone[i,j]=balloonIndex[Random.Range(0, totalNoOfBalloons)];
                        	}
                        	 isChangeMatrix=true;
                     }

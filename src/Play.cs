@@ -78,7 +78,7 @@ public partial class Play : MonoBehaviour
 
 
 	/// <summary>
-	/// This has exactly 5 slots, because every random pick indexes it with Range(0, 5).
+	/// This has exactly 5 slots (totalNoOfBalloons), and every random pick indexes it with Range(0, totalNoOfBalloons).
 	/// </summary>
 	public int[] balloonIndex = new int[totalNoOfBalloons];
 	//Stars Collecting Variables
@@ -732,7 +732,7 @@ public partial class Play : MonoBehaviour
 				{
 					// Range with int bounds excludes the maximum, so this is 0..4, which matches
 					// the 5 entries of balloonIndex.
-					int random =  UnityEngine.Random.Range(0,5);
+					int random =  UnityEngine.Random.Range(0,totalNoOfBalloons);
 					print("Random Balloon"+balloonIndex[random]);
 					saveBallonTemp = (GameObject)Instantiate(saveBalloon[balloonIndex[random]], new Vector3(-0.05f, -2.7f, 0f), Quaternion.identity);
 					saveBallonTemp.transform.localScale = new Vector3(0.075f, 0.075f, 0.075f);
@@ -788,7 +788,7 @@ public partial class Play : MonoBehaviour
 				&& !isLevelFailedAlert && !isContinue && !isGameOver){
 				anim.Play("Airpumping");
 
-				fruitNinjaBalloonTemp=(GameObject)Instantiate(tapBalloon[balloonIndex[UnityEngine.Random.Range(0,5)]], new Vector3(0,-3.1f, 0f), Quaternion.identity);
+				fruitNinjaBalloonTemp=(GameObject)Instantiate(tapBalloon[balloonIndex[UnityEngine.Random.Range(0,totalNoOfBalloons)]], new Vector3(0,-3.1f, 0f), Quaternion.identity);
 				// As a trigger, the balloon passes through other colliders while still reporting
 				// touches.
 				fruitNinjaBalloonTemp.GetComponent<BoxCollider2D>().isTrigger=true;
@@ -819,7 +819,7 @@ public partial class Play : MonoBehaviour
 				anim.Play("Airpumping");
 				if (rand == 0)
 				{
-					tapBalloonTemp = (GameObject)Instantiate(tapBalloon[balloonIndex[UnityEngine.Random.Range(0, 5)]], new Vector3(0, -3.1f, 0f), Quaternion.identity);
+					tapBalloonTemp = (GameObject)Instantiate(tapBalloon[balloonIndex[UnityEngine.Random.Range(0, totalNoOfBalloons)]], new Vector3(0, -3.1f, 0f), Quaternion.identity);
 					tapBalloonTemp.GetComponent<TapMove>().endPosition = new Vector3(-3.2f, 6f, 0f);
 					tapBalloonTemp.GetComponent<TapMove>().speed = 0.06f;
 
@@ -827,26 +827,26 @@ public partial class Play : MonoBehaviour
 
 				if (rand == 1)
 				{
-					tapBalloonTemp = (GameObject)Instantiate(tapBalloon[balloonIndex[UnityEngine.Random.Range(0, 5)]], new Vector3(0, -3.1f, 0f), Quaternion.identity);
+					tapBalloonTemp = (GameObject)Instantiate(tapBalloon[balloonIndex[UnityEngine.Random.Range(0, totalNoOfBalloons)]], new Vector3(0, -3.1f, 0f), Quaternion.identity);
 					tapBalloonTemp.GetComponent<TapMove>().endPosition = new Vector3(-1.6f, 6f, 0f);
 					tapBalloonTemp.GetComponent<TapMove>().speed = 0.06f;
 				}
 				if (rand == 2)
 				{
-					tapBalloonTemp = (GameObject)Instantiate(tapBalloon[balloonIndex[UnityEngine.Random.Range(0, 5)]], new Vector3(0, -3.1f, 0f), Quaternion.identity);
+					tapBalloonTemp = (GameObject)Instantiate(tapBalloon[balloonIndex[UnityEngine.Random.Range(0, totalNoOfBalloons)]], new Vector3(0, -3.1f, 0f), Quaternion.identity);
 					tapBalloonTemp.GetComponent<TapMove>().endPosition = new Vector3(0, 6f, 0f);
 					tapBalloonTemp.GetComponent<TapMove>().speed = 0.06f;
 
 				}
 				if (rand == 3)
 				{
-					tapBalloonTemp = (GameObject)Instantiate(tapBalloon[balloonIndex[UnityEngine.Random.Range(0, 5)]], new Vector3(0, -3.1f, 0f), Quaternion.identity);
+					tapBalloonTemp = (GameObject)Instantiate(tapBalloon[balloonIndex[UnityEngine.Random.Range(0, totalNoOfBalloons)]], new Vector3(0, -3.1f, 0f), Quaternion.identity);
 					tapBalloonTemp.GetComponent<TapMove>().endPosition = new Vector3(1.6f, 6f, 0f);
 					tapBalloonTemp.GetComponent<TapMove>().speed = 0.06f;
 				}
 				if (rand == 4)
 				{
-					tapBalloonTemp = (GameObject)Instantiate(tapBalloon[balloonIndex[UnityEngine.Random.Range(0, 5)]], new Vector3(0, -3.1f, 0f), Quaternion.identity);
+					tapBalloonTemp = (GameObject)Instantiate(tapBalloon[balloonIndex[UnityEngine.Random.Range(0, totalNoOfBalloons)]], new Vector3(0, -3.1f, 0f), Quaternion.identity);
 					tapBalloonTemp.GetComponent<TapMove>().endPosition = new Vector3(3.2f, 6f, 0f);
 					tapBalloonTemp.GetComponent<TapMove>().speed = 0.06f;
 				}
