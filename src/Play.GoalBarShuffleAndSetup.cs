@@ -473,13 +473,13 @@ public partial class Play : MonoBehaviour
                     if(isPearl){
                     	// With pearls on, a roll of 5 out of 0 to 5 makes the cell a pearl (57),
                     	// which is about one cell in six.
-                    	int p=Random.Range(0,6);
-                    	if(p==5)
+                    	int roll=Random.Range(0,6);
+                    	if(roll==5)
                     	{
                     		stone[i, j]=57;
                     	}
                     	else{
-                        stone[i, j]=balloonIndex[p];
+                        stone[i, j]=balloonIndex[roll];
                         }
                       
                     }else{
@@ -502,13 +502,13 @@ public partial class Play : MonoBehaviour
 					if(j+2<col && stone[i,j+1]==stone[i,j] && stone[i,j+2]==stone[i,j]){
                     	if(isPearl)
                     	{
-                    		int p=Random.Range(0,6);
-                    	if(p==5)
+                    		int roll=Random.Range(0,6);
+                    	if(roll==5)
                     	{
                     		stone[i,j]=57;
                     	}
                     	else{
-                       		 stone[i,j]=balloonIndex[p];
+                       		 stone[i,j]=balloonIndex[roll];
                         }
                        	}else{
                        	     stone[i,j]=balloonIndex[Random.Range(0, totalNoOfBalloons)];
@@ -519,13 +519,13 @@ public partial class Play : MonoBehaviour
                     }else if(i+2<row  && stone[i+1,j]==stone[i,j]  && stone[i+2,j]==stone[i,j]){
                         if(isPearl)
                        	  {
-                       		int p=Random.Range(0,6);
-                       	if(p==5)
+                       		int roll=Random.Range(0,6);
+                       	if(roll==5)
                     	{
                     		stone[i,j]=57;
                     	}
                     	else{
-                       		 stone[i,j]=balloonIndex[p];
+                       		 stone[i,j]=balloonIndex[roll];
                         }
                        	 }else{
                        	     stone[i,j]=balloonIndex[Random.Range(0, totalNoOfBalloons)];
@@ -534,13 +534,13 @@ public partial class Play : MonoBehaviour
                     }else if(i+1<row && j+1<col && stone[i,j+1]==stone[i,j] && stone[i+1,j]==stone[i,j] && stone[i+1, j+1]==stone[i,j]){
                        if(isPearl)
                        	{
-                       		int p=Random.Range(0,6);
-                       	if(p==5)
+                       		int roll=Random.Range(0,6);
+                       	if(roll==5)
                     	{
                     		stone[i,j]=57;
                     	}
                     	else{
-                       		 stone[i,j]=balloonIndex[p];
+                       		 stone[i,j]=balloonIndex[roll];
                         }
                        	}else{
                        	     stone[i,j]=balloonIndex[Random.Range(0, totalNoOfBalloons)];
