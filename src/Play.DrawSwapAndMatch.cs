@@ -103,7 +103,7 @@ public partial class Play : MonoBehaviour
 	//**********************************************************************
 	void BalloonMovement()
 	{
-		if (ismoveLeft || isMoveRight || isMoveUp || isMoveDown)
+		if (isMoveLeft || isMoveRight || isMoveUp || isMoveDown)
 		{
 			if (currGameObject.transform.position == currGameObject.GetComponent<Move>().endPosition
 				&& selGameObject.transform.position == selGameObject.GetComponent<Move>().endPosition)
@@ -113,7 +113,7 @@ public partial class Play : MonoBehaviour
 					// Both pieces are back in their cells: the next touch is taken.
 					isDoMatrixBack = false;
 					isMatrixBack = false;
-					ismoveLeft = false;
+					isMoveLeft = false;
 					isMoveRight = false;
 					isMoveUp = false;
 					isMoveDown = false;
@@ -155,7 +155,7 @@ public partial class Play : MonoBehaviour
 						initSetIndex();
 						fm.setIndex();
 						isMatrixBack = false;
-						ismoveLeft = false;
+						isMoveLeft = false;
 						isMoveRight = false;
 						isMoveUp = false;
 						isMoveDown = false;

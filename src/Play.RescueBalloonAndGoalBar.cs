@@ -7,10 +7,10 @@ public partial class Play : MonoBehaviour
 {
     /// <summary>
     /// Runs every myTime seconds until it stops itself, and it does nothing while the game is
-    /// paused. Each tick pumps the rescue balloon; once saveBalloonPer, set in saveBalloonMethod,
+    /// paused. Each tick pumps the rescue balloon; once saveBalloonPer, set in updateSaveBalloon,
     /// reaches 100 the balloon bursts.
     /// </summary>
-    IEnumerator SaveBalloonWait(float myTime)
+    IEnumerator PumpSaveBalloon(float myTime)
     {
         while (true)
         {
@@ -21,7 +21,7 @@ public partial class Play : MonoBehaviour
                 {
                     // Mode 2, and mode 3 past level 50, pump at 0.002 scale per tick, four times
                     // the 0.0005 of the other cases. With the 0.1 s interval that
-                    // saveBalloonMethod uses, the 0.205 range fills in about 10 s here and about
+                    // updateSaveBalloon uses, the 0.205 range fills in about 10 s here and about
                     // 41 s otherwise.
                     if (ModeScreen.Mode == 2 || (ModeScreen.Mode == 3 && LoadLevel.currentLevel > 50))
                     {
@@ -34,7 +34,7 @@ public partial class Play : MonoBehaviour
                         saveBallonTemp.transform.position = new Vector3(saveBallonTemp.transform.position.x, saveBallonTemp.transform.position.y + 0.0008f, saveBallonTemp.transform.position.z);
                     }
                 }
-                // saveBalloonPer is refreshed only by saveBalloonMethod, so the burst can come up
+                // saveBalloonPer is refreshed only by updateSaveBalloon, so the burst can come up
                 // to one of its calls after the scale actually crosses the limit.
                 if (saveBalloonPer >= 100)
                 {
@@ -70,7 +70,7 @@ public partial class Play : MonoBehaviour
                     isBalloonBlast = true;
                     Instantiate(blastParticle, saveBallonTemp.transform.position, Quaternion.identity);
                     Destroy(saveBallonTemp);
-                    // Resetting the counter makes saveBalloonMethod count up to 50 again before
+                    // Resetting the counter makes updateSaveBalloon count up to 50 again before
                     // the next rescue balloon can appear.
                     saveBalloonCount = 0;
                     // The coroutine stops itself here; without this it would keep ticking against
@@ -86,7 +86,7 @@ public partial class Play : MonoBehaviour
     /// Expected to run once per tick of some outer loop. The rescue balloon spawns only on the call
     /// where the counter equals exactly 50, so a counter that skips past 50 never spawns one.
     /// </summary>
-    void saveBalloonMethod()
+    void updateSaveBalloon()
     {
         if (saveBalloonCount == 50 && isLevelComplete == false)
         {
@@ -99,7 +99,7 @@ public partial class Play : MonoBehaviour
                 isBalloonBlast = true;
                 // The 0.1 s interval sets the pump rate and so the time the player has before the
                 // burst.
-                saveBalloonCoroutine = StartCoroutine(SaveBalloonWait(0.1f));
+                saveBalloonCoroutine = StartCoroutine(PumpSaveBalloon(0.1f));
             }
         }
         saveBalloonCount++;

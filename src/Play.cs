@@ -151,7 +151,7 @@ public partial class Play : MonoBehaviour
 
 	private bool isMoveUp;
 	private bool isMoveDown;
-	private bool ismoveLeft;
+	private bool isMoveLeft;
 	private bool isMoveRight;
 
 	private bool isTimerTicking;
@@ -402,7 +402,7 @@ public partial class Play : MonoBehaviour
 		isHit = true;
 		isDrag = true;
 
-		ismoveLeft = false;
+		isMoveLeft = false;
 		isMoveRight = false;
 		isMoveUp = false;
 		isMoveDown = false;
@@ -575,7 +575,7 @@ public partial class Play : MonoBehaviour
 
 				// No new press is taken while a swap is animating, a swap is being undone, the
 				// board has no moves, or pieces are still falling.
-				if (hit.collider != null && !ismoveLeft && !isMoveRight && !isMoveUp && !isMoveDown && !isDoMatrixBack && !firstMatch.noMoreMatch && fm.movingList.Count == 0)
+				if (hit.collider != null && !isMoveLeft && !isMoveRight && !isMoveUp && !isMoveDown && !isDoMatrixBack && !firstMatch.noMoreMatch && fm.movingList.Count == 0)
 				{
 					// isHit latches the first piece touched in a press. It stays false until the
 					// button is released.
@@ -618,7 +618,7 @@ public partial class Play : MonoBehaviour
 
 							tempSelObjPos = hit.collider.transform.position;
 
-							ismoveLeft = true;
+							isMoveLeft = true;
 							isDrag = false;
 
 							currGameObject.GetComponent<Move>().endPosition = tempSelObjPos;
@@ -708,7 +708,7 @@ public partial class Play : MonoBehaviour
 				isDrag = true;
 			}
 			if(isSaveBalloon&&ModeScreen.Mode!=2){
-				saveBalloonMethod();
+				updateSaveBalloon();
 			}
 			BalloonMovement();
 			NoMoreMatch();
@@ -738,7 +738,7 @@ public partial class Play : MonoBehaviour
 					saveBallonTemp.transform.localScale = new Vector3(0.075f, 0.075f, 0.075f);
 					anim.Play("Airpumping");
 					isBalloonBlast = true;
-					saveBalloonCoroutine = StartCoroutine(SaveBalloonWait(0.1f));
+					saveBalloonCoroutine = StartCoroutine(PumpSaveBalloon(0.1f));
 				}
 				saveBalloonCount = saveBalloonCount + 1;
 				if (saveBallonTemp != null)
