@@ -51,7 +51,7 @@ public partial class Play : MonoBehaviour
                             {
                                 anim.Play("Breathing");
                                 isContinue = true;
-                                per.text = string.Empty;
+                                percentLabel.text = string.Empty;
                                 mysoundObject.GetComponent<AudioSource>().clip = mysoundManager.myclip[15];
                                 mysoundObject.GetComponent<AudioSource>().Play();
                             }
@@ -60,7 +60,7 @@ public partial class Play : MonoBehaviour
                         {
                             anim.Play("Breathing");
                             isLevelFailed = true;
-                            per.text = string.Empty;
+                            percentLabel.text = string.Empty;
                             mysoundObject.GetComponent<AudioSource>().clip = mysoundManager.myclip[15];
                             mysoundObject.GetComponent<AudioSource>().Play();
                         }
@@ -131,11 +131,11 @@ public partial class Play : MonoBehaviour
             // This way the cleared text set on the last life stays empty.
             if (isBalloonBlast == false)
             {
-                per.text = string.Empty;
+                percentLabel.text = string.Empty;
             }
             else if (isBalloonBlast && saveBalloonPer > 0 && life > 0)
             {
-                per.text = saveBalloonPer + " %";
+                percentLabel.text = saveBalloonPer + " %";
             }
         }
     }

@@ -131,7 +131,7 @@ public partial class Play : MonoBehaviour
 	public float bossScale;             //Variable for scaling objects
 
 	private UISprite prog;
-	private UILabel per;
+	private UILabel percentLabel;
 
 	public Sprite timeSprite;
 	public Sprite lifeSprite;
@@ -266,7 +266,7 @@ public partial class Play : MonoBehaviour
 
 
 		prog = GameObject.Find("Progress").GetComponent<UISprite>();
-		per = GameObject.Find("SaveBalloonPer").GetComponent<UILabel>();
+		percentLabel = GameObject.Find("SaveBalloonPer").GetComponent<UILabel>();
 
 		if (ModeScreen.Mode == 1)
 		{
@@ -766,11 +766,11 @@ public partial class Play : MonoBehaviour
 					}
 					if (isBalloonBlast == false)
 					{
-						per.text = string.Empty;
+						percentLabel.text = string.Empty;
 					}
 					else if ((isBalloonBlast == true) && saveBalloonPer>0 &&  life>0)
 					{
-						per.text = saveBalloonPer + " %";
+						percentLabel.text = saveBalloonPer + " %";
 					}
 				}
 			}
