@@ -20,7 +20,7 @@ public partial class Play : MonoBehaviour
 	//**********************************************************************
 	//  it search for all balloon with same color
 	//*******************************************************************
-	public void colorBlast(int balloon)
+	public void colorBlast(int color)
 	{
 		mysoundObject.GetComponent<AudioSource>().clip = mysoundManager.myclip[1];
 		mysoundObject.GetComponent<AudioSource>().Play();
@@ -29,7 +29,7 @@ public partial class Play : MonoBehaviour
 		{
 			for (int j = 0; j < col; j++)
 			{
-				if (stone[i, j] == balloon)
+				if (stone[i, j] == color)
 				{
 					score+=50;
                     // Stays true only if none of the goal checks below claim this balloon; a
@@ -110,13 +110,13 @@ public partial class Play : MonoBehaviour
 	//********************************************************************
 	private void getTime()
 	{
-		if (seconds > 0 && !isLevelFailed && !isLevelComplete && !itsPoppyTime && !isPoppyTime && !isTimeStop && !flag)
+		if (seconds > 0 && !isLevelFailed && !isLevelComplete && !itsPoppyTime && !isPoppyTime && !isTimeStop && !isTimerTicking)
 		{
-			flag = true;
-			StartCoroutine(m_Time(1.0f));
+			isTimerTicking = true;
+			StartCoroutine(countDownSecond(1.0f));
 		}
 	}
-    private IEnumerator m_Time(float myTime)
+    private IEnumerator countDownSecond(float myTime)
 	{
 		yield return new WaitForSeconds(myTime);
 		// The conditions are checked again after the wait, because the level can end or a bonus
@@ -126,36 +126,36 @@ public partial class Play : MonoBehaviour
 			seconds--;
 		}
 		// Cleared even when no second was taken off, so getTime can schedule the next tick.
-		flag = false;
+		isTimerTicking = false;
 	}
 	//***********************************************************************
 	//  Progress Bar of level
 	//***********************************************************************
 	void progressBar()
     {
-        float m_Progress;
+        float barFill;
 
         // The bar divides by what is left, so it holds its last value once that reaches 0.
         if ((isTimeMode ? seconds : move) == 0)
             return;
         if (isTimeMode)
-            m_Progress = progress / (seconds * 2);
+            barFill = progress / (seconds * 2);
         else
-            m_Progress = progress / (move * 30);
+            barFill = progress / (move * 30);
 
         // Clamped so the bar never overfills once progress passes the goal.
-        if (m_Progress > 1)
-            m_Progress = 1;
+        if (barFill > 1)
+            barFill = 1;
 
-        prog.fillAmount = m_Progress;
+        prog.fillAmount = barFill;
 
         // Stars are checked from lowest to highest and never switched off here, so starValue ends
         // as the highest threshold reached: 0.48, 0.73 and 0.98 give 1, 2 and 3 stars.
-        if (m_Progress >= 0.48)
+        if (barFill >= 0.48)
         { prog.transform.parent.GetChild(5).transform.gameObject.SetActive(true); starValue = 1; }
-        if (m_Progress >= 0.73)
+        if (barFill >= 0.73)
         { prog.transform.parent.GetChild(6).transform.gameObject.SetActive(true); starValue = 2; }
-        if (m_Progress >= 0.98)
+        if (barFill >= 0.98)
         { prog.transform.parent.GetChild(7).transform.gameObject.SetActive(true); starValue = 3; }
     }
 	//****************************************************************
@@ -233,7 +233,7 @@ public partial class Play : MonoBehaviour
         }
 		yield return new WaitForSeconds(MyTime);
 		// Cleared after the wait so LevelComplete can start the next pass.
-		levelFlag = false;
+		isActionPassRunning = false;
 	}
 	//***********************************************************************
 	// Poppy Time
@@ -261,8 +261,8 @@ public partial class Play : MonoBehaviour
                 {
                     // The spark that uses up the last time is kept in sparkEndGm, apart from the
                     // earlier sparks held in sparkGm.
-                    GameObject gm = (GameObject)Instantiate(poppytimeparticle, new Vector3(-2, 4.4f, 0), Quaternion.identity);
-                    poppyTimeAnim.AnimPos(poppyRow, poppyCol,gm);
+                    GameObject particle = (GameObject)Instantiate(poppytimeparticle, new Vector3(-2, 4.4f, 0), Quaternion.identity);
+                    poppyTimeAnim.AnimPos(poppyRow, poppyCol,particle);
                     sparkEndGm = (GameObject)Instantiate(spark, new Vector3(-1.98f, 4.3f, 0), Quaternion.identity);
                     // Rows count from the top, so y is flipped: with 9 rows, row 0 lands at blockY
                     // + 8 * stoneHeight.
@@ -274,8 +274,8 @@ public partial class Play : MonoBehaviour
                 }
                 else
                 {
-                    GameObject gm = (GameObject)Instantiate(poppytimeparticle, new Vector3(-2, 4.4f, 0), Quaternion.identity);
-                    poppyTimeAnim.AnimPos(poppyRow, poppyCol,gm);
+                    GameObject particle = (GameObject)Instantiate(poppytimeparticle, new Vector3(-2, 4.4f, 0), Quaternion.identity);
+                    poppyTimeAnim.AnimPos(poppyRow, poppyCol,particle);
                     sparkGm = (GameObject)Instantiate(spark, new Vector3(-1.98f, 4.3f, 0), Quaternion.identity);
                     sparkGm.GetComponent<PoppyMove>().endPosition = new Vector3(blockX + poppyCol * stoneWidth,
                         blockY + (Play.row - 1) * stoneHeight - poppyRow * stoneHeight, 0);
@@ -295,8 +295,8 @@ public partial class Play : MonoBehaviour
                 findPosition();
                 if (move == 0)
                 {
-                    GameObject gm = (GameObject)Instantiate(poppytimeparticle, new Vector3(-2, 4.4f, 0), Quaternion.identity);
-                    poppyTimeAnim.AnimPos(poppyRow, poppyCol, gm);
+                    GameObject particle = (GameObject)Instantiate(poppytimeparticle, new Vector3(-2, 4.4f, 0), Quaternion.identity);
+                    poppyTimeAnim.AnimPos(poppyRow, poppyCol, particle);
                     sparkEndGm = (GameObject)Instantiate(spark, new Vector3(-1.98f, 4.3f, 0), Quaternion.identity);
                     sparkEndGm.GetComponent<PoppyMove>().endPosition = new Vector3(blockX + poppyCol * stoneWidth,
                         blockY + (Play.row - 1) * stoneHeight - poppyRow * stoneHeight, 0);
@@ -306,8 +306,8 @@ public partial class Play : MonoBehaviour
                 }
                 else
                 {
-                    GameObject gm = (GameObject)Instantiate(poppytimeparticle, new Vector3(-2, 4.4f, 0), Quaternion.identity);
-                    poppyTimeAnim.AnimPos(poppyRow, poppyCol, gm);
+                    GameObject particle = (GameObject)Instantiate(poppytimeparticle, new Vector3(-2, 4.4f, 0), Quaternion.identity);
+                    poppyTimeAnim.AnimPos(poppyRow, poppyCol, particle);
                     sparkGm = (GameObject)Instantiate(spark, new Vector3(-1.98f, 4.3f, 0), Quaternion.identity);
                     sparkGm.GetComponent<PoppyMove>().endPosition = new Vector3(blockX + poppyCol * stoneWidth,
                         blockY + (Play.row - 1) * stoneHeight - poppyRow * stoneHeight, 0);
@@ -318,7 +318,7 @@ public partial class Play : MonoBehaviour
             }
         }
         // Cleared at the end so LevelComplete can start the next spark.
-        PoppyFlag = false;
+        isPoppySparkRunning = false;
     }
 	void PoppyTime()
 	{
@@ -366,10 +366,10 @@ public partial class Play : MonoBehaviour
 						isSoundPlayed = true;
 					}
 					anim.Play("HappyAndClapping");
-					if (!PoppyFlag && isPoppyTime)
+					if (!isPoppySparkRunning && isPoppyTime)
 					{
 						PoppyTime();
-						PoppyFlag = true;
+						isPoppySparkRunning = true;
 					}
 				}
                 else if (seconds > 0)
@@ -385,10 +385,10 @@ public partial class Play : MonoBehaviour
                         isSoundPlayed = true;
                     }
                     anim.Play("HappyAndClapping");
-                    if (!PoppyFlag && isPoppyTime)
+                    if (!isPoppySparkRunning && isPoppyTime)
                     {
                         PoppyTime();
-                        PoppyFlag = true;
+                        isPoppySparkRunning = true;
                     }
                 }
 				else
@@ -402,12 +402,12 @@ public partial class Play : MonoBehaviour
 						mysoundObject.GetComponent<AudioSource>().Play();
 					}
 				}
-				// Leftover specials on the board are fired one pass at a time; levelFlag keeps a
+				// Leftover specials on the board are fired one pass at a time; isActionPassRunning keeps a
 				// second pass from starting until performAction finishes.
-				if (fm.movingList.Count == 0 && !levelFlag && isPerformAction)
+				if (fm.movingList.Count == 0 && !isActionPassRunning && isPerformAction)
 				{
 					StartCoroutine(performAction(0.5f));
-					levelFlag = true;
+					isActionPassRunning = true;
 				}
 			}
 			else
@@ -434,10 +434,10 @@ public partial class Play : MonoBehaviour
 						isSoundPlayed = true;
 					}
 					anim.Play("HappyAndClapping");
-					if (!PoppyFlag && isPoppyTime)
+					if (!isPoppySparkRunning && isPoppyTime)
 					{
 						PoppyTime();
-						PoppyFlag = true;
+						isPoppySparkRunning = true;
 					}
 				}
 				else
@@ -449,10 +449,10 @@ public partial class Play : MonoBehaviour
 						mysoundObject.GetComponent<AudioSource>().Play();
 					}
 				}
-				if (fm.movingList.Count == 0 && !levelFlag && isPerformAction)
+				if (fm.movingList.Count == 0 && !isActionPassRunning && isPerformAction)
 				{
 					StartCoroutine(performAction(0.5f));
-					levelFlag = true;
+					isActionPassRunning = true;
 				}
 			}
 		}
@@ -487,7 +487,7 @@ public partial class Play : MonoBehaviour
 			}
         }
         // Cleared even when the level was already complete, so the next call is not blocked.
-        extraFlag = false;
+        isExtraPatakhaRunning = false;
     }
     //************************************************
     // Level failed

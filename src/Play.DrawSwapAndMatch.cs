@@ -56,12 +56,12 @@ public partial class Play : MonoBehaviour
 	// Overlays get no touch: the only colliders on the board must be the pieces.
 	GameObject drawOver(GameObject prefab, Vector3 pos)
 	{
-		GameObject gm = (GameObject)Instantiate(prefab, pos, Quaternion.identity);
-		if (gm.GetComponent<BoxCollider2D>() != null)
+		GameObject overlay = (GameObject)Instantiate(prefab, pos, Quaternion.identity);
+		if (overlay.GetComponent<BoxCollider2D>() != null)
 		{
-			gm.GetComponent<BoxCollider2D>().enabled = false;
+			overlay.GetComponent<BoxCollider2D>().enabled = false;
 		}
-		return gm;
+		return overlay;
 	}
 
 	//**********************************************************************
@@ -103,7 +103,7 @@ public partial class Play : MonoBehaviour
 	//**********************************************************************
 	void BalloonMovement()
 	{
-		if (ismoveLeft || isMoveRight || isMoveUp || isMoveDown)
+		if (isMoveLeft || isMoveRight || isMoveUp || isMoveDown)
 		{
 			if (currGameObject.transform.position == currGameObject.GetComponent<Move>().endPosition
 				&& selGameObject.transform.position == selGameObject.GetComponent<Move>().endPosition)
@@ -113,7 +113,7 @@ public partial class Play : MonoBehaviour
 					// Both pieces are back in their cells: the next touch is taken.
 					isDoMatrixBack = false;
 					isMatrixBack = false;
-					ismoveLeft = false;
+					isMoveLeft = false;
 					isMoveRight = false;
 					isMoveUp = false;
 					isMoveDown = false;
@@ -155,7 +155,7 @@ public partial class Play : MonoBehaviour
 						initSetIndex();
 						fm.setIndex();
 						isMatrixBack = false;
-						ismoveLeft = false;
+						isMoveLeft = false;
 						isMoveRight = false;
 						isMoveUp = false;
 						isMoveDown = false;
@@ -227,7 +227,7 @@ public partial class Play : MonoBehaviour
 		else if (value == 50)
 		{
 			// A colour bomb caught in a blast clears one of the level's colours.
-			colorBlast(balloonIndex[Random.Range(0, 5)]);
+			colorBlast(balloonIndex[Random.Range(0, totalNoOfBalloons)]);
 		}
 	}
 

@@ -58,7 +58,7 @@ public partial class Play : MonoBehaviour
 	
 		
 	}
-	void FruitNInjaCollection(){
+	void FruitNinjaCollection(){
 		if (noOfFruitNinjaBalloons == 1) {
             collectObject[0] = (GameObject)Instantiate(collectOrder[balloonIndex[0]], new Vector3(0.0f, 3.9f, 0.0f), Quaternion.identity);
             collectPosList.Add(new Vector3(0.0f, 3.89f, 0.0f));
@@ -422,7 +422,7 @@ public partial class Play : MonoBehaviour
 		private int[] generateRandomBalloon(int count, int range)
 		{
             // A coin flip picks the fixed pair: 0 gives types 1 and 5, 1 gives types 6 and 7.
-            int z=Random.Range(0,2);
+            int pairChoice=Random.Range(0,2);
             int cnt = count;
             int[] arr = new int[cnt];
             for(int i=0;i<cnt;i++)
@@ -444,7 +444,7 @@ public partial class Play : MonoBehaviour
 				   // pair.
 				   balloonIndex[i]=b;
 				   
-				   if(z==0)
+				   if(pairChoice==0)
 				   {
 				   	if(i==cnt-1)
 				   	{
@@ -453,7 +453,7 @@ public partial class Play : MonoBehaviour
 				   	}
 				   	
 				   }
-				   else if(z==1)
+				   else if(pairChoice==1)
 				   {
 				   	if(i==cnt-1)
 				   	{
@@ -473,17 +473,17 @@ public partial class Play : MonoBehaviour
                     if(isPearl){
                     	// With pearls on, a roll of 5 out of 0 to 5 makes the cell a pearl (57),
                     	// which is about one cell in six.
-                    	int p=Random.Range(0,6);
-                    	if(p==5)
+                    	int roll=Random.Range(0,6);
+                    	if(roll==5)
                     	{
                     		stone[i, j]=57;
                     	}
                     	else{
-                        stone[i, j]=balloonIndex[p];
+                        stone[i, j]=balloonIndex[roll];
                         }
                       
                     }else{
-                        stone[i, j]=balloonIndex[Random.Range(0, 5)];
+                        stone[i, j]=balloonIndex[Random.Range(0, totalNoOfBalloons)];
                     }
                 }
            }
@@ -502,16 +502,16 @@ public partial class Play : MonoBehaviour
 					if(j+2<col && stone[i,j+1]==stone[i,j] && stone[i,j+2]==stone[i,j]){
                     	if(isPearl)
                     	{
-                    		int p=Random.Range(0,6);
-                    	if(p==5)
+                    		int roll=Random.Range(0,6);
+                    	if(roll==5)
                     	{
                     		stone[i,j]=57;
                     	}
                     	else{
-                       		 stone[i,j]=balloonIndex[p];
+                       		 stone[i,j]=balloonIndex[roll];
                         }
                        	}else{
-                       	     stone[i,j]=balloonIndex[Random.Range(0, 5)];
+                       	     stone[i,j]=balloonIndex[Random.Range(0, totalNoOfBalloons)];
                        	}
                        	 // A re-roll can produce the same type again or form a new run with a
                        	 // neighbour, so another full pass is needed.
@@ -519,31 +519,31 @@ public partial class Play : MonoBehaviour
                     }else if(i+2<row  && stone[i+1,j]==stone[i,j]  && stone[i+2,j]==stone[i,j]){
                         if(isPearl)
                        	  {
-                       		int p=Random.Range(0,6);
-                       	if(p==5)
+                       		int roll=Random.Range(0,6);
+                       	if(roll==5)
                     	{
                     		stone[i,j]=57;
                     	}
                     	else{
-                       		 stone[i,j]=balloonIndex[p];
+                       		 stone[i,j]=balloonIndex[roll];
                         }
                        	 }else{
-                       	     stone[i,j]=balloonIndex[Random.Range(0, 5)];
+                       	     stone[i,j]=balloonIndex[Random.Range(0, totalNoOfBalloons)];
                        	 }
                        	 isChangeMatrix=true;
                     }else if(i+1<row && j+1<col && stone[i,j+1]==stone[i,j] && stone[i+1,j]==stone[i,j] && stone[i+1, j+1]==stone[i,j]){
                        if(isPearl)
                        	{
-                       		int p=Random.Range(0,6);
-                       	if(p==5)
+                       		int roll=Random.Range(0,6);
+                       	if(roll==5)
                     	{
                     		stone[i,j]=57;
                     	}
                     	else{
-                       		 stone[i,j]=balloonIndex[p];
+                       		 stone[i,j]=balloonIndex[roll];
                         }
                        	}else{
-                       	     stone[i,j]=balloonIndex[Random.Range(0, 5)];
+                       	     stone[i,j]=balloonIndex[Random.Range(0, totalNoOfBalloons)];
                        	}
                        	 isChangeMatrix=true;
                     }

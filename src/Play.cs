@@ -78,7 +78,7 @@ public partial class Play : MonoBehaviour
 
 
 	/// <summary>
-	/// This has exactly 5 slots, because every random pick indexes it with Range(0, 5).
+	/// This has exactly 5 slots (totalNoOfBalloons), and every random pick indexes it with Range(0, totalNoOfBalloons).
 	/// </summary>
 	public int[] balloonIndex = new int[totalNoOfBalloons];
 	//Stars Collecting Variables
@@ -131,7 +131,7 @@ public partial class Play : MonoBehaviour
 	public float bossScale;             //Variable for scaling objects
 
 	private UISprite prog;
-	private UILabel per;
+	private UILabel percentLabel;
 
 	public Sprite timeSprite;
 	public Sprite lifeSprite;
@@ -144,21 +144,21 @@ public partial class Play : MonoBehaviour
 	private bool isBalloonReached;
 	private bool isShuffleComplete;
 	private bool isSoundPlayed;
-	private bool extraFlag;
+	private bool isExtraPatakhaRunning;
 
 	//bool flags for movement
 
 
 	private bool isMoveUp;
 	private bool isMoveDown;
-	private bool ismoveLeft;
+	private bool isMoveLeft;
 	private bool isMoveRight;
 
-	private bool flag;
+	private bool isTimerTicking;
 	//bool for poppy
 
-	private bool PoppyFlag;
-	private bool levelFlag;
+	private bool isPoppySparkRunning;
+	private bool isActionPassRunning;
 
 	public bool isPerformAction;
 	public bool isBalloonBlast;
@@ -242,7 +242,7 @@ public partial class Play : MonoBehaviour
 	public static Animator anim;
 
 	//--------------------------------------
-	Coroutine saveBalloonCortn = null; 
+	Coroutine saveBalloonCoroutine = null; 
 	void Start()
 	{
 		// tempStone is static, so it keeps values from the previous scene unless it is cleared on
@@ -266,7 +266,7 @@ public partial class Play : MonoBehaviour
 
 
 		prog = GameObject.Find("Progress").GetComponent<UISprite>();
-		per = GameObject.Find("SaveBalloonPer").GetComponent<UILabel>();
+		percentLabel = GameObject.Find("SaveBalloonPer").GetComponent<UILabel>();
 
 		if (ModeScreen.Mode == 1)
 		{
@@ -402,7 +402,7 @@ public partial class Play : MonoBehaviour
 		isHit = true;
 		isDrag = true;
 
-		ismoveLeft = false;
+		isMoveLeft = false;
 		isMoveRight = false;
 		isMoveUp = false;
 		isMoveDown = false;
@@ -427,8 +427,8 @@ public partial class Play : MonoBehaviour
 
 		paused_ButtonClick.ispaused = false;
 		isPoppyTime = false;
-		PoppyFlag = false;
-		levelFlag = false;
+		isPoppySparkRunning = false;
+		isActionPassRunning = false;
 
 		isSoundPlayed = false;
 
@@ -442,7 +442,7 @@ public partial class Play : MonoBehaviour
 		isBalloonBlast = true;
 		isGameOver = false;
 
-		extraFlag = false;
+		isExtraPatakhaRunning = false;
 
 		isSaveBalloon= false;
 		isBearFly = false;
@@ -575,7 +575,7 @@ public partial class Play : MonoBehaviour
 
 				// No new press is taken while a swap is animating, a swap is being undone, the
 				// board has no moves, or pieces are still falling.
-				if (hit.collider != null && !ismoveLeft && !isMoveRight && !isMoveUp && !isMoveDown && !isDoMatrixBack && !firstMatch.noMoreMatch && fm.movingList.Count == 0)
+				if (hit.collider != null && !isMoveLeft && !isMoveRight && !isMoveUp && !isMoveDown && !isDoMatrixBack && !firstMatch.noMoreMatch && fm.movingList.Count == 0)
 				{
 					// isHit latches the first piece touched in a press. It stays false until the
 					// button is released.
@@ -618,7 +618,7 @@ public partial class Play : MonoBehaviour
 
 							tempSelObjPos = hit.collider.transform.position;
 
-							ismoveLeft = true;
+							isMoveLeft = true;
 							isDrag = false;
 
 							currGameObject.GetComponent<Move>().endPosition = tempSelObjPos;
@@ -708,16 +708,16 @@ public partial class Play : MonoBehaviour
 				isDrag = true;
 			}
 			if(isSaveBalloon&&ModeScreen.Mode!=2){
-				saveBalloonMethod();
+				updateSaveBalloon();
 			}
 			BalloonMovement();
 			NoMoreMatch();
 			progressBar();
-			// extraFlag makes extraPatakha start only once per level.
-			if (isPerformAction && !extraFlag && !isLevelComplete)
+			// isExtraPatakhaRunning makes extraPatakha start only once per level.
+			if (isPerformAction && !isExtraPatakhaRunning && !isLevelComplete)
 			{
 				StartCoroutine(extraPatakha());
-				extraFlag = true;
+				isExtraPatakhaRunning = true;
 			}
 			LevelComplete();
 			LevelFailed();
@@ -732,13 +732,13 @@ public partial class Play : MonoBehaviour
 				{
 					// Range with int bounds excludes the maximum, so this is 0..4, which matches
 					// the 5 entries of balloonIndex.
-					int random =  UnityEngine.Random.Range(0,5);
+					int random =  UnityEngine.Random.Range(0,totalNoOfBalloons);
 					print("Random Balloon"+balloonIndex[random]);
 					saveBallonTemp = (GameObject)Instantiate(saveBalloon[balloonIndex[random]], new Vector3(-0.05f, -2.7f, 0f), Quaternion.identity);
 					saveBallonTemp.transform.localScale = new Vector3(0.075f, 0.075f, 0.075f);
 					anim.Play("Airpumping");
 					isBalloonBlast = true;
-					saveBalloonCortn = StartCoroutine(SaveBalloonWait(0.1f));
+					saveBalloonCoroutine = StartCoroutine(PumpSaveBalloon(0.1f));
 				}
 				saveBalloonCount = saveBalloonCount + 1;
 				if (saveBallonTemp != null)
@@ -749,9 +749,9 @@ public partial class Play : MonoBehaviour
 					{
 						saveBalloonCount = 0;
 						Destroy(saveBallonTemp);
-						// saveBalloonCortn is the coroutine started in the spawn branch; the
+						// saveBalloonCoroutine is the coroutine started in the spawn branch; the
 						// balloon and its inflate routine end together.
-						StopCoroutine(saveBalloonCortn);
+						StopCoroutine(saveBalloonCoroutine);
 					}
 				}
 				if (saveBallonTemp != null)
@@ -766,11 +766,11 @@ public partial class Play : MonoBehaviour
 					}
 					if (isBalloonBlast == false)
 					{
-						per.text = string.Empty;
+						percentLabel.text = string.Empty;
 					}
 					else if ((isBalloonBlast == true) && saveBalloonPer>0 &&  life>0)
 					{
-						per.text = saveBalloonPer + " %";
+						percentLabel.text = saveBalloonPer + " %";
 					}
 				}
 			}
@@ -788,7 +788,7 @@ public partial class Play : MonoBehaviour
 				&& !isLevelFailedAlert && !isContinue && !isGameOver){
 				anim.Play("Airpumping");
 
-				fruitNinjaBalloonTemp=(GameObject)Instantiate(tapBalloon[balloonIndex[UnityEngine.Random.Range(0,5)]], new Vector3(0,-3.1f, 0f), Quaternion.identity);
+				fruitNinjaBalloonTemp=(GameObject)Instantiate(tapBalloon[balloonIndex[UnityEngine.Random.Range(0,totalNoOfBalloons)]], new Vector3(0,-3.1f, 0f), Quaternion.identity);
 				// As a trigger, the balloon passes through other colliders while still reporting
 				// touches.
 				fruitNinjaBalloonTemp.GetComponent<BoxCollider2D>().isTrigger=true;
@@ -819,7 +819,7 @@ public partial class Play : MonoBehaviour
 				anim.Play("Airpumping");
 				if (rand == 0)
 				{
-					tapBalloonTemp = (GameObject)Instantiate(tapBalloon[balloonIndex[UnityEngine.Random.Range(0, 5)]], new Vector3(0, -3.1f, 0f), Quaternion.identity);
+					tapBalloonTemp = (GameObject)Instantiate(tapBalloon[balloonIndex[UnityEngine.Random.Range(0, totalNoOfBalloons)]], new Vector3(0, -3.1f, 0f), Quaternion.identity);
 					tapBalloonTemp.GetComponent<TapMove>().endPosition = new Vector3(-3.2f, 6f, 0f);
 					tapBalloonTemp.GetComponent<TapMove>().speed = 0.06f;
 
@@ -827,26 +827,26 @@ public partial class Play : MonoBehaviour
 
 				if (rand == 1)
 				{
-					tapBalloonTemp = (GameObject)Instantiate(tapBalloon[balloonIndex[UnityEngine.Random.Range(0, 5)]], new Vector3(0, -3.1f, 0f), Quaternion.identity);
+					tapBalloonTemp = (GameObject)Instantiate(tapBalloon[balloonIndex[UnityEngine.Random.Range(0, totalNoOfBalloons)]], new Vector3(0, -3.1f, 0f), Quaternion.identity);
 					tapBalloonTemp.GetComponent<TapMove>().endPosition = new Vector3(-1.6f, 6f, 0f);
 					tapBalloonTemp.GetComponent<TapMove>().speed = 0.06f;
 				}
 				if (rand == 2)
 				{
-					tapBalloonTemp = (GameObject)Instantiate(tapBalloon[balloonIndex[UnityEngine.Random.Range(0, 5)]], new Vector3(0, -3.1f, 0f), Quaternion.identity);
+					tapBalloonTemp = (GameObject)Instantiate(tapBalloon[balloonIndex[UnityEngine.Random.Range(0, totalNoOfBalloons)]], new Vector3(0, -3.1f, 0f), Quaternion.identity);
 					tapBalloonTemp.GetComponent<TapMove>().endPosition = new Vector3(0, 6f, 0f);
 					tapBalloonTemp.GetComponent<TapMove>().speed = 0.06f;
 
 				}
 				if (rand == 3)
 				{
-					tapBalloonTemp = (GameObject)Instantiate(tapBalloon[balloonIndex[UnityEngine.Random.Range(0, 5)]], new Vector3(0, -3.1f, 0f), Quaternion.identity);
+					tapBalloonTemp = (GameObject)Instantiate(tapBalloon[balloonIndex[UnityEngine.Random.Range(0, totalNoOfBalloons)]], new Vector3(0, -3.1f, 0f), Quaternion.identity);
 					tapBalloonTemp.GetComponent<TapMove>().endPosition = new Vector3(1.6f, 6f, 0f);
 					tapBalloonTemp.GetComponent<TapMove>().speed = 0.06f;
 				}
 				if (rand == 4)
 				{
-					tapBalloonTemp = (GameObject)Instantiate(tapBalloon[balloonIndex[UnityEngine.Random.Range(0, 5)]], new Vector3(0, -3.1f, 0f), Quaternion.identity);
+					tapBalloonTemp = (GameObject)Instantiate(tapBalloon[balloonIndex[UnityEngine.Random.Range(0, totalNoOfBalloons)]], new Vector3(0, -3.1f, 0f), Quaternion.identity);
 					tapBalloonTemp.GetComponent<TapMove>().endPosition = new Vector3(3.2f, 6f, 0f);
 					tapBalloonTemp.GetComponent<TapMove>().speed = 0.06f;
 				}
