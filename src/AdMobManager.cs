@@ -34,11 +34,11 @@ public class AdMobManager : MonoBehaviour {
 		}
 	}
 
-	// A finished video gives what a share gives: +1 "home" while issharepoopytime, else +100 coins.
+	// A finished video gives what a share gives: +1 "home" while issharepoppytime, else +100 coins.
 	void HandleVideoResult(ShowResult result)
 	{
 		if (result == ShowResult.Finished) {
-			if (LevelCompDiagHomeButtonClick.issharepoopytime) {
+			if (LevelCompDiagHomeButtonClick.issharepoppytime) {
 				PlayerPrefs.SetInt ("home", PlayerPrefs.GetInt ("home") + 1);
 			} else {
 				PlayerPrefs.SetInt ("coin", PlayerPrefs.GetInt ("coin") + 100);

@@ -9,8 +9,8 @@ public class DoYouWantToContinue : MonoBehaviour {
 	public GameObject diag;
 	public GameObject playon;
 	public GameObject giveon;
-	private bool flag=false;
-	private bool flagBack=false;
+	private bool isDroppedIn=false;
+	private bool isSentBack=false;
 	private Vector3 diagV;
 	private Vector3 playonV;
 	private Vector3 giveonV;
@@ -28,16 +28,16 @@ public class DoYouWantToContinue : MonoBehaviour {
 	
 	public void Update () {
 		if (Play.isContinue==true) {
-			// flag and flagBack make the show and hide animations start once each, even though
+			// isDroppedIn and isSentBack make the show and hide animations start once each, even though
 			// Update sees the flags on every frame.
-			if (flag==false) {
-				flag=true;
+			if (isDroppedIn==false) {
+				isDroppedIn=true;
 				StartCoroutine(Butt_Anims(0.3f));
 				myplay.mysoundObject.GetComponent<AudioSource>().clip=myplay.mysoundManager.myclip[15];
 				myplay.mysoundObject.GetComponent<AudioSource>().Play();
 			}
-			if (DoYouWantToContinue_ButtonClick.issendDiagBack==true && flagBack == false) {
-				flagBack=true;
+			if (DoYouWantToContinue_ButtonClick.issendDiagBack==true && isSentBack == false) {
+				isSentBack=true;
 				StartCoroutine(Butt_Anims_Back());
 				myplay.mysoundObject.GetComponent<AudioSource>().clip=myplay.mysoundManager.myclip[15];
 				myplay.mysoundObject.GetComponent<AudioSource>().Play();
@@ -109,8 +109,8 @@ public class DoYouWantToContinue : MonoBehaviour {
 		}
 		// Resets everything so the prompt can open again. Clearing isContinue lets Update restore
 		// the hidden positions on the next frame.
-		flag = false;
-		flagBack = false;
+		isDroppedIn = false;
+		isSentBack = false;
 		DoYouWantToContinue_ButtonClick.issendDiagBack = false;
 		Play.isContinue = false;
 	}

@@ -9,8 +9,8 @@ public class ExitDialogue_Anim : MonoBehaviour {
 
 	public GameObject diag;
 	public GameObject yes,no,rateit;
-	private bool flag=false;
-	private bool flagBack=false;
+	private bool isDroppedIn=false;
+	private bool isSentBack=false;
 	private GameObject soundObject;
 	private Vector3 diagV;
 	private Vector3 yesV;
@@ -26,15 +26,15 @@ public class ExitDialogue_Anim : MonoBehaviour {
 	
 	public void Update () {
 		if (HomePageButton_Click._isallowDiag == true) {
-			// flag and flagBack make each animation and its sound start once, not on every frame.
-			if (flag == false) {
-				flag = true;
+			// isDroppedIn and isSentBack make each animation and its sound start once, not on every frame.
+			if (isDroppedIn == false) {
+				isDroppedIn = true;
 				StartCoroutine (Butt_Anims (0.5f));
 				soundObject.transform.GetChild (0).GetComponent<AudioSource> ().Play ();
 
 			}
-			if (ExitDialogueButton_Click.isSendDiagBack == true && flagBack == false) {
-				flagBack = true;
+			if (ExitDialogueButton_Click.isSendDiagBack == true && isSentBack == false) {
+				isSentBack = true;
 				StartCoroutine (Butt_Anims_Back ());
 				soundObject.transform.GetChild (0).GetComponent<AudioSource> ().Play ();
 
@@ -78,8 +78,8 @@ public class ExitDialogue_Anim : MonoBehaviour {
 		ExitDialogueButton_Click.isSendDiagBack = false;
 		// Hides the dimming sprite that sits behind the dialog.
 		GameObject.Find ("BlackImage").GetComponent<UISprite>().enabled = false;
-		flagBack = false;
+		isSentBack = false;
 		// Flags are reset last, so the dialog can be reopened.
-		flag = false;
+		isDroppedIn = false;
 	}
 }

@@ -11,8 +11,8 @@ public class GameOverDialogue : MonoBehaviour {
 	public GameObject buy;
     public GameObject watchVideo;
 
-    private bool flag;
-    private bool flagBack;    
+    private bool isDroppedIn;
+    private bool isSentBack;    
     private Play myplay;
     private UILabel Myscore;
     private UILabel MyCoin;
@@ -21,8 +21,8 @@ public class GameOverDialogue : MonoBehaviour {
     // Use this for initialization
     void Start () {
 
-        flag = false;
-        flagBack = false;      
+        isDroppedIn = false;
+        isSentBack = false;      
         myplay = GameObject.Find("GamePage").GetComponent<Play>();
 
         // Child indexes 13 and 14 must stay the score and coin labels under diag, or GetComponent
@@ -41,11 +41,11 @@ public class GameOverDialogue : MonoBehaviour {
 
         if (Play.isGameOver)
         {
-            // Play.isGameOver stays true across frames; flag makes the slide-in, score submit and
+            // Play.isGameOver stays true across frames; isDroppedIn makes the slide-in, score submit and
             // sound run once.
-            if (!flag)
+            if (!isDroppedIn)
             {
-                flag = true;
+                isDroppedIn = true;
 
                 StartCoroutine(Butt_Anims(0));
 
@@ -54,13 +54,13 @@ public class GameOverDialogue : MonoBehaviour {
                 myplay.mysoundObject.GetComponent<AudioSource>().Play();
             }
 
-            // Only checked while the game is over, and flagBack starts the slide-out once per
+            // Only checked while the game is over, and isSentBack starts the slide-out once per
             // click sequence.
             if (GameOverClick.issendDiagBack)
             {
-                if (!flagBack)
+                if (!isSentBack)
                 {
-                    flagBack = true;
+                    isSentBack = true;
 
                     StartCoroutine(Butt_Anims_Back());
 

@@ -10,7 +10,7 @@ using Facebook.Unity;
 /// </summary>
 public class LevelCompDiagHomeButtonClick : MonoBehaviour {
 
-	public static bool issharepoopytime;
+	public static bool issharepoppytime;
 
 	LvlComplete_ButtonClick lvlcompdia;
 
@@ -22,7 +22,7 @@ public class LevelCompDiagHomeButtonClick : MonoBehaviour {
     void Start ()
     {
 		// Cleared on each scene start. Video and share set it to true.
-		issharepoopytime = false;
+		issharepoppytime = false;
 		lvlcompdia = GameObject.Find ("LvlCompHomeDiaglogue").GetComponent<LvlComplete_ButtonClick>();
     }
 
@@ -73,17 +73,17 @@ public class LevelCompDiagHomeButtonClick : MonoBehaviour {
 			
 			// Only raises static flags; the ad itself is run elsewhere.
 			ShopPageBuy_ButtonClick.isUnityVideoAd = true;
-			issharepoopytime = true;
+			issharepoppytime = true;
 		}
 		else if(PlayerPrefs.GetInt("PoppyHome"+LoadLevel.currentLevel)==1 && Play.isLevelComplete){
 
 				ShopPageBuy_ButtonClick.isUnityVideoAd = true;
-				issharepoopytime = true;
+				issharepoppytime = true;
 		}
 		else if (Play.isLevelFailed) {
 				 
 				ShopPageBuy_ButtonClick.isUnityVideoAd = true;
-				issharepoopytime = true;
+				issharepoppytime = true;
 			
 		}
 
@@ -93,19 +93,19 @@ public class LevelCompDiagHomeButtonClick : MonoBehaviour {
 	{
 		if(LoadLevel.currentLevel%5 != 0 && LoadLevel.currentLevel != 1 && Play.isLevelComplete){
 			
-			issharepoopytime = true;
+			issharepoppytime = true;
 			// All three branches share the same post, so the level branch only decides whether
 			// sharing is allowed.
 			MyFB.instance.FBShare ("https://play.google.com/store/apps/details?id=com.example.popparadise","http://images.studio.example/images/PopParadise.png","Pop Paradise","Come And play with me","lets rock n roll");
 		}
 		else if(PlayerPrefs.GetInt("PoppyHome"+LoadLevel.currentLevel)==1  && Play.isLevelComplete){
 
-			issharepoopytime = true;
+			issharepoppytime = true;
 				MyFB.instance.FBShare ("https://play.google.com/store/apps/details?id=com.example.popparadise","http://images.studio.example/images/PopParadise.png","Pop Paradise","Come And play with me","lets rock n roll");
 		}
 		else if (Play.isLevelFailed) {
 			
-				issharepoopytime = true;
+				issharepoppytime = true;
 				MyFB.instance.FBShare ("https://play.google.com/store/apps/details?id=com.example.popparadise","http://images.studio.example/images/PopParadise.png","Pop Paradise","Come And play with me","lets rock n roll");
 			
 		}

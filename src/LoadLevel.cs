@@ -12,20 +12,20 @@ public class LoadLevel : MonoBehaviour
     /// Static so other pages can see it: it blocks a second pick and the home button until a fresh
     /// Start clears it.
     /// </summary>
-    public static bool flag;
+    public static bool isLevelLoading;
     public AudioClip fallingAudio;
 
     void Start()
     {
-        flag = false;
+        isLevelLoading = false;
     }
 
     private void OnMouseUpAsButton()
     {
 		
-        if (!flag)
+        if (!isLevelLoading)
         {
-            flag = true;
+            isLevelLoading = true;
             GameObject.Find("LoadingBar").transform.GetChild(0).gameObject.SetActive(true);
             gameObject.AddComponent<AudioSource>();
             gameObject.GetComponent<AudioSource>().clip = fallingAudio;

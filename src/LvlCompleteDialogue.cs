@@ -11,8 +11,8 @@ using UnityEngine.SceneManagement;
 public class LvlCompleteDialogue : MonoBehaviour
 {
     public GameObject diag, share, invite, shop, watchVideo;
-    bool flag;
-    bool flagBack;
+    bool isDroppedIn;
+    bool isSentBack;
     Play myplay;
     UILabel Myscore;
     UILabel MyCoin;
@@ -22,8 +22,8 @@ public class LvlCompleteDialogue : MonoBehaviour
 
     void Start()
     {
-        flag = false;
-        flagBack = false;
+        isDroppedIn = false;
+        isSentBack = false;
         myplay = GameObject.Find("GamePage").GetComponent<Play>();
         // Labels sit at children 13 and 14 and stars at 10 to 12, so reordering the dialog's
         // children breaks these lookups.
@@ -64,10 +64,10 @@ public class LvlCompleteDialogue : MonoBehaviour
         MyCoin.text = "Coins : " + PlayerPrefs.GetInt("coin");
         if (Play.isLevelComplete)
         {
-            // flag and flagBack make each slide start once, though Update checks every frame.
-            if (!flag)
+            // isDroppedIn and isSentBack make each slide start once, though Update checks every frame.
+            if (!isDroppedIn)
             {
-                flag = true;
+                isDroppedIn = true;
 
                 if (MyFB.instance.isFBLoggedIn())
                 {
@@ -98,9 +98,9 @@ public class LvlCompleteDialogue : MonoBehaviour
             }
             if (LvlComplete_ButtonClick.issendDiagBack)
             {
-                if (!flagBack)
+                if (!isSentBack)
                 {
-                    flagBack = true;
+                    isSentBack = true;
                     StartCoroutine(Butt_Anims_Back());
                     myplay.mysoundObject.GetComponent<AudioSource>().clip = myplay.mysoundManager.myclip[15];
                     myplay.mysoundObject.GetComponent<AudioSource>().Play();

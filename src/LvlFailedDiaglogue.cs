@@ -10,8 +10,8 @@ using UnityEngine.SceneManagement;
 public class LvlFailedDiaglogue : MonoBehaviour
 {
     public GameObject diag, home, level, replay, shop;
-    bool flag;
-    bool flagBack;
+    bool isDroppedIn;
+    bool isSentBack;
     UILabel Myscore;
     UILabel MyCoin;
     Play play;
@@ -25,8 +25,8 @@ public class LvlFailedDiaglogue : MonoBehaviour
     }
     void Start()
     {
-        flag = false;
-        flagBack = false;
+        isDroppedIn = false;
+        isSentBack = false;
         Myscore = diag.transform.GetChild(1).GetComponent<UILabel>();
         MyCoin = diag.transform.GetChild(2).GetComponent<UILabel>();
     }
@@ -37,9 +37,9 @@ public class LvlFailedDiaglogue : MonoBehaviour
         MyCoin.text = "Coins : " + PlayerPrefs.GetInt("coin");
         if (Play.isLevelFailed)
         {
-            if (!flag)
+            if (!isDroppedIn)
             {
-                flag = true;
+                isDroppedIn = true;
                 // Starts half a second later than the win dialog.
                 StartCoroutine(Butt_Anims(0.5f));
                 play.mysoundObject.GetComponent<AudioSource>().clip = play.mysoundManager.myclip[15];
@@ -47,9 +47,9 @@ public class LvlFailedDiaglogue : MonoBehaviour
             }
             if (LvlFailed_ButtonClick.issendDiagBack)
             {
-                if (!flagBack)
+                if (!isSentBack)
                 {
-                    flagBack = true;
+                    isSentBack = true;
                     StartCoroutine(Butt_Anims_Back());
                     play.mysoundObject.GetComponent<AudioSource>().clip = play.mysoundManager.myclip[15];
                     play.mysoundObject.GetComponent<AudioSource>().Play();
@@ -111,8 +111,8 @@ public class LvlFailedDiaglogue : MonoBehaviour
             SceneManager.LoadScene("GamePlay");
             // LoadScene finishes on a later frame, so these lines still run. Play.isLevelFailed is
             // static and must be cleared, or the new scene would open with the dialog showing.
-            flag = false;
-            flagBack = false;
+            isDroppedIn = false;
+            isSentBack = false;
             Play.isLevelFailed = false;
         } else if (LvlFailed_ButtonClick.mode == 4)
         {

@@ -13,23 +13,23 @@ public class Music_Button : MonoBehaviour
     {
         // Reads the saved value rather than the static field, so it toggles 0 and 1 even when the
         // value was changed elsewhere; other values stay.
-        musicstate = getsound_State();
+        musicstate = getmusic_State();
         if (musicstate == 0)
         {
             musicstate = 1;
-            savesound_State();
+            savemusic_State();
         }
         else if (musicstate == 1)
         {
             musicstate = 0;
-            savesound_State();
+            savemusic_State();
         }
     }
 
     void Update()
     {
         // The sprite follows the saved value every frame, so changes made elsewhere show up here.
-        musicstate = getsound_State();
+        musicstate = getmusic_State();
         if (musicstate == 0)
         {
             uispr.spriteName = "musicb";
@@ -40,12 +40,12 @@ public class Music_Button : MonoBehaviour
         }
     }
 
-    public static void savesound_State()
+    public static void savemusic_State()
     {
         PlayerPrefs.SetInt("music", musicstate);
     }
 
-    public static int getsound_State()
+    public static int getmusic_State()
     {
         return PlayerPrefs.GetInt("music");
     }

@@ -138,9 +138,9 @@ public class MyFB : MonoBehaviour {
 		if (result.Error != null || result.Cancelled) {
 			Debug.Log("Error on Sharing "+result.Error);
 		} else {
-			// Errors and cancels reward nothing; otherwise it is +1 "home" while issharepoopytime,
+			// Errors and cancels reward nothing; otherwise it is +1 "home" while issharepoppytime,
 			// else +100 coins.
-			if(LevelCompDiagHomeButtonClick.issharepoopytime)
+			if(LevelCompDiagHomeButtonClick.issharepoppytime)
 			{
 				PlayerPrefs.SetInt("home",PlayerPrefs.GetInt("home")+1);
 			}else {
